@@ -1,0 +1,146 @@
+using DravoVio.Common;
+using DravoVio.OnlineServices;
+using DravoVio.UI;
+using System;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DravoVio.UserControls
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class StatusUserControl : StackLayout
+    {
+        private bool _doNotShowDataCorderVersion=false;
+
+        public StatusUserControl()
+        {
+            InitializeComponent();
+            // Handlers hook static CommonData events and are never unhooked, so each instance
+            // stays referenced by CommonData for as long as it lives.
+            CommonData.ControllerConnectionStateChanged += CommonData_ControllerConnectionStateChanged;
+            CommonData.CommunicationMessageChanged += CommonData_CommunicationMessageChanged;
+
+            CommonData.ControllerSofwareVersionChanged += CommonData_ControllerSofwareVersionChanged;
+        }
+
+        public string ContSoftwareRevision
+        {
+            get
+            {
+                return ContVersion.Text;
+            }
+            set
+            {
+                // A null version is ignored, so the label keeps its last text, initially the
+                // markup value.
+                if (value != null)
+                {              
+                    ContVersion.Text = value;
+                }
+            }
+        }
+
+        public ConnectionImage ContConnectionImage
+        {
+            set
+            {
+                ellipse.Color = GetColor(value);
+            }
+        }
+        /// <summary>
+        /// Maps a connection image to the box colour; any value outside the three cases falls back
+        /// to red, same as Disconnected.
+        /// </summary>
+        private Color GetColor(ConnectionImage connectionImage)
+        {
+            switch (connectionImage)
+            {
+                case ConnectionImage.Connected:
+                    return Color.Green;
+                case ConnectionImage.Disconnected:
+                    return Color.Red;
+                case ConnectionImage.Busy:
+                    return Color.Yellow;
+            }
+            return Color.Red;
+        }
+
+        public bool DoNotShowDataCorderVersion
+        {
+            get
+            {
+                return _doNotShowDataCorderVersion;
+            }
+
+            set
+            {
+                _doNotShowDataCorderVersion = value;
+            }
+        }
+
+        public enum ConnectionImage
+        {
+            Connected,
+            Disconnected,
+            Busy
+        }
+    
+        /// <summary>
+        /// Returns false both when the refresh reports failure and when it throws; the exception is
+        /// only logged, never rethrown.
+        /// </summary>
+        public async Task<bool> PopulateStatusBar()
+        {
+            try
+            {
+                  return await MLControllerInfo.RefreshSystemType();
+            }
+            catch (Exception e)
+            {
+                LogHelper.WriteLog(LogType.Exception, e.Message);
+            }
+
+            return false;
+          
+        }
+    
+        private void CommonData_CommunicationMessageChanged(object sender, Common.CommunicationMessageChangeEventArgs e)
+        {
+           
+        }
+
+        private void CommonData_ControllerConnectionStateChanged(object sender, ControllerConnectionStateEventArgs e)
+        {
+            // Error, Idle and any unlisted state all show as Disconnected; only Listening shows
+            // Busy (yellow).
+            switch (e.ConnectionState)
+            {
+                case ConnectionState.Error:
+                    ContConnectionImage = ConnectionImage.Disconnected;
+                    break;
+                case ConnectionState.Idle:
+                    ContConnectionImage = ConnectionImage.Disconnected;
+                    break;
+                case ConnectionState.Listening:
+                    ContConnectionImage = ConnectionImage.Busy;
+                    break;
+                case ConnectionState.Connected:
+                    ContConnectionImage = ConnectionImage.Connected;
+                    break;
+                default:
+                    ContConnectionImage = ConnectionImage.Disconnected;
+                    break;
+            }
+        }
+
+        private void CommonData_ControllerSofwareVersionChanged(object sender, Common.ControllerSofwareVersionChangeEventArgs e)
+        {
+            // Goes through ContSoftwareRevision so a null version leaves the label unchanged.
+            ContSoftwareRevision = e.SoftwareVersion;
+        }
+
+     
+        Action EmptyDelegate = delegate () { };
+     }
+}

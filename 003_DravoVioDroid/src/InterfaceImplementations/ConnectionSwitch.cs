@@ -1,0 +1,63 @@
+using Android.Content;
+using Android.Net;
+using DravoVio.CommonInterfaces;
+using System.Net;
+using Xamarin.Android;
+using Xamarin.Android.Net;
+
+namespace DravoVio.Droid.InterfaceImplementations
+{
+    public class ConnectionSwitch : IConnectionSwitch
+    {
+        public static Context _context = global::Android.App.Application.Context;
+        public ConnectivityManager connectivityManager;
+
+        public ConnectionSwitch()
+        { }
+        public void ForceWifiOverCellular()
+        {
+            WifiMode();
+        }
+
+        public static void WifiMode()
+        {
+            ConnectivityManager connection_manager = (ConnectivityManager)_context.GetSystemService(Context.ConnectivityService);
+            NetworkRequest.Builder request = new NetworkRequest.Builder();
+            request.AddTransportType(TransportType.Wifi);
+            connection_manager.RegisterNetworkCallback(request.Build(), new CustomNetworkAvailableCallBack());
+        }
+
+        public void ForceCellularOverWifi()
+        {
+            CellularMode();
+        }
+
+        public static void CellularMode()
+        {
+            ConnectivityManager connection_manager = (ConnectivityManager)_context.GetSystemService(Context.ConnectivityService);
+            NetworkRequest.Builder request = new NetworkRequest.Builder();
+            request.AddTransportType(TransportType.Cellular);
+            request.AddCapability(NetCapability.Internet);
+            connection_manager.RegisterNetworkCallback(request.Build(), new CustomNetworkAvailableCallBack());
+        }
+    }
+
+    /// <summary>
+    /// Custom network available callback.
+    /// </summary>
+    public class CustomNetworkAvailableCallBack : ConnectivityManager.NetworkCallback
+    {
+        public static Context _context = global::Android.App.Application.Context;
+        private ConnectivityManager connection_manager = (ConnectivityManager)_context.GetSystemService(Context.ConnectivityService);
+
+        /// <summary>
+        /// Binds the process to the network that became available.
+        /// </summary>
+        /// <param name="network">Network.</param>
+        public override void OnAvailable(Network network)
+        {
+            connection_manager.BindProcessToNetwork(network);
+        }
+
+    }
+}

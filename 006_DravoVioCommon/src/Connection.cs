@@ -1,0 +1,24 @@
+namespace DravoVio.Common
+{
+    /// <summary>
+    /// NotConnected (0) is the default value and is kept separate from Disconnected (1).
+    /// </summary>
+    public enum ConnectionState
+    {
+        NotConnected = 0,
+        Disconnected = 1,
+        Connecting = 2,
+        Connected = 3,
+    }
+
+    /// <summary>
+    /// The values 0..2 do not line up with CommunicationType: USB is 2 in both, but Serial is 0
+    /// here and 1 there.
+    /// </summary>
+    public enum ConnectionType
+    {
+        Serial = 0,
+        WIFI = 1,
+        USB = 2,
+    }
+}

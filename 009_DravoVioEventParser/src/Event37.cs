@@ -1,0 +1,35 @@
+using System;
+using System.Text;
+
+namespace DravoVio.EventParser
+{
+	public class Event37
+	{
+
+		/// <summary>
+		/// Fixed text for any length. eventData is never read, so its contents do not matter.
+		/// </summary>
+		public static string ParseEvent(int length, byte[] eventData, out string strOutput)
+		{
+			StringBuilder msg = new StringBuilder();
+			try
+			{
+				if (length == 1)
+				{
+					msg.Append("RTC Battery Replaced");
+				}
+				else
+				{
+					msg.Append("RTC Battery Replaced");
+				}
+			}
+			catch (Exception)
+			{
+				msg.Clear();
+				throw;
+			}
+			strOutput = msg.ToString();
+			return msg.ToString();
+		}
+	}
+}

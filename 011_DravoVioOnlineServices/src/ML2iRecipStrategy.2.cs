@@ -1,0 +1,94 @@
+using System;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using DravoVio.CommonInterfaces;
+using DravoVio.DomainObjects;
+using DravoVio.Utilities;
+using DravoVio.CommEngine;
+using DravoVio.Common;
+
+namespace DravoVio.OnlineServices
+{
+    public partial class ML2iRecipStrategy :Strategy
+    {
+        public override List<MLAttribute> Attributes { get; set; }
+        public override async Task<ReadAttrubuteResponse> ReadAttribute(int attributeId, MLAttribute attribute)
+        {
+            // The found attribute comes back through response.Attribute, not through the argument.
+            attribute = null;
+            ReadAttrubuteResponse response = new ReadAttrubuteResponse();
+            if (Attributes != null)
+            {
+                attribute = Attributes.Find(item =>
+                {
+                    return (item.AttributeID == attributeId && (item.ReadWrite == Accessbility.READ_ONLY || item.ReadWrite == Accessbility.READ_WRITE));
+                });
+            }
+            else
+            {
+                // A null Attributes list is the only case that reports Status false.
+                response.Status = false;
+                return response;
+            }
+
+            // When no readable attribute matches the ID, Status is still true and Attribute is
+            // null.
+            if (attribute != null)
+            {
+                await attribute.Read();
+            }
+
+            response.Attribute = attribute;
+            response.Status = true;
+            return response;
+        }
+
+        public override async Task<bool> TryConnection()
+        {
+            return await MLControllerInfo.RefreshSystemType();
+        }
+
+        public override async Task<bool> WriteAttribute(MLAttribute attribute)
+        {
+            // Write-only and read-write attributes both pass this check.
+            if (attribute.ReadWrite == Accessbility.READ_ONLY)
+            {
+                MessageLogger.LogMessage(String.Format("Attempting to wirite {0} - (autoNum:{1}) is Read-only", attribute.AttributeName, attribute.AttributeAutoNum));
+                return false;
+            }
+            return StatusCodes.SUCCESS.Equals(await attribute.Write(false));
+        }
+
+        public override async Task<bool> WriteAttribute(List<MLAttribute> attributes)
+        {
+            foreach (var attribute in attributes)
+            {
+                if (attribute.ReadWrite == Accessbility.READ_ONLY)
+                {
+                    // Read-only values are copied onto the write-only attribute with the same ID.
+                    // The copy is written only if that twin comes later in the list than its
+                    // read-only source.
+                    var p = attributes.Find(item => { return (item.AttributeID == attribute.AttributeID && item.ReadWrite == Accessbility.WRITE_ONLY); });
+                    if (p != null)
+                    {
+                        p.AttributeValue = attribute.AttributeValue;
+                    }
+                }
+                else
+                {
+                    await WriteAttribute(attribute);
+                }
+
+            }
+            // Pending writes are committed in one batch after the loop. The method returns true
+            // whatever the commit result.
+            await CommitCache();
+            return true;
+        }
+        public override async Task<bool> CommitCache()
+        {
+            return StatusCodes.SUCCESS.Equals(await TBCache.DataCache.CommitCache());
+        }
+
+    }
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using DravoVio.Common;
+using DravoVio.DomainObjects;
+using DravoVio.Utilities;
+
+namespace DravoVio.OnlineServices
+{
+	public class ML3ScrollStrategy : Strategy
+	{
+        public override List<MLAttribute> Attributes 
+		{
+			get;set;
+		}
+
+        /// <summary>
+        /// The attribute argument is never read: it is overwritten with the lookup result, and the
+        /// caller receives the match only through response.Attribute.
+        /// </summary>
+        public override async Task<ReadAttrubuteResponse> ReadAttribute(int attributeId, MLAttribute attribute)
+		{
+
+            attribute = null;
+			ReadAttrubuteResponse response = new ReadAttrubuteResponse();
+
+			if (Attributes != null)
+			{
+				 attribute = Attributes.Find(item => item.AttributeID == attributeId && (item.ReadWrite == Accessbility.Read || item.ReadWrite == Accessbility.ReadWrite));
+			}
+			else
+			{
+				// With no attribute list loaded, Status stays at its default and Attribute is
+				// unset.
+				return response;
+			}
+
+			if (attribute != null)
+			{
+				await attribute.Read();                
+			}
+			// Status is true even when no readable attribute matches the ID; callers must also
+			// check Attribute for null.
+			response.Status = true;
+            response.Attribute = attribute;
+
+			return response;
+        }
+
+        public override async Task<bool> TryConnection()
+		{
+			bool result = await MLControllerInfo.RefreshSystemType();
+            return result;
+        }
+
+        public override async Task<bool> WriteAttribute(MLAttribute attribute)
+		{
+			if (attribute.ReadWrite == Accessbility.Read)
+			{
+				MessageLogger.LogMessage(String.Format("Attempting to wirite {0} - (autoNum:{1}) is Read-only",attribute.AttributeName,attribute.AttributeAutoNum));
+				return false;
+			}
+
+			// Success means exactly StatusCodes.Successful; every other status returns false.
+			StatusCodes result = await attribute.Write(false);
+			if (result == StatusCodes.Successful)
+			{
+				return true;
+			}
+
+			return false;
+		}
+
+        public override async Task<bool> WriteAttribute(List<MLAttribute> attributes)
+		{
+
+			foreach(MLAttribute attribute in attributes)
+			{
+				if (attribute.ReadWrite == Accessbility.Read)
+				{                    
+					// A read-only entry passes its value to the write-only entry with the same ID.
+					// That entry is written only if the loop reaches it after this copy, so list
+					// order matters.
+					MLAttribute WriteAtttribute = attributes.Find(item => item.AttributeID == attribute.AttributeID && item.ReadWrite == Accessbility.Write);
+					if (WriteAtttribute != null)
+					{
+						WriteAtttribute.AttributeValue = attribute.AttributeValue;
+					}
+					else
+					{
+						MessageLogger.LogMessage(String.Format("Could not find Write attribute for Readonly Attribute - {0}({1})",attribute.AttributeName,attribute.AttributeID));
+					}
+				}
+				else
+				{
+					await WriteAttribute(attribute);
+				}
+
+			}
+			await CommitCache();
+			// Returns true whatever the individual writes or the commit return.
+			return true;
+		}
+
+        public override async Task<bool> CommitCache()
+		{
+			if (await TBCache.DataCache.CommitCache() == StatusCodes.Successful)
+			{
+				return true;
+			}
+			return false;
+		}
+
+
+	}
+}

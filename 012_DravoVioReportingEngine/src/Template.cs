@@ -1,0 +1,428 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using DravoVio.Common;
+using DravoVio.Utilities;
+
+namespace DravoVio.ReportingEngine
+{
+    /// <summary>
+    /// STANDARD is 0 and CUSTOM is 1. ReportTemplate casts an int straight to this enum, so the
+    /// values must stay fixed.
+    /// </summary>
+    public enum ReportType
+    {
+        STANDARD = 0,
+        CUSTOM
+    };
+
+    /// <summary>
+    /// These are single-bit values so they can be OR-ed into one mask. For example, SETPOINT |
+    /// CONTAINER_ID is 0x5, and all fourteen flags together are 0x3FFF.
+    /// </summary>
+    public enum ReportTemplateTypes
+    {
+        SETPOINT = 0x1,
+        REPORT_TITLE = 0x2,
+        CONTAINER_ID = 0x4,
+        DATE_RANGE = 0x8,
+        INTTEROGATION_DATE = 0x10,
+        SW_NAME = 0x20,
+        CONTSW_REV = 0x40,
+        CONTSERIAL_NUM = 0x80,
+        DCSW_REV = 0x100,
+        DCSERIAL_NUM = 0x200,
+        INTERR_COMMENT = 0x400,
+        PROBE_CALIBRATION = 0x800,
+        COLD_TREATMENT = 0x1000,
+        TRIPWISE_RPT = 0x2000,
+    }
+
+    public enum StyleType
+    {
+        SenHeading,
+        EventHeading,
+        NewRecord,
+        Bold,
+        None,
+    }
+
+    /// <summary>
+    /// Integer values follow declaration order, and Template builds its rows from those integers.
+    /// Inserting a member before TRIPWISE_RPT renumbers every report type after it.
+    /// </summary>
+    public enum ReportTypeTemplate
+    {
+        UNKNOW_RPT,
+        SENSOR_RPT,
+        EVENT_RPT,
+        ALARM_RPT,
+        GRAPHICAL_RPT,
+        CNTRLPRETRIPS_RPT,
+        COLDTRTMNT_RPT,
+        RAWDATA_RPT,
+        SENSORDATA_RPT,
+        SENSOREVENT_RPT,
+        GRAPHICAL_LINEAR_TEMP_CHART_RPT,
+        GRAPHICAL_CIRCULAR_TEMP_CHART_RPT,
+        CUSTOM_RPT,
+        TRIPWISE_RPT
+    }
+
+    /// <summary>
+    /// Members are numbered implicitly. ONE_BYTE_NON_THERM_OR_SIGNED_BYTE is 5, 6 has no name,
+    /// ONE_BYTE_NON_THERM_SIGNED_BYTE is fixed at 7, and the members after it continue at 8 through
+    /// 12. Inserting or reordering members shifts every later value.
+    /// </summary>
+    public enum SensorFormatValues
+    {
+        BITMAP = 0,
+        UNSIGNED_BYTE,
+        UNSIGNED_INTEGER,
+        ONE_BYTE_THERMISTOR,
+        TWO_BYTE_THERISTOR_FLOAT,
+        ONE_BYTE_NON_THERM_OR_SIGNED_BYTE,
+        ONE_BYTE_NON_THERM_SIGNED_BYTE = 7,
+        SIGNED_INTEGER,
+        ONE_BYTE_RELATIVE,
+        UNKNOWN,
+        OTHER,
+        FOR_DEFECT_IN_OLD_FILES,
+    }
+
+    public enum SeriesType
+    {
+        Line,
+        Bar
+    }
+
+    public enum TestResult
+    {
+        PretripPass,
+        Expired,
+        Check,
+        Pass
+    }
+
+    /// <summary>
+    /// Only the four id arrays carry DataMember. The base-class properties are not marked for the
+    /// data contract serializer.
+    /// </summary>
+    [DataContract]
+    public class CustomReportTemplate : ReportTemplate
+    {
+        [DataMember]
+        public int[] selectedEventIds { get; set; }
+
+        [DataMember]
+        public int[] selectedSensorIds { get; set; }
+
+        [DataMember]
+        public int[] selectedAlarmIds { get; set; }
+
+        [DataMember]
+        public int[] selectedSystemTypeIds { get; set; }
+
+        public CustomReportTemplate() { }
+
+        /// <summary>
+        /// Leaves the id arrays null; nothing is read from the context.
+        /// </summary>
+        public CustomReportTemplate(StreamingContext ctxt)
+        {
+        }
+
+        /// <summary>
+        /// Declared with new, so it hides the base method instead of overriding it. A call through
+        /// a ReportTemplate reference runs the base version.
+        /// </summary>
+        public new void GetObjectData(StreamingContext context) { }
+
+    }
+
+    public class ReportTemplate
+    {
+        public SystemType SysType { get; set; }
+        public ReportTypeTemplate RptType { get; set; }
+        public string RptTitle { get; set; }
+        public bool IsListSelectable { get; set; }
+        public int NumVisiblePoints { get; set; }
+        public bool InclSetpoint { get; set; }
+        public bool InclRptTitle { get; set; }
+        public bool InclContainerID { get; set; }
+        public bool InclDateRange { get; set; }
+        public bool InclInterrDate { get; set; }
+        public bool InclSWName { get; set; }
+        public bool InclContSwRev { get; set; }
+        public bool InclContSerialNum { get; set; }
+        public bool InclDCSwRev { get; set; }
+        public bool InclDCSerialNum { get; set; }
+        public bool InclInterrComment { get; set; }
+        public bool InclProbeCalData { get; set; }
+        public bool InclColdTreatInit { get; set; }
+        public ReportType ReportType { get; set; }
+
+        /// <summary>
+        /// Takes raw integer codes so the table in Template can be written as literals. The Incl*
+        /// arguments must stay in the same order as the property assignments below.
+        /// </summary>
+        public ReportTemplate(int sysType, int rptType, string rptTitle, bool isListSelectable, int numVisiblePoints, bool inclSetpoint, bool inclRptTitle, bool inclContainerID,
+                              bool inclDateRange, bool inclInterrDate, bool inclSWName, bool inclContSwRev, bool inclContSerialNum, bool inclDCSwRev, bool inclDCSerialNum, bool inclInterrComment
+                                , bool inclProbeCalData, bool inclColdTreatInit, int isCustom)
+        {
+            // Only codes 5, 6, 7, 10, 11, 12 and 13 are mapped. Any other code, including the 0
+            // used for the first block in Template, matches no case and leaves SysType at the
+            // enum's default value.
+            switch (sysType)
+            {
+                case 5:
+                    SysType = SystemType.DAS_400;
+                    break;
+
+                case 6:
+                    SysType = SystemType.DAS_600;
+                    break;
+
+                case 7:
+                    SysType = SystemType.DAS_700;
+                    break;
+
+                case 10:
+                    SysType = SystemType.DAS_1000;
+                    break;
+
+                case 11:
+                    SysType = SystemType.DAS_1100;
+                    break;
+
+                case 12:
+                    SysType = SystemType.DAS_1200;
+                    break;
+
+                case 13:
+                    SysType = SystemType.DAS_1300;
+                    break;
+
+            }
+            // The cast is not range-checked. With UNKNOW_RPT at 0, codes 1 to 9 give SENSOR_RPT
+            // through SENSOREVENT_RPT, so rptType 4 is GRAPHICAL_RPT.
+            RptType = (ReportTypeTemplate)rptType;
+            RptTitle = rptTitle;
+            IsListSelectable = isListSelectable;
+            NumVisiblePoints = numVisiblePoints;
+            InclSetpoint = inclSetpoint;
+            InclRptTitle = inclRptTitle;
+            InclContainerID = inclContainerID;
+            InclDateRange = inclDateRange;
+            InclInterrDate = inclInterrDate;
+            InclSWName = inclSWName;
+            InclContSwRev = inclContSwRev;
+            InclContSerialNum = inclContSerialNum;
+            InclDCSwRev = inclDCSwRev;
+            InclDCSerialNum = inclDCSerialNum;
+            InclInterrComment = inclInterrComment;
+            InclProbeCalData = inclProbeCalData;
+            InclColdTreatInit = inclColdTreatInit;
+            // 0 gives STANDARD and 1 gives CUSTOM. Other values cast without error to unnamed
+            // ReportType values.
+            ReportType = (ReportType)isCustom;
+        }
+
+        /// <summary>
+        /// Parameterless constructor that leaves every property at its default.
+        /// </summary>
+        public ReportTemplate() { }
+
+
+        public void  GetObjectData(StreamingContext context)
+        {
+            
+        }
+
+        /// <summary>
+        /// Leaves every property at its default, with ReportType as STANDARD.
+        /// </summary>
+        public ReportTemplate(StreamingContext ctxt)
+        {
+        }
+
+    }
+
+    public class Template
+    {
+        private List<ReportTemplate> TemplateList;
+        /// <summary>
+        /// The serializer is static, so one instance is shared by every Template and by both static
+        /// methods. It is created lazily on first use.
+        /// </summary>
+        private static CustomTemplateSerializer _customTemplateSerializer;
+        private List<string> TemplatesList = new List<string>();
+
+        public Template()
+        {
+            TemplateList = new List<ReportTemplate>();
+            // Each row is positional: model code, report number, title, list-selectable flag,
+            // visible points, then the Incl* flags in constructor order, then the standard/custom
+            // code. Swapping two bools changes which header line a report shows, and nothing flags
+            // it.
+            TemplateList.Add(new ReportTemplate(0, 1, "Sensor Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(0, 2, "Event Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            // Alarm summary rows leave out the setpoint line but are otherwise the same as the
+            // event report.
+            TemplateList.Add(new ReportTemplate(0, 3, "Alarm Summary Report", false, 7, false, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            // The graph report leaves out the date range, interrogation date, revisions, serial
+            // numbers, comment and probe calibration. It keeps the setpoint, title, container ID
+            // and software name.
+            TemplateList.Add(new ReportTemplate(0, 4, "Graph Report", true, 7, true, true, true, false, false, true, false, false, false, false, false, false, false, 0));
+            TemplateList.Add(new ReportTemplate(0, 5, "Controller Pretrips Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            // Cold treatment rows are the only ones with InclColdTreatInit set. They also leave
+            // out the setpoint line.
+            TemplateList.Add(new ReportTemplate(0, 6, "Cold Treatment Summary", true, 7, false, true, true, true, true, true, true, true, false, false, true, true, true, 0));
+            TemplateList.Add(new ReportTemplate(0, 7, "Raw Data Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(0, 8, "Sensor Data Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(0, 9, "Sensor and Event Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+
+            TemplateList.Add(new ReportTemplate(12, 1, "Sensor Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(12, 2, "Event Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(12, 3, "Alarm Summary Report", false, 7, false, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(12, 4, "Graph Report", true, 7, true, true, true, false, false, true, false, false, false, false, false, false, false, 0));
+            TemplateList.Add(new ReportTemplate(12, 5, "Controller Pretrips Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(12, 6, "Cold Treatment Summary", true, 7, false, true, true, true, true, true, true, true, false, false, true, true, true, 0));
+            TemplateList.Add(new ReportTemplate(12, 7, "Raw Data Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(12, 8, "Sensor Data Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(12, 9, "Sensor and Event Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+
+
+            TemplateList.Add(new ReportTemplate(13, 1, "Sensor Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(13, 2, "Event Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(13, 3, "Alarm Summary Report", false, 7, false, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(13, 4, "Graph Report", true, 7, true, true, true, false, false, true, false, false, false, false, false, false, false, 0));
+            TemplateList.Add(new ReportTemplate(13, 5, "Controller Pretrips Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(13, 6, "Cold Treatment Summary", true, 7, false, true, true, true, true, true, true, true, false, false, true, true, true, 0));
+            TemplateList.Add(new ReportTemplate(13, 7, "Raw Data Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(13, 8, "Sensor Data Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(13, 9, "Sensor and Event Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+
+
+           TemplateList.Add(new ReportTemplate(5, 1, "Sensor Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(5, 2, "Event Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(5, 3, "Alarm Summary Report", false, 7, false, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(5, 4, "Graph Report", true, 7, true, true, true, false, false, true, false, false, false, false, false, false, false, 0));
+            TemplateList.Add(new ReportTemplate(5, 5, "Controller Pretrips Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(5, 6, "Cold Treatment Summary", true, 7, false, true, true, true, true, true, true, true, false, false, true, true, true, 0));
+            TemplateList.Add(new ReportTemplate(5, 7, "Raw Data Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(5, 8, "Sensor Data Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(5, 9, "Sensor and Event Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+
+
+
+           TemplateList.Add(new ReportTemplate(6, 1, "Sensor Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(6, 2, "Event Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(6, 3, "Alarm Summary Report", false, 7, false, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(6, 4, "Graph Report", true, 7, true, true, true, false, false, true, false, false, false, false, false, false, false, 0));
+            TemplateList.Add(new ReportTemplate(6, 5, "Controller Pretrips Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(6, 6, "Cold Treatment Summary", true, 7, false, true, true, true, true, true, true, true, false, false, true, true, true, 0));
+            TemplateList.Add(new ReportTemplate(6, 7, "Raw Data Report", false, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(6, 8, "Sensor Data Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(6, 9, "Sensor and Event Report", true, 7, true, true, true, true, true, true, true, true, false, false, true, true, false, 0));
+
+            // Only model code 7 turns on the DC software revision and DC serial number lines;
+            // every other block passes false for both.
+            TemplateList.Add(new ReportTemplate(7, 1, "Sensor Report", true, 7, true, true, true, true, true, true, true, true, true, true, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(7, 2, "Event Report", false, 7, true, true, true, true, true, true, true, true, true, true, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(7, 3, "Alarm Summary Report", false, 7, false, true, true, true, true, true, true, true, true, true, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(7, 4, "Graph Report", true, 7, true, true, true, false, false, true, false, false, false, true, false, false, false, 0));
+            TemplateList.Add(new ReportTemplate(7, 5, "Controller Pretrips Report", false, 7, true, true, true, true, true, true, true, true, true, true, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(7, 6, "Cold Treatment Summary", true, 7, false, true, true, true, true, true, true, true, true, true, true, true, true, 0));
+            TemplateList.Add(new ReportTemplate(7, 7, "Raw Data Report", false, 7, true, true, true, true, true, true, true, true, true, true, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(7, 8, "Sensor Data Report", true, 7, true, true, true, true, true, true, true, true, true, true, true, true, false, 0));
+            TemplateList.Add(new ReportTemplate(7, 9, "Sensor and Event Report", true, 7, true, true, true, true, true, true, true, true, true, true, true, true, false, 0));
+
+        }
+
+        public ReportTemplate GetTemplate(SystemType systype, ReportTypeTemplate rptType)
+        {
+            // Returns the first entry whose model and report type both match, or null when there
+            // is none. If two entries share a pair, the earlier one in TemplateList is returned.
+            return TemplateList.Find(item => item.SysType == systype && item.RptType == rptType);
+        }
+
+
+        /// <summary>
+        /// Returns false only when creating the serializer throws. Every exception is logged and
+        /// swallowed rather than passed to the caller.
+        /// </summary>
+        public static bool SaveCustomReportTemplates(List<CustomReportTemplate> customTemplates)
+        {
+
+            bool isSave = true;
+
+            try
+            {
+                // If construction throws, the field stays null and the next call tries again.
+                if (null == _customTemplateSerializer)
+                {
+                    _customTemplateSerializer = new CustomTemplateSerializer();
+                }
+            }
+            catch (FileNotFoundException)
+            {
+                MessageLogger.LogMessage("SaveCustomReportTemplates : EX : FileNotFoundException");
+                isSave = false;
+            }
+            catch (IOException)
+            {
+                MessageLogger.LogMessage("SaveCustomReportTemplates : EX : FileLoadException");
+                isSave = false;
+            }
+            catch (Exception)
+            {
+                MessageLogger.LogMessage("SaveCustomReportTemplates : EX : Exception");
+                isSave = false;
+            }
+
+            return isSave;
+        }
+
+        /// <summary>
+        /// Callers must handle null: customReport is never assigned in the code shown, so every
+        /// path returns null.
+        /// </summary>
+        public static List<CustomReportTemplate> GetCustomReportTemplates()
+        {
+            List<CustomReportTemplate> customReport = null;
+
+            try
+            {
+                if (null == _customTemplateSerializer)
+                {
+                    _customTemplateSerializer = new CustomTemplateSerializer();
+                }
+            }
+            catch (FileNotFoundException)
+            {
+                MessageLogger.LogMessage("GetCustomReportTemplates : EX : FileNotFoundException");
+            }
+            catch (IOException)
+            {
+                MessageLogger.LogMessage("GetCustomReportTemplates : EX : FileLoadException");
+            }
+            catch (Exception)
+            {
+                MessageLogger.LogMessage("GetCustomReportTemplates : EX : Exception");
+            }
+            return customReport;
+        }
+
+    }
+
+    /// <summary>
+    /// Pairs a result string with its integer code.
+    /// </summary>
+    internal struct Event24Enums
+    {
+        public string strResult;
+        public int iValue;
+    };
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace DravoVio.Reports.UserControls
+{
+    /// <summary>
+    /// Adds nothing to Image; being a distinct type lets each platform style it apart from ordinary
+    /// images.
+    /// </summary>
+    public class CustomImage : Image
+    {
+        public CustomImage()
+        {
+        }
+    }
+}

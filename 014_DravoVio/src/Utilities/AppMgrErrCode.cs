@@ -1,0 +1,232 @@
+using System;
+using System.Xml.XPath;
+using DravoVio.Common;
+
+namespace DravoVio.Utilities
+{  
+  /// <summary>
+  /// Internal Recorder Manager Error Codes
+  /// </summary>
+  /// <remarks>
+  /// Internal Recorder Error Codes.
+  /// WARNING - The range of Internal Recorder Manager Error Codes -1550 through -1599
+  /// Must be from COMMON.H and are not allowed to be changed.
+  /// </remarks>
+  public enum InterrMgrErrCodes
+  { 
+    /// <summary>
+    /// General Unknown Error
+    /// </summary>
+    UNKNOWN_ERROR = -1,
+    /// <summary>
+    /// Successful
+    /// </summary>
+    DVW_SUCCESS = 0,
+    /// <summary>
+    /// invalid record number
+    /// </summary>
+    DVW_RECORDNUM_NOT_VALID = -1550,
+    /// <summary>
+    /// Internal recorder has not started yet
+    /// </summary>
+    DVW_INTERR_NOT_STARTED = -1551,
+    /// <summary>
+    /// cannot extract data from shared memory
+    /// </summary>
+    DVW_CANNOT_EXTRACT_DATA = -1552,
+    /// <summary>
+    /// Internal recorder da wait failed
+    /// </summary>
+    DVW_INTERR_WAIT_FAILED = -1554,
+    /// <summary>
+    /// Record is corrupt
+    /// </summary>
+    DVW_REC_IS_CORRUPT = -1555,
+    /// <summary>
+    /// No trips found
+    /// </summary>
+    DVW_NO_TRIPS_FOUND = -1556,
+    /// <summary>
+    /// Trip download was cancelled
+    /// </summary>
+    DVW_TRIP_DNLD_CANCELLED = -1557,
+    /// <summary>
+    /// Internal Recorder download cancelled
+    /// </summary>
+    DVW_INTERR_DNLD_CANCELLED = -1558,
+
+    // DCX Converter error codes
+    /// <summary>
+    /// DCX filesystem error
+    /// </summary>
+    /// <remarks>
+    /// DCX Converter Component Errors: cc_DCXConv class thorws these errors, when there are generic file or data level problems
+    /// </remarks>
+    DCX_FILESYSTEM_ERROR = -1570,
+    /// <summary>
+    /// Cannot open ML1 file
+    /// </summary>
+    DCX_CANT_OPEN_FILE = -1571,
+    /// <summary>
+    /// DCX read error
+    /// </summary>
+    /// <remarks>
+    /// DCX Converter Errors: Pocessing errors at File level or lower
+    /// </remarks>
+    DCX_FILE_READ_ERROR = -1572,
+    /// <summary>
+    /// DCX Write Error
+    /// </summary>
+    DCX_FILE_WRITE_ERROR = -1573,
+    /// <summary>
+    /// DCX file contains unrecognized reocrds
+    /// </summary>
+    DCX_UNRECOGNIZED_REC = -1574,
+    /// <summary>
+    /// Invalid DCX File structyre
+    /// </summary>
+    DCX_INVALID_FILE_STRUCT = -1575,
+    /// <summary>
+    /// DCX System Type cannot be found in project directory
+    /// </summary>
+    DCX_CANT_FIND_SYSTEMTYPE = -1576,
+    /// <summary>
+    /// DCX file has unsupported systemtype
+    /// </summary>
+    DCX_UNSUPPORTED_SYSTEMTYPE = -1577,
+    /// <summary>
+    /// DCX Data error
+    /// </summary>
+    /// <remarks>
+    /// Data Level processing or higher level errors - From cc_DCXDataConv2
+    /// </remarks>
+    DCX_DATA_ERROR = -1578, // Generic Data error
+    /// <summary>
+    /// DCX Object is not initialized
+    /// </summary>
+    DCX_OBJ_NOT_INITIALIZED = -1579,
+
+    // Converter Error codes
+    /// <summary>
+    /// Converter Database load failed
+    /// </summary>
+    DCX_DBLOAD_ERROR = -1580,
+    /// <summary>
+    /// Record not converted
+    /// </summary>
+    DCX_RECORD_NOT_CONVERTED = -1581,
+    /// <summary>
+    /// Configuration records are not matching
+    /// </summary>
+    DCX_CONFIGS_NOT_EQUAL = -1582,
+    /// <summary>
+    /// Sensor is not configured
+    /// </summary>
+    DCX_SENSOR_NOT_CONFIGURED = -1583,
+    /// <summary>
+    /// No Rcords could be converted
+    /// </summary>
+    DCX_NO_RECS_CONVERTED = -1584,
+    // User Canceled error
+    /// <summary>
+    /// Converstion was cancelled
+    /// </summary>
+    DCX_CONNVERSION_CANCELLED = -1590,
+
+    // ML1 Conversion Error Codes
+    ML1ERR_CANNOT_OPEN_SRC_FILE = DCX_FILE_READ_ERROR,
+    /// <summary>
+    /// Shares the -1572 read-error value with DCX_FILE_READ_ERROR, so a switch or ToString on
+    /// InterrMgrErrCodes cannot tell the two names apart.
+    /// </summary>
+    ML1ERR_CANNOT_OPEN_RAW_FILE = -1591,
+    /// <summary>
+    /// Aliases DCX_FILE_WRITE_ERROR (-1573); both names give the same value, and a switch may list
+    /// only one of them.
+    /// </summary>
+    ML1ERR_CANNOT_WRITE_DEST_FILE = DCX_FILE_WRITE_ERROR,
+    /// <summary>
+    /// ML1-only codes fill -1591 to -1594, after DCX_CONNVERSION_CANCELLED at -1590 and inside the
+    /// fixed -1550 to -1599 range.
+    /// </summary>
+    ML1ERR_DATAPARSE = -1592,
+    ML1ERR_RAWCONVERSION= -1593,
+    ML1ERR_NO_DATA_TO_CONVERT = -1594,
+  };
+
+
+  /// <summary>
+  /// Commonly Used masks in data or file creation
+  /// </summary>
+  public enum NibbleMasks
+  {
+    /// <summary>
+    /// General Nibble mask for LSB 1st Nibble
+    /// </summary>   
+    NIBBLE0_MASK = 0x000F,
+    /// <summary>
+    /// General Nibble mask for LSB nibble
+    /// </summary>
+    NIBBLE1_MASK = 0x00F0,
+    /// <summary>
+    /// General Nibble mask for LSB +1 nibble
+    /// </summary>
+    NIBBLE2_MASK = 0x0F00,
+    /// <summary>
+    /// General Nibble mask for LSB +2 nibble 
+    /// </summary>
+    NIBBLE3_MASK = 0xF000,
+  };
+
+  /// <summary>
+  /// RecordTypes supported by the system
+  /// </summary>
+  public enum RecTypes
+  {
+    /// <summary>
+    /// Identifiers are not in numeric order and leave gaps, so new types must avoid 0x00-0x02,
+    /// 0x05, 0x0C, 0x0E and 0x0F rather than take the next free number.
+    /// </summary>
+    RECTYPE_STD_HDR = (0x00),   // Standard Guide Header
+    RECTYPE_ENH_HDR = (0x0C),
+    RECTYPE_RAW = (0x05),         // ModLink 1 raw format data 
+
+    // Configuration records
+    RECTYPE_CONFIGURATION = (0x01),
+    /// <summary>
+    /// Grouped with configuration records although its value sits beside the daily types.
+    /// </summary>
+    RECTYPE_SETPOINT = (0x0E),        // Stores Setpoint of RTM at the record interval
+
+    // Daily Records
+    RECTYPE_DCX_DAILY = 0x02,
+    /// <summary>
+    /// Extended daily records use 0x0F, not the value after 0x02.
+    /// </summary>
+    RECTYPE_DCX_DAILY_EXTENDED = 0x0F,   
+  };
+  /// <summary>
+  /// Array Sizes used by wait tables
+  /// </summary>
+  public enum WaitTables
+  {
+      /// <summary>
+      /// Record search uses a table of 16 entries; download and event requests use 12 each.
+      /// </summary>
+      RECSRCH_WAIT_TABLE = 16,
+      RECDNLD_WAIT_TABLE = 12,
+      EVTREQ_WAIT_TABLE = 12
+  };
+  /// <summary>
+  /// Array Sizes used by wait blocks
+  /// </summary>
+  public enum WaitBlocks
+  {
+      /// <summary>
+      /// Record search waits on one block, while download and event requests wait on two each.
+      /// </summary>
+      RECSRCH_WAIT_BLOCK = 1,
+      RECDNLD_WAIT_BLOCK = 2,
+      EVTREQ_WAIT_BLOCK = 2,
+  };
+}

@@ -1,0 +1,9 @@
+namespace DravoVio.Utilities
+{
+    public interface IFileSystemHelper
+    {
+        string[] GetFiles(string directoryPath, string searchString);
+
+        bool CreateFile(string filePath);
+    }
+}
