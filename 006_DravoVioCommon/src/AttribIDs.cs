@@ -110,6 +110,8 @@ namespace DravoVio.Common
     public enum AttributeDataSourceType
     {
         Temperature = 0, Pressure, Voltage, Current, DateTime, Percent, Calculated, Flow, UnDefined = 9,
+        // Names MLAttribute uses.
+        NOT_APPLICABLE = UnDefined, TemperatureActual = Temperature, EconomizerFlow = Flow,
     }
     /// <summary>
     /// Numbering starts at 1, so a default(AttributeType) of 0 matches no member. ATT_UINT_10 (16)
@@ -132,6 +134,9 @@ namespace DravoVio.Common
         ATT_DC_DATE_MMDDYY = 13,
         ATT_DC_DATETIME_MMDDYYHHMM = 14,
         ATT_DC_TIMEDATE_HHMMDOWMMDDYY = 15,
-        ATT_UINT_10 = 16
+        ATT_UINT_10 = 16,
+        // Names MLAttribute gives the format IDs 1 to 16.
+        Byte = 1, Decimal, BitEncoded, BigEndiean, FixedPoint, TempDivide100, SignedHex, TempRes01F, Float, Array,
+        Ascii, Raw, MMDDYY, MMDDYYHHMM, HHMMDDMYY, FixedPoint10,
     }
 }

@@ -159,8 +159,7 @@ namespace DravoVio.Common
          0XA001, 0X6C00, 0X7800, 0XB401, 0X5000, 0X9C01, 0X8801, 0X4400 };
             UInt16 temp = (UInt16)(ch ^ accum);
             UInt16 crc1 = (UInt16)(crcv1[temp & 0x0F] ^ crcv2[(temp & 0xF0) >> 4]);
-            // Shift binds tighter than ^, which binds tighter than &, so this is (accum >> 8) &
-            // (0xFF ^ crc1); changing the grouping changes every checksum.
+            // & binds tighter than ^, so this is ((accum >> 8) & 0xFF) ^ crc1: CRC-16/ARC.
             accum = (UInt16)((accum >> 8) & 0xFF ^ crc1);
         }
 

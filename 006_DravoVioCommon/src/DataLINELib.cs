@@ -6,18 +6,28 @@ namespace DravoVio.Common
     {
         MMDDYY = 0,
         DDMMYY,
+        // Names the callers use for the same two orders.
+        MMDDYYYY = MMDDYY, MMddyyyy = MMDDYY, DateFormat_MMDDYYYY = MMDDYY, MonthDayYear = MMDDYY, USA = MMDDYY,
+        DDMMYYYY = DDMMYY, DD_MM_YYYY = DDMMYY, dd_MM_yyyy = DDMMYY, DayMonthYear = DDMMYY, International = DDMMYY,
+        DD_MMM_YY_HH_MM_SS = DDMMYY,
     }
 
     public enum TemperatureUnits
     {
         Centigrade = 0,
         Fahrenheit,
+        // Names the callers use for the same two units.
+        C = Centigrade, CELCIUS = Centigrade, CELSIUS = Centigrade, CENTIGRADE = Centigrade, Celcius = Centigrade,
+        Celsius = Centigrade, Degree_Celcius = Centigrade, degreeC = Centigrade,
+        F = Fahrenheit, FAHRENHEIT = Fahrenheit, FARENHEIT = Fahrenheit, Degree_Fahrenheit = Fahrenheit, degreeF = Fahrenheit,
     }
 
     public enum PressureUnits
     {
         Psi = 0,
         Bar,
+        // Names the callers use: the settings file reads any pressure other than Psi as Kpa.
+        PSI = Psi, Psig = Psi, Kpa = Bar,
     }
 
     public enum SensorResolution
@@ -39,6 +49,8 @@ namespace DravoVio.Common
         DC = 0,
         CTRL,
         CA,
+        // What a recorder sensor measures.
+        Temperature, Humidity, CO2,
     }
 
     /// <summary>
@@ -63,7 +75,17 @@ namespace DravoVio.Common
         /// UnKnown is -1, which has every bit set, so any mask test against it succeeds.
         /// </summary>
         UnKnown = -1,
-        SYSNONE = 0xFF
+        SYSNONE = 0xFF,
+        // Names the domain objects and the DCX data plug-in use. The DCX table codes 5-7 and 10-13
+        // (CommonData.GetSystemType) alias the families they map to.
+        Unknown = UnKnown, None = SYSNONE,
+        LPD = ML2iRecip, NPD = ML2iScroll, DISTS = ML2, EVOX = ML3Recip, TRUCK = ML3Scroll, RAIL = ML3Janus, V = ML5Scroll,
+        PolypassENT = ML2iRecip, PolypassPRO = ML2iScroll, Polypass = ML2, DLConnect = ML3Recip, DLConnectPS = ML3Scroll,
+        VeriLINE = ML3Janus, DLConnectPS2 = ML5Scroll,
+        // Kinds that are no controller family (set-table bus, sensor-table rows and groups, template
+        // sources): values of their own above the family bits.
+        BitMultiSpeed = 0x400, Mcs, Connex, ConnexMs, Supply, Return, Mixed, Pseudo, Spare, Generic,
+        Xml, Excel, FlatFile, Edi, SQL,
     }
 
     public enum PageOrientation
@@ -91,6 +113,11 @@ namespace DravoVio.Common
         Information = 0x08,
         Debug = 0x10,
         All = 0xFF,
+        // Names the callers use: levels alias their level; destinations and categories log always.
+        ALL = All, LOG_ALWAYS = All, ERROR = Error, EXCEPTIONS = Error, Trace = Debug,
+        Both = All, BOTH = All, CONSOLE_AND_FILE = All, Console = All, File = All, FILE = All, FILE_ONLY = All,
+        ActivityLog = All, Cosmos = All, DatasetCorruption = All, Event = All, ExternalFileIO = All,
+        GeneralRecord = All, Intermediate = All, Log = All, Online = All, Production = All,
     }
 
     public enum ExportStatus

@@ -5,7 +5,10 @@ namespace DravoVio.Common
     /// </summary>
     public enum MLComponents
     {
-        COMP_DC = 0, COMP_CONT, COMP_CA
+        COMP_DC = 0, COMP_CONT, COMP_CA,
+        // Names of the same three sources in the sensor and alarm tables.
+        LOCAL = COMP_DC, CONTROLLER = COMP_CONT, CA = COMP_CA,
+        MachineryAlarm = COMP_DC, ParameterAlarm = COMP_CONT, Sensor = COMP_CA,
     }
 
     public enum IconType
@@ -14,6 +17,10 @@ namespace DravoVio.Common
         Warning = 1,
         Info = 2,
         Question = 3,
+        // Names the callers use; the message boxes show no icon, so each only names its kind.
+        ERROR = Error, WARNING = Warning, Exclamationsign = Warning, Alert = Warning,
+        Information = Info, INFO = Info, Message = Info, Success = Info, SUCCESS = Info, OK = Info, Accept = Info,
+        Confirmation = Info, MaterialIcon = Info, None = Info, NONE = Info, Questionmark = Question,
     }
 
     public enum MessageBoxButtons
@@ -24,6 +31,9 @@ namespace DravoVio.Common
         YesNoCancel = 3,
         YesNo = 4,
         RetryCancel = 5,
+        YesCancel = 6,
+        // Names the callers and the message box services use for the same button sets.
+        Ok = OK, OkOnly = OK, OkCancel = OKCancel, Ok_Cancel = OKCancel, YESNO = YesNo,
     }
     #region Connection Constants
     /// <summary>
@@ -34,7 +44,9 @@ namespace DravoVio.Common
     {
         Serial = 1,             // ML2 & early modification ml2i controller will use serial connection.
         USB = 2,                // ML3i and ML5i controllers will use USB connection with controller
-        IP = 3                  // DCX 2i controllers will use IP connection
+        IP = 3,                 // DCX 2i controllers will use IP connection
+        // Names the connection managers switch on.
+        SERIAL = Serial, INTERNET = IP, BT = 4,
     }
 
     /// <summary>

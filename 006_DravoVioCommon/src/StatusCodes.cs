@@ -151,5 +151,10 @@ namespace DravoVio.Common
         SYSTYPE_NO_MATCH = -1502,
         [Description("Release No does not match with the file")]
         REL_NO_MATCH = -1503,
+
+        // Names the table/block cache and MLAttribute use.
+        SUCCESS = MSG_SUCCESS, OK = MSG_SUCCESS, GENERIC_ERROR = MSG_UNKNOWN_ERROR, ERR_COMM_FAILURE = CCN_COMM_FAILED,
+        ERR_ALARM_PRESENT = -1307, ERR_WRITE_ACCESS = INVALID_WRITE_ATTRIBUTE, INVALID_OPERATION = INVALID_WRITE_ATTRIBUTE,
+        NOT_INITIALISED = -1504,
     }
 }

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DravoVio.Common;
-using DravoVio.Common.Log;
-using DravoVio.DomainObjects.BO;
-using DravoVio.DomainObjects.Definition;
 using DravoVio.Utilities;
 using System.Threading;
 

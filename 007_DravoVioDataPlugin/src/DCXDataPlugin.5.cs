@@ -10,7 +10,7 @@ namespace DravoVio.DataPlugin
     /// Static lookup tables for the data recorder. Each call builds and returns a new list, so
     /// callers may change the result without affecting later calls.
     /// </summary>
-    public class DCXDataPlugin
+    public partial class DCXDataPlugin
     {
         /// <summary>
         /// Raw sensor formats, one entry per format code. Rows 5 and 7 reuse the limits of formats

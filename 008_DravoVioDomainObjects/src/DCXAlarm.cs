@@ -1,6 +1,5 @@
 using System;
 using DravoVio.Common;
-using DravoVio.Common.Entities.BAG;
 using DravoVio.Utilities;
 
 namespace DravoVio.DomainObjects

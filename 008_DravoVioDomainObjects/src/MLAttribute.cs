@@ -25,6 +25,21 @@ namespace DravoVio.DomainObjects
         private object _attributeValue;
 
         /// <summary>
+        /// IDs of the controller alarm-status attributes 894 to 953, one byte each in table 15.
+        /// </summary>
+        public const int
+            AlarmStatus894 = 894, AlarmStatus895 = 895, AlarmStatus896 = 896, AlarmStatus897 = 897, AlarmStatus898 = 898, AlarmStatus899 = 899,
+            AlarmStatus900 = 900, AlarmStatus901 = 901, AlarmStatus902 = 902, AlarmStatus903 = 903, AlarmStatus904 = 904, AlarmStatus905 = 905,
+            AlarmStatus906 = 906, AlarmStatus907 = 907, AlarmStatus908 = 908, AlarmStatus909 = 909, AlarmStatus910 = 910, AlarmStatus911 = 911,
+            AlarmStatus912 = 912, AlarmStatus913 = 913, AlarmStatus914 = 914, AlarmStatus915 = 915, AlarmStatus916 = 916, AlarmStatus917 = 917,
+            AlarmStatus918 = 918, AlarmStatus919 = 919, AlarmStatus920 = 920, AlarmStatus921 = 921, AlarmStatus922 = 922, AlarmStatus923 = 923,
+            AlarmStatus924 = 924, AlarmStatus925 = 925, AlarmStatus926 = 926, AlarmStatus927 = 927, AlarmStatus928 = 928, AlarmStatus929 = 929,
+            AlarmStatus930 = 930, AlarmStatus931 = 931, AlarmStatus932 = 932, AlarmStatus933 = 933, AlarmStatus934 = 934, AlarmStatus935 = 935,
+            AlarmStatus936 = 936, AlarmStatus937 = 937, AlarmStatus938 = 938, AlarmStatus939 = 939, AlarmStatus940 = 940, AlarmStatus941 = 941,
+            AlarmStatus942 = 942, AlarmStatus943 = 943, AlarmStatus944 = 944, AlarmStatus945 = 945, AlarmStatus946 = 946, AlarmStatus947 = 947,
+            AlarmStatus948 = 948, AlarmStatus949 = 949, AlarmStatus950 = 950, AlarmStatus951 = 951, AlarmStatus952 = 952, AlarmStatus953 = 953;
+
+        /// <summary>
         /// What is the system of the controller to which this attribute belongs to ?
         /// </summary>
         public SystemType SystemType { get; set; }

@@ -55,7 +55,12 @@ namespace DravoVio.DomainObjects
 	{
 		SENSOR_RES_NORMAL = 0,
 		SENSOR_RES_HIGH = 1,
-		SENSOR_RES_LOW = 2
+		SENSOR_RES_LOW = 2,
+		// Names the DCX reader and the reports use; NotLocal (a controller or CA sensor, which
+		// always takes its normal format) has a value of its own.
+		Normal = SENSOR_RES_NORMAL, NormalResFormat = SENSOR_RES_NORMAL,
+		High = SENSOR_RES_HIGH, HiRes = SENSOR_RES_HIGH, HighResFormat = SENSOR_RES_HIGH,
+		Low = SENSOR_RES_LOW, NotLocal = 3
 	}
 
 	public enum DCXSensorTypes

@@ -309,11 +309,10 @@ namespace DravoVio.EventParser
 
                             if (isConvert)
                             {
-                                // When the setting is Celcius, the raw value is converted with
-                                // ConvertCtoF. That implies the stored reading is in Celsius and
-                                // the display unit is the opposite one. Deltas use the delta
-                                // conversion, which has no offset.
-                                if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Celcius)
+                                // The stored reading is in Celsius; when the setting is
+                                // Fahrenheit it is converted with ConvertCtoF. Deltas use the
+                                // delta conversion, which has no offset.
+                                if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit)
                                 {
                                     if (!isTempDelta)
                                         result = (float)DataConversion.ConvertCtoF(result);
@@ -448,10 +447,8 @@ namespace DravoVio.EventParser
                             sb.Append(currentValue);
                             break;
                         case DataFormats.TEMP:
-                            float temp = 0;
-                            // When the setting isn't Celcius, temp stays 0 and "0" is appended,
-                            // not the raw value.
-                            if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Celcius)
+                            float temp = currentValue;
+                            if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit)
                                 temp = (float)DataConversion.ConvertCtoF(currentValue);
                             sb.Append(temp);
                             break;
@@ -459,7 +456,7 @@ namespace DravoVio.EventParser
                             float temp2 = Convert.ToSingle(currentValue / 100.0);
                             if (DECIMALPOINTS > 0)
                                 Math.Round(temp2, DECIMALPOINTS);
-                            if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Celcius)
+                            if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit)
                                 temp2 = (float)((float)DataConversion.ConvertCtoF(temp2) - 32);
                             sb.Append(string.Format("{0:0.0}", temp2));
 
@@ -477,9 +474,7 @@ namespace DravoVio.EventParser
         }
 
          /// <summary>
-         /// Float variant of GetData. For FLOAT fields it reads an IEEE single. It reads the unit
-         /// from AppSettings.SelectedTemperatureUnits, while GetData reads
-         /// ApplicationOptions.TemperatureUnit.
+         /// Float variant of GetData. For FLOAT fields it reads an IEEE single.
          /// </summary>
          public static float GetFloatData(byte[] eventData, int byteoffset, int bitoffset, int noofBits, DataFormats format, ref StringBuilder sb, int DECIMALPOINTS = 0, string stringsetData = "", bool avoidSpaces = false, bool useDefaultValue = true, bool isConvert = true, bool isVolts = false, bool isTempDelta = false)
         {
@@ -577,7 +572,7 @@ namespace DravoVio.EventParser
                             
                             if (isConvert)
                             {
-                                if (AppSettings.SelectedTemperatureUnits== TemperatureUnits.Celcius)
+                                if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit)
                                 {
                                     if (!isTempDelta)
                                         result = (float)DataConversion.ConvertCtoF(result);
@@ -701,8 +696,8 @@ namespace DravoVio.EventParser
                             sb.Append(currentValue);
                             break;
                         case DataFormats.TEMP:
-                            float temp = 0;
-                            if (AppSettings.SelectedTemperatureUnits == TemperatureUnits.Celcius)
+                            float temp = currentValue;
+                            if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit)
                                 temp = (float)DataConversion.ConvertCtoF(currentValue);
                             sb.Append(temp);
                             break;
@@ -710,7 +705,7 @@ namespace DravoVio.EventParser
                             float temp2 = Convert.ToSingle(currentValue / 100.0);
                             if (DECIMALPOINTS > 0)
                                 Math.Round(temp2, DECIMALPOINTS);
-                            if (AppSettings.SelectedTemperatureUnits == TemperatureUnits.Celcius)
+                            if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit)
                                 temp2 = (float)((float)DataConversion.ConvertCtoF(temp2) - 32);
                             sb.Append(string.Format("{0:0.0}", temp2));
 
@@ -730,7 +725,7 @@ namespace DravoVio.EventParser
 
         /// <summary>
         /// Formats a one-byte offset in hundredths in which bit 7 marks the sign, then appends it
-        /// with one decimal, converted when the setting is Celcius. The result is always 0, and
+        /// with one decimal, converted when the setting is Fahrenheit. The result is always 0, and
         /// errors are silently ignored.
         /// </summary>
         public static int GetSbyteData(int val, ref StringBuilder sby)
@@ -747,7 +742,7 @@ namespace DravoVio.EventParser
                     // The magnitude is 256 - val. For example, val 0xF6 (246) gives 10, shown as
                     // "-0.1". For val 128, the magnitude is 1.28.
                     double val2 = Math.Round(((float)(128 - (val - 128)) / 100), 2);
-                    if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Celcius)
+                    if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit)
                     {
                         ConvertFarenheit(val2, ref retVal);
                         // The minus sign is left off a zero magnitude so that "-0.0" never
@@ -767,7 +762,7 @@ namespace DravoVio.EventParser
                 }
                 else
                 {
-                    if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Celcius)
+                    if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit)
                     {
                         ConvertFarenheit(val1, ref retVal);
                         sby.Append(string.Format("{0:0.0}", retVal));

@@ -128,7 +128,7 @@ namespace DravoVio.OfflineServicesBase
         /// </summary>
         private DateTime _lastDailyRecDate;
 
-        private ReportHeaderFooterInfo _headerFooter;
+        private static ReportHeaderFooterInfo _headerFooter;
 
         /// <summary>
         /// Shared by every instance. DoFullParse resets it to 0, and each stored daily record takes
@@ -214,14 +214,11 @@ namespace DravoVio.OfflineServicesBase
 
 
             //If we have a previously parsed file and the current file has the same name, we do not need to parse the file once again, we can pass back the record.
-            if (_previouslyParsedFileName != DCXFilePath)
-            {
-                _previouslyParsedFileName = DCXFilePath;
-            }
-            else
+            if (_previouslyParsedFileName == DCXFilePath)
             {
                 return _doBasicParseResponse;
             }
+            _previouslyParsedFileName = null;
 
             dcxRecords = new List<HeaderRecord>();
 
@@ -433,9 +430,8 @@ namespace DravoVio.OfflineServicesBase
                 // when status holds that code at this point.
                 dex.Message = strMessage;
                 MessageLogger.HandleException(dex, LoggingType.Both);
-                // Clears the release and date state after any failure. Because the previous file
-                // name is already stored, a later call with the same path returns the cached
-                // response instead of parsing again.
+                // Clears the release and date state after any failure. No file name is stored, so
+                // a later call with the same path parses again.
                 InitMembers();
                 throw;
             }
@@ -473,6 +469,7 @@ namespace DravoVio.OfflineServicesBase
                 StatusCode = status,
                 RecordList = dcxRecords
             };
+            _previouslyParsedFileName = DCXFilePath;
 
 
 

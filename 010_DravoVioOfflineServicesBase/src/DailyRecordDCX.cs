@@ -167,8 +167,8 @@ namespace DravoVio.OfflineServicesBase
                     byte recMins = (byte)(recMinutes * 15 % 60);
 
                     _sensorsBytes[k] = (byte)Constants.SENSORDATA_PSEUDO_EVENTID; //Event type
-                    _sensorsBytes[k + 1] = recHours; //Event hours
-                    _sensorsBytes[k + 2] = recMins;//Event minutes
+                    _sensorsBytes[k + 1] = recMins; //Event minutes
+                    _sensorsBytes[k + 2] = recHours;//Event hours
                     _sensorsBytes[k + 3] = (byte)(maxSensorDataOffset + 3);//Event line length
 
                     _sensorsBytes[k + Constants.EVENTDATA_OVERHEAD] = (byte)configRecord.SensorConfigs.Count;

@@ -682,15 +682,14 @@ namespace DravoVio.OfflineServicesBase
 				case (UInt16)SYSTYPE_FNUM:
 				case (UInt16)PROBECALDATA_FNUM:
 					var byteList2 = byteData.ToList();
-					for (int i = 0; i < fieldlength; i++)
+					for (int i = 0; i < datatobeinsertedlist.Length; i++)
 					{
-						// Numeric and calibration fields get zero bytes inserted before the data,
-						// and the data that follows is left in place.
-						byteList2.Insert(fieldPositon + i, 0x00);
+						// Numeric and calibration fields are padded with zero bytes after their
+						// data up to the full length.
+						byteList2.Insert(fieldPositon + fieldLength + i, 0x00);
 					}
 					
 					byteData = byteList2.ToArray();
-					Array.Copy(datatobeinsertedlist, 0, byteData, fieldPositon, datatobeinsertedlist.Length);
 					Array.Copy(BitConverter.GetBytes((short)fieldlength), 0, byteData, fieldLengthPosition, 2);
 					break;
 				case (UInt16)FIRSTDAY_FNUM:

@@ -368,7 +368,7 @@ namespace DravoVio.OnlineServices
                                         (Byte)SubOperation.READ,
                                         (Byte)MLComponents.CADestBlock,
                                         licensedData,
-                                        CommonConstants.CCNReadBufferLength);
+                                        CommonConstants.CCNReadBufferLength, 3, 50);
 
                 if (ccnRes.StatusCode != StatusCodes.Successful)
                 {

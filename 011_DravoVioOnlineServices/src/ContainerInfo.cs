@@ -1,6 +1,6 @@
 using DravoVio.Common;
 using DravoVio.DomainObjects;
-using DravoVio.DomainObjects.TBCache;
+using static DravoVio.DomainObjects.TBCache;
 using System;
 using System.Collections.Generic;
 using DravoVio.OnlineServices.Configuration;

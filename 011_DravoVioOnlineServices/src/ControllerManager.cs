@@ -4,7 +4,6 @@ using DravoVio.Common;
 using DravoVio.Common.Resources;
 using DravoVio.CommonInterfaces;
 using DravoVio.CommEngine;
-using DravoVio.Diagnostics;
 using DravoVio.Utilities;
 using DravoVio.OnlineServices.Helpers;
 using System.Threading.Tasks;
@@ -195,7 +194,7 @@ namespace DravoVio.OnlineServices
                 ApplicationOptions.IPToCommunicate = "10.110.110.1";
                 ApplicationOptions.SelectedConnType = ConnectionType.WiFiNetwork;
                 ApplicationOptions.PortNumberToCommunicate = 2167;
-                CommonData.CommType = CommunicationType.CSI;
+                CommonData.CommType = CommunicationType.INTERNET;
 
                 connectionStatus = false;
 
@@ -391,7 +390,7 @@ namespace DravoVio.OnlineServices
                 ApplicationOptions.IPToCommunicate = "10.110.110.1";
                 ApplicationOptions.SelectedConnType = ConnectionType.WiFiNetwork;
                 ApplicationOptions.PortNumberToCommunicate = 2167;
-                CommonData.CommType = CommunicationType.CSI;
+                CommonData.CommType = CommunicationType.INTERNET;
 
                 connectionStatus = false;
 

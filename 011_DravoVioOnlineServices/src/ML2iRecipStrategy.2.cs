@@ -11,7 +11,6 @@ namespace DravoVio.OnlineServices
 {
     public partial class ML2iRecipStrategy :Strategy
     {
-        public override List<MLAttribute> Attributes { get; set; }
         public override async Task<ReadAttrubuteResponse> ReadAttribute(int attributeId, MLAttribute attribute)
         {
             // The found attribute comes back through response.Attribute, not through the argument.

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using Telvovel.LINEAppsLogging;
 using DravoVio.Common;
 using DravoVio.CommonInterfaces;
 using DravoVio.Utilities;
-using DravoVio.Application;
 using DravoVio.DomainObjects;
-using DravoVio.DomainObjects.MessageObjects;
 
 namespace DravoVio.OnlineServices
 {
@@ -16,6 +13,15 @@ namespace DravoVio.OnlineServices
         /// the whole list; it starts null until assigned.
         /// </summary>
         public override List<MLAttribute> Attributes { get; set; }
+
+        /// <summary>
+        /// No attribute table ships for this series, so the list starts empty and lookups find
+        /// nothing.
+        /// </summary>
+        public override void Intialize()
+        {
+            Attributes = new List<MLAttribute>();
+        }
 
     }
 }

@@ -6,10 +6,8 @@ using DravoVio.DomainObjects;
 
 namespace DravoVio.OnlineServices
 {
-    public class ML2iScrollStrategy : Strategy
+    public partial class ML2iScrollStrategy : Strategy
     {
-        public override List<MLAttribute> Attributes { get; set; }
-
         public async override Task<ReadAttrubuteResponse> ReadAttribute(int attributeId, MLAttribute attribute)
         {
             attribute = null;

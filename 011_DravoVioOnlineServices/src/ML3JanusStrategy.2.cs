@@ -9,7 +9,7 @@ namespace DravoVio.OnlineServices
     /// Holds the attribute table for SystemType.Janus controllers. Every entry in this file is
     /// built with SystemType.Janus.
     /// </summary>
-    public class ML3JanusStrategy : Strategy
+    public partial class ML3JanusStrategy : Strategy
     {
         /// <summary>
         /// Builds the table from scratch on each call. Entries are added in a fixed order, and

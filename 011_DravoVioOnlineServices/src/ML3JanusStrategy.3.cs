@@ -2,10 +2,9 @@ using System;
 using System.Threading.Tasks;
 using DravoVio.Common;
 using DravoVio.DomainObjects;
-using DravoVio.Networking;
 using DravoVio.Utilities;
 using System.Collections.Generic;
-using DravoVio.DomainObjects.TBCache;
+using static DravoVio.DomainObjects.TBCache;
 
 namespace DravoVio.OnlineServices
 {
@@ -13,10 +12,8 @@ namespace DravoVio.OnlineServices
     /// Online strategy for the ML3 controller: single writes are cached through
     /// attribute.Write(false) and only reach the controller when CommitCache runs.
     /// </summary>
-    public class ML3JanusStrategy : Strategy
+    public partial class ML3JanusStrategy : Strategy
     {
-        public override List<MLAttribute> Attributes { get; set; }
-
         #region Performance
 
         public async override Task<bool> WriteAttribute(MLAttribute attribute)

@@ -7,7 +7,7 @@ using DravoVio.Utilities;
 
 namespace DravoVio.OnlineServices
 {
-	public class ML3RecipStrategy : Strategy
+	public partial class ML3RecipStrategy : Strategy
 	{
 		public override List<MLAttribute> Attributes
 		{

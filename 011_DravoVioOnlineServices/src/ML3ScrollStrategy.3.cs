@@ -7,13 +7,8 @@ using DravoVio.Utilities;
 
 namespace DravoVio.OnlineServices
 {
-	public class ML3ScrollStrategy : Strategy
+	public partial class ML3ScrollStrategy : Strategy
 	{
-        public override List<MLAttribute> Attributes 
-		{
-			get;set;
-		}
-
         /// <summary>
         /// The attribute argument is never read: it is overwritten with the lookup result, and the
         /// caller receives the match only through response.Attribute.

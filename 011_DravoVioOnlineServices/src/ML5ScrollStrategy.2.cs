@@ -7,7 +7,6 @@ using DravoVio.DataPlugin;
 using DravoVio.DataPlugin.Scroll;
 using DravoVio.DataPlugin.Violin;
 using DravoVio.DomainObjects;
-using DravoVio.DomainObjects.Protocol;
 using DravoVio.Utilities;
 using Xamarin.Forms.Internals;
 
@@ -18,7 +17,7 @@ namespace DravoVio.OnlineServices
     /// the same 6301–6399 range, so that pair does not tell one entry from another. The leading
     /// number, the access kind and the five layout numbers do.
     /// </summary>
-    public class ML5ScrollStrategy : Strategy
+    public partial class ML5ScrollStrategy : Strategy
     {
         /// <summary>
         /// Rebuilds the table from scratch, so calling it again drops any entries added earlier

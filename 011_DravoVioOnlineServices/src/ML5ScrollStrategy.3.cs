@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using DravoVio.Common;
 using DravoVio.DomainObjects;
-using DravoVio.DomainObjects.TBCache;
+using static DravoVio.DomainObjects.TBCache;
 using DravoVio.Utilities;
 
 namespace DravoVio.OnlineServices
@@ -12,10 +12,8 @@ namespace DravoVio.OnlineServices
     /// Strategy used for the ML5 controller; reads pick only readable entries, and a list write
     /// routes values aimed at read-only entries to their write-only twin.
     /// </summary>
-    public class ML5ScrollStrategy : Strategy
+    public partial class ML5ScrollStrategy : Strategy
     {
-        public override List<MLAttribute> Attributes { get; set; }
-
         public override async Task<ReadAttrubuteResponse> ReadAttribute(int attributeId, MLAttribute attribute)
         {
             // The incoming parameter is overwritten here, so callers get the found attribute only

@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using DravoVio.DomainObjects.TBCache;
+using DravoVio.DomainObjects;
 using DravoVio.Utilities;
 using DravoVio.Common;
 

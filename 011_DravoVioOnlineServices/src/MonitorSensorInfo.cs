@@ -6,7 +6,6 @@ using DravoVio.Utilities;
 using DravoVio.DomainObjects;
 using DravoVio.Common.Resources;
 using DravoVio.Common;
-using DravoVio.Interfaces;
 using Xamarin.Forms;
 
 

@@ -50,6 +50,10 @@ namespace DravoVio.ReportingEngine
                 // only on the first row of a PTI and later rows of the same PTI leave that column
                 // blank.
                 List<PTIPrinted> IsPTICheck = new List<PTIPrinted>();
+                // The ref outputs are pointed at the shared member lists before the loop, so the
+                // header rows reach the caller even when no test is listed.
+                datacollection = _TripWiseCollection;
+                gridtripCollection = _TripWisegridCollection;
                 foreach (TripWiseTest rtdInstance in _rtdOrderCollection)
                 {
                 RTDStatusDetails currentRTDDetailsForTest;
@@ -1013,17 +1017,12 @@ namespace DravoVio.ReportingEngine
 
                     }
 
-                // The ref outputs are set to the shared member lists inside the loop. With an
-                // empty input list they are never assigned and keep whatever the caller passed in.
-                datacollection = _TripWiseCollection;
-                gridtripCollection = _TripWisegridCollection;
                 }
                 }
             catch (Exception exp)
                 {
                 // Any exception is logged and swallowed. Rows added before the failure stay in the
-                // member lists, and the ref outputs keep the value from the last completed
-                // iteration.
+                // member lists, which the ref outputs already point at.
                 MessageLogger.HandleException(exp, LoggingType.Error);
                 }
             }

@@ -365,6 +365,8 @@ namespace DravoVio.ReportingEngine {
         public int ReportOrder { get; set; }
 
         public string PTIId { get; set; }
+
+        public bool IsDisplayMandatory { get; set; }
     }
 
     public class GraphSensorData

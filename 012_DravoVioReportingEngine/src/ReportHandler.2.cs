@@ -441,9 +441,10 @@ namespace DravoVio.ReportingEngine
 
 
 
-                // The setpoint pseudo-sensor (ID 0) is put first in the caller's selected list and
-                // in each record's config list. Because of this, the first series is always the
-                // setpoint and the lookup below finds a config for it.
+                // The setpoint pseudo-sensor (ID 0) is put first in copies of the caller's selected
+                // list and of each record's config list. Because of this, the first series is always
+                // the setpoint and the lookup below finds a config for it.
+                UserSelectedSenList = new List<DCXSensorCfg>(UserSelectedSenList);
                 UserSelectedSenList.Insert(0, setpointsensor);
                 MessageLogger.LogMessage("ZZZZ >>Enter PopulateGraphReport");
 
@@ -460,7 +461,7 @@ namespace DravoVio.ReportingEngine
                             {
                                 prevrectime = record.RecordDate;
                             }
-                            List<DCXSensorCfg> SensorConfigsList = daily.AssociatedConfigRecord.SensorConfigs;
+                            List<DCXSensorCfg> SensorConfigsList = new List<DCXSensorCfg>(daily.AssociatedConfigRecord.SensorConfigs);
                             List<EventInstance> SensorEventlist = daily.SensorEventList;
                             List<EventInstance> eventlist = daily.EventList;
                             SensorConfigsList.Insert(0, setpointsensor);

@@ -73,8 +73,9 @@ namespace DravoVio.ReportingEngine
                 dcxsenConfigSetPoint.Acronym = "SetPoint";
                 dcxsenConfigSetPoint.Desc = "SetPoint";
                 // The set point pseudo-sensor (ID 0) is put first so series index 0 is always the
-                // set point; later checks on iSeriesIndex == 0 rely on this position. The caller's
-                // list is changed in place.
+                // set point; later checks on iSeriesIndex == 0 rely on this position. It goes into
+                // a copy, so the caller's list is left as it was.
+                UserSelectedSenList = new List<DCXSensorCfg>(UserSelectedSenList);
                 UserSelectedSenList.Insert(0, dcxsenConfigSetPoint);
                 MessageLogger.LogMessage("ZZZZ >>Enter PopulateGraphReport");
                 bNeedForIntialization = true;
@@ -110,10 +111,10 @@ namespace DravoVio.ReportingEngine
                         case RecTypes.CHARTLOG_DAILY:
                             DailyRecordDCX Graphrecord = (DailyRecordDCX)item;
 
-                            dbGraphSensorConfigs = Graphrecord.AssociatedConfigRecord.SensorConfigs;
+                            dbGraphSensorConfigs = new List<DCXSensorCfg>(Graphrecord.AssociatedConfigRecord.SensorConfigs);
                             dbGraphSensorEvents = Graphrecord.SensorEventList;
                             dbGraphEventRecords = Graphrecord.EventList;
-                            // The same set point config is inserted at the front of each daily
+                            // The set point config is put at the front of a copy of each daily
                             // record's sensor list, so a Find on SensorID 0 matches it for every
                             // record processed.
                             dbGraphSensorConfigs.Insert(0, dcxsenConfigSetPoint);
@@ -435,10 +436,9 @@ namespace DravoVio.ReportingEngine
                                                 }
                                                 else
                                                 {
-                                                    iSensorID = 0;
-                                                    // A sensor not configured in this record is keyed
-                                                    // under ID 0 here, but its data is still added under
-                                                    // its own SensorID.
+                                                    // A sensor not configured in this record keeps its
+                                                    // own series, where its data is added below.
+                                                    iSensorID = UserSelectedSenList[iSeriesIndex].SensorID;
                                                     sSensorName = "SensorId" + UserSelectedSenList[iSeriesIndex].SensorID;
                                                     bIsTempSensor = false;
                                                 }

@@ -75,7 +75,7 @@ namespace DravoVio.ReportingEngine
                         // The third slot starts as an empty string. Its value is read back after
                         // MethodInvoke as the decoded event text, so the slot order here must
                         // match what the ParseEvent method expects.
-                        object [] objparam= new object[] { ev.EventLength,ev.Data, text };
+                        object [] objparam= new object[] { ev.DataLen,ev.Data, text };
                         bool re = MethodInvoke(assembly, sClassName, methodName, objparam);
                         if (!re)
                         {

@@ -440,191 +440,191 @@ namespace DravoVio.ReportingEngine
             {
                 // Fault
                 case (int)EventDictionaryId.EV_FAULT:
-                    Event1.ParseEvent(dataLen, data, ref message);
+                    Event1.ParseEvent(dataLen, data, out message);
                     break;
                 // General warning
                 case (int)EventDictionaryId.EV_GENERAL_WARNING:
-                    Event2.ParseEvent(dataLen, data, ref message);
+                    Event2.ParseEvent(dataLen, data, out message);
                     break;
                 // General Alarm
                 case (int)EventDictionaryId.EV_GENERAL_ALARM:
-                    Event3.ParseEvent(dataLen, data, ref message);
+                    Event3.ParseEvent(dataLen, data, out message);
                     break;
 
                 // Configure
                 case (int)EventDictionaryId.EV_ORIG_UNIT_CONFIG:
-                    Event4.ParseEvent(dataLen, data, ref message);
+                    Event4.ParseEvent(dataLen, data, out message);
                     break;
                 // Unit change state
                 case (int)EventDictionaryId.EV_UNIT_STATE:
-                    Event6.ParseEvent(dataLen, data, ref message);
+                    Event6.ParseEvent(dataLen, data, out message);
                     break;
                 // EC Event
                 case (int)EventDictionaryId.EV_EC_EVENT_X:
-                    Event7.ParseEvent(dataLen, data, ref message);
+                    Event7.ParseEvent(dataLen, data, out message);
                     break;
                 // Event start/power up
                 case (int)EventDictionaryId.EV_POWER_ON_RESET:
-                    Event8.ParseEvent(dataLen, data, ref message);
+                    Event8.ParseEvent(dataLen, data, out message);
                     break;
                 // Cycle select
                 case (int)EventDictionaryId.EV_CYCLE_CHANGE:
-                    Event9.ParseEvent(dataLen, data, ref message);
+                    Event9.ParseEvent(dataLen, data, out message);
                     break;
                 // Defrost select
                 case (int)EventDictionaryId.EV_DEFROSTCHANGE:
-                    Event10.ParseEvent(dataLen, data, ref message);
+                    Event10.ParseEvent(dataLen, data, out message);
                     break;
                 // Event date/time change
                 case (int)EventDictionaryId.EV_DATETIME_CHANGED:
-                    Event11.ParseEvent(dataLen, data, ref message);
+                    Event11.ParseEvent(dataLen, data, out message);
                     break;
                 // Perishable split state
                 case (int)EventDictionaryId.EV_PERISHABLE_SPLIT_STATE:
-                    Event13.ParseEvent(dataLen, data, ref message);
+                    Event13.ParseEvent(dataLen, data, out message);
                     break;
                 // Configure there
                 case (int)EventDictionaryId.EV_FINAL_UNIT_CONFIG:
-                    Event14.ParseEvent(dataLen, data, ref message);
+                    Event14.ParseEvent(dataLen, data, out message);
                     break;
                 // CCIL Status similar to fault
                 case (int)EventDictionaryId.EV_IP_SCM_COMM_LOST:
-                    Event18.ParseEvent(dataLen, data, ref message);
+                    Event18.ParseEvent(dataLen, data, out message);
                     break;
                 // CCIL NAK
                 case (int)EventDictionaryId.EV_IP_SCM_COMM_NOACK:
-                    Event19.ParseEvent(dataLen, data, ref message);
+                    Event19.ParseEvent(dataLen, data, out message);
                     break;
                 // Remote network alarm
                 case (int)EventDictionaryId.EV_REMOTE_NETWORK_ALARM:
-                    Event21.ParseEvent(dataLen, data, ref message);
+                    Event21.ParseEvent(dataLen, data, out message);
                     break;
                 // EC power transition
                 case (int)EventDictionaryId.EV_EC_PWR_TRANS_EVENT:
-                    Event22.ParseEvent(dataLen, data, ref message);
+                    Event22.ParseEvent(dataLen, data, out message);
                     break;
                 // SE Network Event
                 case (int)EventDictionaryId.EV_PROTO_CC_EVENT_RCVD:
                     // This event is handled through GetEvent24Text, which leaves its text in
                     // _eventText rather than filling a ref parameter.
-                    GetEvent24Text(EventDictionaryId.EV_PROTO_CC_EVENT_RCVD, data);
+                    GetEvent24Text((int)EventDictionaryId.EV_PROTO_CC_EVENT_RCVD, data);
                     message = _eventText;
                     break;
                 // BatteryVoltageAlarm
                 case (int)EventDictionaryId.EV_BATTERY_CHRG_XFR:
-                    Event29.ParseEvent(dataLen, data, ref message);
+                    Event29.ParseEvent(dataLen, data, out message);
                     break;
                 // Economy control
                 case (int)EventDictionaryId.EV_DYN_ALARM_LIMIT_EFFECTIVE:
-                    Event30.ParseEvent(dataLen, data, ref message);
+                    Event30.ParseEvent(dataLen, data, out message);
                     break;
                 // TransmitterWarning
                 case (int)EventDictionaryId.EV_LCD_UPDATE_EVENT_TX_UNIT:
-                    Event31.ParseEvent(dataLen, data, ref message);
+                    Event31.ParseEvent(dataLen, data, out message);
                     break;
                 // WarningAlarmLog
                 case (int)EventDictionaryId.EV_IP_TEMP_REC_EVENT:
-                    Event32.ParseEvent(dataLen, data, ref message);
+                    Event32.ParseEvent(dataLen, data, out message);
                     break;
                 // Trouble Alarm
                 case (int)EventDictionaryId.EV_IP_TEMP_REC_ALARM:
-                    Event33.ParseEvent(dataLen, data, ref message);
+                    Event33.ParseEvent(dataLen, data, out message);
                     break;
                 // Event 39
                 case (int)EventDictionaryId.EV_LCD_UPDATE_EVENT_RX_UNIT:
-                    Event39.ParseEvent(dataLen, data, ref message);
+                    Event39.ParseEvent(dataLen, data, out message);
                     break;
                 // Event 40
                 case (int)EventDictionaryId.EV_NETWORK_ERROR:
-                    Event40.ParseEvent(dataLen, data, ref message);
+                    Event40.ParseEvent(dataLen, data, out message);
                     break;
                 // SCU status
                 case (int)EventDictionaryId.EV_RESET:
-                    Event50.ParseEvent(dataLen, data, ref message);
+                    Event50.ParseEvent(dataLen, data, out message);
                     break;
                 // SCU alarm
                 case (int)EventDictionaryId.EV_REG_SET_ERROR_RETURNED:
-                    Event52.ParseEvent(dataLen, data, ref message);
+                    Event52.ParseEvent(dataLen, data, out message);
                     break;
                 // Temprecorder send
                 case (int)EventDictionaryId.EV_IP_TEMP_REC_SEND_CONFIG_INFO:
-                    Event53.ParseEvent(dataLen, data, ref message);
+                    Event53.ParseEvent(dataLen, data, out message);
                     break;
                 // Message Parse
                 case (int)EventDictionaryId.EV_SAVE_AP_CONFIG_PARMS:
-                    Event54.ParseEvent(dataLen, data, ref message);
+                    Event54.ParseEvent(dataLen, data, out message);
                     break;
                 // Message Parse
                 case (int)EventDictionaryId.EV_DEFROST_INITIATEDBY_SENSOR:
-                    Event58.ParseEvent(dataLen, data, ref message);
+                    Event58.ParseEvent(dataLen, data, out message);
                     break;
                 // Message Parse
                 case (int)EventDictionaryId.EV_DEF_PARMS_CHANGED:
-                    Event59.ParseEvent(dataLen, data, ref message);
+                    Event59.ParseEvent(dataLen, data, out message);
                     break;
                 // Event63 for  PPD enable/disable Event
                 case (int)EventDictionaryId.EV_PPD_PARAM_CHANGED:
-                    Event63.ParseEvent(dataLen, data, ref message);
+                    Event63.ParseEvent(dataLen, data, out message);
                     break;
                 // Event64 RIG
                 case (int)EventDictionaryId.EV_REMOTE_NETWORK_FUNCTION:
-                    Event64.ParseEvent(dataLen, data, ref message);
+                    Event64.ParseEvent(dataLen, data, out message);
                     break;
                 // event66 alarmresend
                 case (int)EventDictionaryId.EV_NETWORK_DATA_TIMEOUT:
-                    Event66.ParseEvent(dataLen, data, ref message);
+                    Event66.ParseEvent(dataLen, data, out message);
                     break;
                 // UY: USDA Treatment Summary
                 case (int)EventDictionaryId.EV_USDA_TREATMENT_SUMMARY_DATA:
-                    Event67.ParseEvent(dataLen, data, ref message);
+                    Event67.ParseEvent(dataLen, data, out message);
                     break;
                 // UY: USDA Comment
                 case (int)EventDictionaryId.EV_USDA_COMMENT:
-                    Event68.ParseEvent(dataLen, data, ref message);
+                    Event68.ParseEvent(dataLen, data, out message);
                     break;
                 // P4: Set Sub Type Parms
                 case (int)EventDictionaryId.EV_SET_SUB_TYPE_PARMS:
-                    Event77.ParseEvent(dataLen, data, ref message);
+                    Event77.ParseEvent(dataLen, data, out message);
                     break;
                 // P4: Get Sub Type Parms
                 case (int)EventDictionaryId.EV_GET_SUB_TYPE_PARMS:
-                    Event78.ParseEvent(dataLen, data, ref message);
+                    Event78.ParseEvent(dataLen, data, out message);
                     break;
                 // P4: Set Sub Type Parms Ack
                 case (int)EventDictionaryId.EV_SET_SUB_TYPE_PARMS_ACK:
-                    Event82.ParseEvent(dataLen, data, ref message);
+                    Event82.ParseEvent(dataLen, data, out message);
                     break;
                 // P4: Lcd key event
                 case (int)EventDictionaryId.EV_UY_LCDKEY:
-                    Event88.ParseEvent(dataLen, data, ref message);
+                    Event88.ParseEvent(dataLen, data, out message);
                     break;
                 // UY: Vent Adjustment
                 case (int)EventDictionaryId.EV_UY_VM_ADJUSTMENT_APPLIED:
-                    Event141.ParseEvent(dataLen, data, ref message);
+                    Event141.ParseEvent(dataLen, data, out message);
                     break;
                 // UY: Get V/M Response
                 case (int)EventDictionaryId.EV_UY_CGA_RESPONSE_WITH_MODE:
-                    Event143.ParseEvent(dataLen, data, ref message);
+                    Event143.ParseEvent(dataLen, data, out message);
                     break;
                 // UY: Get Sensor Response
                 case (int)EventDictionaryId.EV_UY_SENSOR_RESPONSE:
-                    Event144.ParseEvent(dataLen, data, ref message);
+                    Event144.ParseEvent(dataLen, data, out message);
                     break;
                 // UY: FSP Response
                 case (int)EventDictionaryId.EV_FAV_SENSOR_SETTINGS_UPDATED:
-                    Event145.ParseEvent(dataLen, data, ref message);
+                    Event145.ParseEvent(dataLen, data, out message);
                     break;
                 // UY: Start atmosphere test
                 case (int)EventDictionaryId.EV_UY_FORCE_ATMOS_TEST:
-                    Event148.ParseEvent(dataLen, data, ref message);
+                    Event148.ParseEvent(dataLen, data, out message);
                     break;
                 // UY Ventilation Mode Enable Event
                 case (int)EventDictionaryId.EV_UY_SET_SYS_OP_MODE_EVENT:
-                    Event151.ParseEvent(dataLen, data, ref message);
+                    Event151.ParseEvent(dataLen, data, out message);
                     break;
                 // UY Command Set Vent Option Function
                 case (int)EventDictionaryId.EV_UY_CSL_RESPONSE:
-                    Event152.ParseEvent(dataLen, data, ref message);
+                    Event152.ParseEvent(dataLen, data, out message);
                     break;
             }
             return message;

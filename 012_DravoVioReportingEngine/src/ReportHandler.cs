@@ -380,8 +380,8 @@ namespace DravoVio.ReportingEngine
                     case ReportTypeTemplate.SENSOREVENT_RPT:
                         // The sensor, event, pretrip, raw-data and combined reports all share one
                         // builder, which receives the report type to tell them apart.
-                        await PopulateData(request, _recordsList, reportType,
-                                     request.SelecSenlist, generateReport.SelectedSensorsList, repheader, generateReport.TextViewObjetcs);
+                        await PopulateData(request.SelecSenlist, request, _recordsList, reportType,
+                                     generateReport.TextViewObjetcs, generateReport.SelectedSensorsList, repheader);
                         break;
                     case ReportTypeTemplate.COLDTRTMNT_RPT:
                         // The cold-treatment and alarm titles end with the container ID. That

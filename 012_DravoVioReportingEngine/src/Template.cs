@@ -37,6 +37,9 @@ namespace DravoVio.ReportingEngine
         PROBE_CALIBRATION = 0x800,
         COLD_TREATMENT = 0x1000,
         TRIPWISE_RPT = 0x2000,
+        // Names the trip-wise views use.
+        TripWise = TRIPWISE_RPT, TripwiseRecords = TRIPWISE_RPT, TripWiseAlarm = TRIPWISE_RPT,
+        UserLoggedEvent = 0x4000,
     }
 
     public enum StyleType
@@ -46,6 +49,11 @@ namespace DravoVio.ReportingEngine
         NewRecord,
         Bold,
         None,
+        // Styles the report views give their own header rows.
+        SN,
+        heading1,
+        Italic,
+        Normal,
     }
 
     /// <summary>
@@ -67,7 +75,29 @@ namespace DravoVio.ReportingEngine
         GRAPHICAL_LINEAR_TEMP_CHART_RPT,
         GRAPHICAL_CIRCULAR_TEMP_CHART_RPT,
         CUSTOM_RPT,
-        TRIPWISE_RPT
+        TRIPWISE_RPT,
+        GRAPHICAL_ACCTUAL_CHART_RPT,
+        GRAPHICAL_BAR_CHART,
+        // Names the report views use for the same report kinds.
+        SENSOR = SENSOR_RPT, Sensor = SENSOR_RPT,
+        RAW_DATA = SENSORDATA_RPT, SensorData = SENSORDATA_RPT,
+        SHUTTLE_ACTIVE = EVENT_RPT, Event = EVENT_RPT,
+        SENSOR_AND_EVENT = SENSOREVENT_RPT, SensorAndEvent = SENSOREVENT_RPT,
+        COLD_TREATMENT_SUMMARY = COLDTRTMNT_RPT, ColdTreatmentSummary = COLDTRTMNT_RPT,
+        CONTROLLER_PRETRIP_SUMMARY = CNTRLPRETRIPS_RPT, ControllerPretrips = CNTRLPRETRIPS_RPT,
+        ALARM_ACTIVE = ALARM_RPT, AlarmSummary = ALARM_RPT,
+        RAW_DATA_SETPOINT = RAWDATA_RPT, RawData = RAWDATA_RPT,
+        TRIPWIZE_SUMMARY_REPORT = TRIPWISE_RPT, TripWiseSummary = TRIPWISE_RPT, TripWiseSummaryReport = TRIPWISE_RPT,
+        TripwiseReport = TRIPWISE_RPT, TripWise = TRIPWISE_RPT, RPT_TRIP_WISE_ALARM = TRIPWISE_RPT,
+        Graph = GRAPHICAL_RPT, ChartViewReport = GRAPHICAL_RPT, Line = GRAPHICAL_RPT,
+        LineraTrackingReport = GRAPHICAL_LINEAR_TEMP_CHART_RPT, LinearGraphReport = GRAPHICAL_LINEAR_TEMP_CHART_RPT,
+        Temprature = GRAPHICAL_LINEAR_TEMP_CHART_RPT,
+        CircularTrackingReport = GRAPHICAL_CIRCULAR_TEMP_CHART_RPT, CircularGraphReport = GRAPHICAL_CIRCULAR_TEMP_CHART_RPT,
+        TemperatureCircular = GRAPHICAL_CIRCULAR_TEMP_CHART_RPT,
+        // Report kinds the shared report-settings views test for; this engine builds none of them.
+        Standard = GRAPHICAL_BAR_CHART + 1, EventInterval, EventProximity, EventPullDown, EventMonthly, Detail, PowerBI, ULReport,
+        FatalReport, FatalReportAlone, S2Report, Speeding, Business, Fuel, Duration, OOR, DPR, Exceptions,
+        ExceptionsTCS, UserLoggedTemplate, TripWiseTemplate,
     }
 
     /// <summary>
@@ -104,6 +134,44 @@ namespace DravoVio.ReportingEngine
         Check,
         Pass
     }
+
+    /// <summary>
+    /// Event ids that GetEventMessage and FormatEventMsg switch on; each value is the N of the
+    /// EventN parser it dispatches to.
+    /// </summary>
+    public enum EventDictionaryId
+    {
+        EV_FAULT = 1, EV_GENERAL_WARNING = 2, EV_GENERAL_ALARM = 3, EV_ORIG_UNIT_CONFIG = 4, EV_UNIT_STATE = 6,
+        EV_EC_EVENT_X = 7, EV_POWER_ON_RESET = 8, EV_CYCLE_CHANGE = 9, EV_DEFROSTCHANGE = 10, EV_DATETIME_CHANGED = 11,
+        EV_PERISHABLE_SPLIT_STATE = 13, EV_FINAL_UNIT_CONFIG = 14, EV_IP_SCM_COMM_LOST = 18, EV_IP_SCM_COMM_NOACK = 19,
+        EV_REMOTE_NETWORK_ALARM = 21, EV_EC_PWR_TRANS_EVENT = 22, EV_PROTO_CC_EVENT_RCVD = 24, EV_BATTERY_CHRG_XFR = 29,
+        EV_DYN_ALARM_LIMIT_EFFECTIVE = 30, EV_LCD_UPDATE_EVENT_TX_UNIT = 31, EV_IP_TEMP_REC_EVENT = 32,
+        EV_IP_TEMP_REC_ALARM = 33, EV_LCD_UPDATE_EVENT_RX_UNIT = 39, EV_NETWORK_ERROR = 40, EV_RESET = 50,
+        EV_REG_SET_ERROR_RETURNED = 52, EV_IP_TEMP_REC_SEND_CONFIG_INFO = 53, EV_SAVE_AP_CONFIG_PARMS = 54,
+        EV_DEFROST_INITIATEDBY_SENSOR = 58, EV_DEF_PARMS_CHANGED = 59, EV_PPD_PARAM_CHANGED = 63,
+        EV_REMOTE_NETWORK_FUNCTION = 64, EV_NETWORK_DATA_TIMEOUT = 66, EV_USDA_TREATMENT_SUMMARY_DATA = 67,
+        EV_USDA_COMMENT = 68, EV_SET_SUB_TYPE_PARMS = 77, EV_GET_SUB_TYPE_PARMS = 78, EV_SET_SUB_TYPE_PARMS_ACK = 82,
+        EV_UY_LCDKEY = 88, EV_UY_VM_ADJUSTMENT_APPLIED = 141, EV_UY_CGA_RESPONSE_WITH_MODE = 143,
+        EV_UY_SENSOR_RESPONSE = 144, EV_FAV_SENSOR_SETTINGS_UPDATED = 145, EV_UY_FORCE_ATMOS_TEST = 148,
+        EV_UY_SET_SYS_OP_MODE_EVENT = 151, EV_UY_CSL_RESPONSE = 152,
+    }
+
+    /// <summary>System families whose graph points at midnight use the 0001-01-01 reference.</summary>
+    public enum SYSTEM_TYPE { DCM_R, DCM_R_T }
+
+    /// <summary>
+    /// Events the temperature graph marks as OFF: 140 "Power State" with data byte 0, and 102 "All
+    /// sensors out of range - Start".
+    /// </summary>
+    public enum DCXEventsEnum { CONTROL_RUN = 140, EVENT_SENSOR_OUT_OF_RANGE = 102 }
+
+    /// <summary>0x8C - 0x00 : 140 - 0, as GenerateGraph tests them.</summary>
+    public enum DATALOGGERCMDS_EVENTS { SMOKE_CONTROL = 0x8C }
+
+    public enum SYST_SMOKE_ON { OFF = 0x00 }
+
+    /// <summary>Trip-wise test identifiers, byte 0 of event 122.</summary>
+    public enum TestIdentifier { CheckControllerModel }
 
     /// <summary>
     /// Only the four id arrays carry DataMember. The base-class properties are not marked for the
@@ -177,31 +245,31 @@ namespace DravoVio.ReportingEngine
             switch (sysType)
             {
                 case 5:
-                    SysType = SystemType.DAS_400;
+                    SysType = SystemType.ML2iRecip;
                     break;
 
                 case 6:
-                    SysType = SystemType.DAS_600;
+                    SysType = SystemType.ML2iScroll;
                     break;
 
                 case 7:
-                    SysType = SystemType.DAS_700;
+                    SysType = SystemType.ML2;
                     break;
 
                 case 10:
-                    SysType = SystemType.DAS_1000;
+                    SysType = SystemType.ML3Recip;
                     break;
 
                 case 11:
-                    SysType = SystemType.DAS_1100;
+                    SysType = SystemType.ML3Scroll;
                     break;
 
                 case 12:
-                    SysType = SystemType.DAS_1200;
+                    SysType = SystemType.ML3Janus;
                     break;
 
                 case 13:
-                    SysType = SystemType.DAS_1300;
+                    SysType = SystemType.ML5Scroll;
                     break;
 
             }

@@ -9,7 +9,10 @@ namespace DravoVio
         Info,
         Debug,
         Trace,
-        Error
+        Error,
+        // Names the callers use for the same four levels.
+        INFO = Info, Information = Info, Normal = Info, FunctionEntry = Trace,
+        ERROR = Error, Exception = Error, EXCEPTION = Error, Fatal = Error, FATAL = Error, Crash = Error, BugTrackerLogType = Error,
     }
 
     /// <summary>

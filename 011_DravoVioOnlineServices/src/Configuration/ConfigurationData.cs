@@ -13,7 +13,7 @@ using DravoVio.Common.Resources;
 
 namespace DravoVio.OnlineServices.Configuration
 {
-    public class ConfigurationData
+    public partial class ConfigurationData
     {
         #region instance-variables
 

@@ -1,5 +1,4 @@
 using System;
-using DravoVio.DomainObjects.CommDevice;
 
 namespace DravoVio.OnlineServices.DemoMode
 {

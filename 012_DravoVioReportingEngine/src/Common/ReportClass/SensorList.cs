@@ -1,6 +1,6 @@
 using System;
 
-namespace Common.ReportClass
+namespace DravoVio.Common.ReportClass
 {
     /// <summary>
     /// Holds one line of report text; the only member is ReportLine, which starts as null.

@@ -1,0 +1,9 @@
+namespace DravoVio.CommonInterfaces
+{
+    public interface IAppVersion
+    {
+        string GetVersion();
+        string GetBuild();
+        string GetOsVersion();
+    }
+}

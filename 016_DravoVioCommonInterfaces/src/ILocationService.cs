@@ -1,0 +1,7 @@
+namespace DravoVio.CommonInterfaces
+{
+    public interface ILocationService
+    {
+        void LocationServiceEnable(bool isDeviceLevel);
+    }
+}

@@ -1,0 +1,7 @@
+namespace DravoVio.CommonInterfaces
+{
+    public interface IToastMessage
+    {
+        void DisplayMessage(string message);
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using DravoVio.CommEngine;
+using DravoVio.Common;
+using DravoVio.CommonInterfaces;
+using DravoVio.DomainObjects;
+using Xunit;
+
+namespace DravoVio.Data.Tests
+{
+    /// <summary>
+    /// The controller end of the CCN link: serves blocks by table and block, records every frame.
+    /// </summary>
+    class FakeConnection : IConnection
+    {
+        public Dictionary<(byte, byte), byte[]> Blocks = new Dictionary<(byte, byte), byte[]>();
+        public List<(byte Addr, byte Table, byte Block)> Reads = new List<(byte, byte, byte)>();
+        public List<(byte Addr, byte Table, byte Block, byte[] Data)> Writes = new List<(byte, byte, byte, byte[])>();
+
+        public bool DeviceConnected { get; set; } = true;
+        public Task<StatusCodes> TryConnection() => Task.FromResult(StatusCodes.SUCCESS);
+
+        public Task<StatusCodes> WriteData(byte addr, byte table, byte block, byte[] data, byte size)
+        {
+            Writes.Add((addr, table, block, data.Take(size).ToArray()));
+            return Task.FromResult(StatusCodes.SUCCESS);
+        }
+
+        public Task<CCNResponse> ReadData(byte addr, byte table, byte block, byte[] buf, byte size, int retries, int delay)
+        {
+            Reads.Add((addr, table, block));
+            if (!Blocks.TryGetValue((table, block), out var data))
+                return Task.FromResult(new CCNResponse { StatusCode = StatusCodes.CCN_NO_CONNECTION });
+            return Task.FromResult(new CCNResponse { StatusCode = StatusCodes.SUCCESS, ResponseData = (byte[])data.Clone(), BufferSize = (byte)data.Length });
+        }
+
+        public Task<CCNResponse> ReadData(byte addr, byte table, byte block, byte[] buf, short size, int retries, int delay)
+            => ReadData(addr, table, block, buf, (byte)size, retries, delay);
+
+        public Task<CCNResponse> WriteAndReadData(byte addr, byte table, byte block, byte[] buf, byte size)
+            => throw new NotSupportedException();
+    }
+
+    /// <summary>
+    /// MLAttribute reads and writes through the shared TableBlockCache (TBCache.DataCache). Every
+    /// test uses its own table/block so that the 3 s cache of one test does not serve another.
+    /// </summary>
+    public class AttributeCacheTests
+    {
+        readonly FakeConnection link = new FakeConnection();
+
+        public AttributeCacheTests()
+        {
+            ConnectionManager.GetConnection = link;
+        }
+
+        static MLAttribute Attr(int id, Accessbility access, int table, int block, int offset, int length, int fmt)
+            => new MLAttribute(id, SystemType.ML3Recip, 5101, 5199, access, AttrSRC.ECC, table, block, offset, length, fmt,
+                               false, false, false, 0, "attr " + id);
+
+        static byte[] Noise(int length) => Enumerable.Range(0, length).Select(i => (byte)(0xA0 + i)).ToArray();
+
+        public static IEnumerable<object[]> Formats => new[]
+        {
+            // block, offset, field bytes, format ID, decoded value
+            new object[] { 2, 30, BitConverter.GetBytes(-18.5f), 9, -18.5f },                 // float32 LE
+            new object[] { 3, 10, new byte[] { 0x66, 0x08 }, 6, 21.5f },                      // LE hundredths
+            new object[] { 4, 12, new byte[] { 0x01, 0x2C }, 2, 300 },                        // big-endian word
+            new object[] { 5, 10, "ABCU1234567\0"u8.ToArray(), 11, "ABCU1234567" },           // text up to NUL
+        };
+
+        [Theory]
+        [MemberData(nameof(Formats))]
+        public async Task ReadDecodesTheFieldAtItsOffsetByFormat(int block, int offset, byte[] field, int fmt, object expected)
+        {
+            byte[] data = Noise(40);
+            field.CopyTo(data, offset);
+            link.Blocks[(15, (byte)block)] = data;
+            var attr = Attr(1, Accessbility.READABLE, 15, block, offset, field.Length, fmt);
+
+            Assert.Equal(StatusCodes.OK, await attr.Read(true));
+
+            Assert.Equal(expected, attr.AttributeValue);
+            Assert.Equal(((byte)0x30, (byte)15, (byte)block), link.Reads.Single());
+        }
+
+        [Fact]
+        public async Task TemperatureIsShownInFahrenheitWhenThatUnitIsSet()
+        {
+            byte[] data = new byte[8];
+            BitConverter.GetBytes(5.0f).CopyTo(data, 4);
+            link.Blocks[(7, 20)] = data;
+            var attr = new MLAttribute(2, SystemType.ML3Recip, 5101, 5199, Accessbility.READABLE, AttrSRC.ECC, 7, 20, 4, 4, 9,
+                                       false, false, false, 0, "Return", -1, AttributeDataSourceType.TemperatureActual);
+            ApplicationOptions.TemperatureUnit = TemperatureUnits.Fahrenheit;
+            try
+            {
+                await attr.Read(true);
+            }
+            finally
+            {
+                ApplicationOptions.TemperatureUnit = TemperatureUnits.Celsius;
+            }
+            Assert.Equal(41.0, Convert.ToDouble(attr.AttributeValue), 3);
+        }
+
+        [Fact]
+        public async Task FieldBeyondTheBlockIsNotInitialised()
+        {
+            link.Blocks[(15, 6)] = new byte[20];
+            var attr = Attr(1, Accessbility.READABLE, 15, 6, 30, 4, 9);
+
+            Assert.Equal(StatusCodes.NOT_INITIALISED, await attr.Read(true));
+            Assert.Null(attr.AttributeValue);
+        }
+
+        [Fact]
+        public async Task FreshBlockIsServedFromCacheUntilAForcedRead()
+        {
+            link.Blocks[(5, 1)] = Noise(30);
+            var serial = Attr(29, Accessbility.READABLE, 5, 1, 0, 8, 11);
+            var revision = Attr(27, Accessbility.READABLE, 5, 1, 8, 2, 4);
+
+            await serial.Read(true);
+            await revision.Read();
+            Assert.Single(link.Reads);
+
+            await revision.Read(true);
+            Assert.Equal(2, link.Reads.Count);
+        }
+
+        [Fact]
+        public async Task WriteIntoAReadBlockCommitsTheWholeBlockWithTheFieldReplaced()
+        {
+            byte[] parameters = Noise(25);
+            link.Blocks[(18, 2)] = parameters;
+            var param = Attr(105, Accessbility.BOTH, 18, 2, 12, 1, 3);
+            await param.Read(true);
+
+            param.AttributeValue = (byte)7;
+            Assert.Equal(StatusCodes.SUCCESS, await param.Write(true));
+
+            byte[] expected = (byte[])parameters.Clone();
+            expected[12] = 7;
+            var frame = link.Writes.Single();
+            Assert.Equal(((byte)0x30, (byte)18, (byte)2), (frame.Addr, frame.Table, frame.Block));
+            Assert.Equal(expected, frame.Data);
+        }
+
+        [Fact]
+        public async Task SetpointIsWrittenAsSignedHundredthsAndReadOnlyRowsAreRefused()
+        {
+            var readRow = Attr(1, Accessbility.READABLE, 15, 7, 30, 4, 9);
+            readRow.AttributeValue = -18.5f;
+            Assert.Equal(StatusCodes.INVALID_OPERATION, await readRow.Write(true));
+            Assert.Empty(link.Writes);
+
+            var writeRow = Attr(1, Accessbility.WRITABLE, 18, 1, 0, 2, 8);
+            writeRow.AttributeValue = -18.5f;
+            Assert.Equal(StatusCodes.SUCCESS, await writeRow.Write(true));
+
+            var frame = link.Writes.Single();
+            Assert.Equal(((byte)18, (byte)1), (frame.Table, frame.Block));
+            Assert.Equal(new byte[] { 0xC6, 0xF8 }, frame.Data);
+        }
+    }
+}
