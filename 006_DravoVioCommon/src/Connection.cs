@@ -20,5 +20,7 @@ namespace DravoVio.Common
         Serial = 0,
         WIFI = 1,
         USB = 2,
+        // Name the online services set for the controller's Wi-Fi network.
+        WiFiNetwork = WIFI,
     }
 }

@@ -86,6 +86,22 @@ namespace DravoVio.Common
         // sources): values of their own above the family bits.
         BitMultiSpeed = 0x400, Mcs, Connex, ConnexMs, Supply, Return, Mixed, Pseudo, Spare, Generic,
         Xml, Excel, FlatFile, Edi, SQL,
+        // Names the online services use. ServiceFactory and the strategy tables name the families
+        // their own way (ML191 is the ML5 platform); the controller models and modes carry the DCX
+        // table codes above; the monitor lists name the families whose attributes they list.
+        ML2_i = ML2iRecip, ML2_i_SCROLL = ML2iScroll, ML3_I_REC = ML3Recip, ML3_I_SCROLL = ML3Scroll, ML3_J_SCROLL = ML3Janus,
+        ML5_SCROLL = ML5Scroll, SCR1 = ML2iScroll, ML3_RECIP = ML3Recip, Int = ML3Scroll, Janus = ML3Janus, COMPRESSOR = ML5Scroll,
+        ML191 = ML5Scroll, General = UnKnown, ML3 = ML3Recip, ML5 = ML5Scroll, ML1N = ML3Janus, Push_Button = ML3Scroll,
+        MLConet = ML2iRecip, GenSets = ML2iScroll, MicroLink = ML2, MicroLinki = ML3Recip, MicroLink2 = ML3Scroll,
+        MicroLink3 = ML3Janus, MicroLink3_SAI = ML5Scroll, ATU = ML2iRecip, MPS = ML2iScroll, Vector = ML2, CLS = ML3Recip,
+        SLX = ML3Scroll, RoadTEC = ML5Scroll, Marine = ML3Recip, T_800 = ML5Scroll,
+        Fire_Rated = 0x800, MX3500, MX3300, MX2500, X430, T_1200, T_1800, T_3000, Overseas, Capri, PurgeTemperature, NotSpecified,
+        // Names the DCX parser uses: All (-1) asks the event table for every row, NotDefined and
+        // NoValue are the "no type found" value (0xFF, the parser's default and the header's code for
+        // an unknown type); the enhanced-header kinds have values of their own.
+        All = UnKnown, NotDefined = SYSNONE, NoValue = SYSNONE,
+        Zephyr = 0x1000, Defrost, Mars, Venus, Marathon, SeparateDC, Amulet, Amulet4, Jupiter, Saturn, Axion, Sys5,
+        AmuletSN = Marathon,
     }
 
     public enum PageOrientation

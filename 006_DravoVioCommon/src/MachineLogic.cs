@@ -9,6 +9,8 @@ namespace DravoVio.Common
         // Names of the same three sources in the sensor and alarm tables.
         LOCAL = COMP_DC, CONTROLLER = COMP_CONT, CA = COMP_CA,
         MachineryAlarm = COMP_DC, ParameterAlarm = COMP_CONT, Sensor = COMP_CA,
+        // The component whose release the DCX parser looks up.
+        DC_RELEASE = COMP_DC, CONTROLLER_RELEASE = COMP_CONT,
     }
 
     public enum IconType
@@ -57,7 +59,11 @@ namespace DravoVio.Common
         CTRL_CFG = 1,           // Controller Configuration
         DC_CFG = 2,             // DCX Configuration
         RPT_TMPL = 3,           // Report Template Configuration
-        DMGR_FILE = 4           // DMGR File configuration 
+        DMGR_FILE = 4,          // DMGR File configuration 
+        // Names the custom-configuration files use: the controller models are read and saved
+        // under File/FILE/Software, the data-corder ones under NETComm.
+        CTRL = CTRL_CFG, DC = DC_CFG, RPT = RPT_TMPL, DMGR = DMGR_FILE, File = CTRL_CFG, FILE = CTRL_CFG, Software = CTRL_CFG,
+        NETComm = DC_CFG,
     }
     #endregion
 }

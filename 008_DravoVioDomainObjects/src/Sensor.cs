@@ -30,7 +30,13 @@ namespace DravoVio.DomainObjects
 		SENSORID_USDA1  = 202,
 		SENSORID_USDA2  = 203,
 		SENSORID_USDA3  = 204,
-		SENSORID_CARGO = 209
+		SENSORID_CARGO = 209,
+		// Names the RAW to DCX conversion maps the first six raw slots to. Supply and return are the
+		// probes above, ambient is the table's ambient sensor (17) and 0 the set-point pseudo-sensor;
+		// the code gives no value for the last two, which take free IDs of the local range.
+		DCX_LOCALSENSOR_SUPPLYTEMP = SENSORID_SUPPLY, DCX_LOCALSENSOR_RETURNTEMP = SENSORID_RETURN,
+		DCX_LOCALSENSOR_AMBIENTTEMP = 17, DCX_LOCALSENSOR_SETPOINT = 0,
+		DCX_LOCALSENSOR_SUPPLYHEATSETPOINT = 205, DCX_LOCALSENSOR_SOLARVOLT = 206,
 	}
 
 	public enum SensorDataTypes
@@ -82,7 +88,10 @@ namespace DravoVio.DomainObjects
 	{
 		CFGTYPE_STD,
 		CFGTYPE_CRO_CUSTOM,
-		CFGTYPE_USER_CUSTOM
+		CFGTYPE_USER_CUSTOM,
+		// The config record's type byte: 0 is an enviro-sensor configuration, 1 (TYPE_SUPPLYRET)
+		// supply/return.
+		DCXEnviroSensor = 0, SupplyReturn = 1,
 	}
 
 	/// <summary>

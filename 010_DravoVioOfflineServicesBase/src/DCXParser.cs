@@ -675,7 +675,7 @@ namespace DravoVio.OfflineServicesBase
                     {
                         prevLocation = _DCXFile.GetCurrLocation(prevLocation);
                         oConfigRec = new ConfigRecordDCX();
-                        status = oConfigRec.ReadFromFile(_DCXFile, ref recHdr, tmpSysType);
+                        status = (InterrMgrErrCodes)oConfigRec.ReadFromFile(_DCXFile, ref recHdr, tmpSysType);
                         if (status == InterrMgrErrCodes.END_OF_FILE_ERROR)
                         {
                             break;
@@ -1111,7 +1111,7 @@ namespace DravoVio.OfflineServicesBase
 
             try
             {
-                Status = CommonData.GetVerToSysTypeAndRel(componentType, versionNo, ref ContSysType,
+                Status = (InterrMgrErrCodes)CommonData.GetVerToSysTypeAndRel((AttrSRC)componentType, versionNo, ref ContSysType,
                                                      ref releaseNo);
 
 

@@ -607,7 +607,7 @@ namespace DravoVio.OfflineServicesBase
                 statusCode = (StatusCodes)dcxFile.Read(recordHdr.RecDataSize, rawBytes);
                 // Position just after the record body; the sensor value reads below move the file
                 // pointer elsewhere, and this is where it is put back.
-                iOriginalLocation = dcxFile.GetCurrLocation();
+                iOriginalLocation = dcxFile.GetCurrLocation(iOriginalLocation);
                 if (statusCode != StatusCodes.Success)
                 {
                     throw new DCXConversionException((int)CommonErrorCodes.DCX_FILE_NOT_OPENED, "Unable to read from DCX file", LoggingType.Warning);
@@ -684,7 +684,7 @@ namespace DravoVio.OfflineServicesBase
                 for (i = (Int32)enuFieldOffsets.RECOFF_SENSORCFG; i + EACH_SENSOR_INFOSIZE <= rawBytes.Length + 1; i += EACH_SENSOR_INFOSIZE)
                 {
                     tempSensorCfg = new DCXSensorCfg();
-                    statusCode = tempSensorCfg.InitFromDCXBytes(ref rawBytes, i);
+                    statusCode = (StatusCodes)tempSensorCfg.InitFromDCXBytes(ref rawBytes, i);
 
                     if (statusCode == StatusCodes.Success)
                     {

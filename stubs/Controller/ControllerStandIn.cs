@@ -21,6 +21,7 @@ using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Server.Kestrel.Core;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace ControllerStub
@@ -74,6 +75,7 @@ namespace ControllerStub
             var certificate = MakeCertificate();
             var builder = WebApplication.CreateSlimBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.ClearProviders();
+            builder.Services.AddSingleton<IHostLifetime, NoSignals>();
             builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, requestedHttpsPort, o =>
             {
                 o.Protocols = HttpProtocols.Http1;
@@ -100,6 +102,13 @@ namespace ControllerStub
         }
 
         public void Dispose() => Stop();
+
+        /// <summary>Leaves Ctrl+C and SIGTERM to the process that holds the stand-in (the host would otherwise take them).</summary>
+        sealed class NoSignals : IHostLifetime
+        {
+            public Task WaitForStartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+            public Task StopAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+        }
 
         static X509Certificate2 MakeCertificate()
         {

@@ -152,6 +152,27 @@ namespace DravoVio.Utilities
     ML1ERR_DATAPARSE = -1592,
     ML1ERR_RAWCONVERSION= -1593,
     ML1ERR_NO_DATA_TO_CONVERT = -1594,
+
+    // Names the DCX parser and converter use. Success is 0 and end of file is -1351, the binary
+    // file's EOF code; the others share the code above of the same meaning.
+    FALSE = DVW_SUCCESS, NOERROR = DVW_SUCCESS, NoError = DVW_SUCCESS, Success = DVW_SUCCESS, ERR_SUCCESS = DVW_SUCCESS,
+    INTERRMGR_SUCCESS = DVW_SUCCESS, INTERR_MGR_SUCCESS = DVW_SUCCESS,
+    END_OF_FILE_ERROR = -1351, InterrFileEndReachedInReading = END_OF_FILE_ERROR, FILE_READ_FAIL = END_OF_FILE_ERROR,
+    INTERRMGR_OUTOF_BOUNDS = -1350,
+    INTERR_MGR_ERROR = UNKNOWN_ERROR, InterrOther = UNKNOWN_ERROR, InterrCorruptedDCXMessage = DVW_REC_IS_CORRUPT,
+    READFILEFAILED = DCX_FILE_READ_ERROR, ERR_DCXREAD_DATA = DCX_FILE_READ_ERROR, InterrFileReading = DCX_FILE_READ_ERROR,
+    DCX_UNABLETOREAD_HDR = DCX_FILE_READ_ERROR, INVALIDTYPE = DCX_UNRECOGNIZED_REC,
+    DCX_OPENDCX_FAILED = DCX_CANT_OPEN_FILE, RECORDERROR = DCX_DATA_ERROR, ERR_INVALID_DATA = DCX_DATA_ERROR,
+    DCX_INVALID_FIL_STRUCT = DCX_INVALID_FILE_STRUCT, DCX2_MISSING_REQUIREDFIELD = DCX_INVALID_FILE_STRUCT,
+    DCX_UNABLE_TO_LOAD = DCX_INVALID_FILE_STRUCT, ERR_DCXREAD_INVTHDDATASIZE = DCX_INVALID_FILE_STRUCT,
+    ERR_DCXREAD_INVALIDDATASIZE = DCX_INVALID_FILE_STRUCT, InterrFileInvalidRecord = DCX_INVALID_FILE_STRUCT,
+    UNEXPECTED_EOF = DCX_INVALID_FILE_STRUCT,
+    ERR_INVALID_CALL = DCX_OBJ_NOT_INITIALIZED, ERR_DCXWRITE_INVALID_SP_REC = DCX_OBJ_NOT_INITIALIZED,
+    DCX_CONFIG_INVALID = DCX_OBJ_NOT_INITIALIZED,
+    InterrConfigError = DCX_SENSOR_NOT_CONFIGURED, DCX_INVALID_SENSOR_CONFIG = DCX_SENSOR_NOT_CONFIGURED,
+    // CompareConfigs answers this when two configurations differ, which is when the converter
+    // writes a new config record.
+    ERR_DATA_MISMATCH = DCX_CONFIGS_NOT_EQUAL, Equal = DCX_CONFIGS_NOT_EQUAL,
   };
 
 
@@ -204,6 +225,13 @@ namespace DravoVio.Utilities
     /// Extended daily records use 0x0F, not the value after 0x02.
     /// </summary>
     RECTYPE_DCX_DAILY_EXTENDED = 0x0F,   
+
+    // Names the DCX records and parser use. Event has no value in the files; -1 never matches one.
+    Standard = RECTYPE_STD_HDR, RecTypeStandard = RECTYPE_STD_HDR, NoValue = RECTYPE_STD_HDR,
+    Enhanced = RECTYPE_ENH_HDR, configdata = RECTYPE_CONFIGURATION, DCX = RECTYPE_CONFIGURATION,
+    setpoint = RECTYPE_SETPOINT, RecTypeSetpoint = RECTYPE_SETPOINT,
+    dailydata = RECTYPE_DCX_DAILY, DailyRec = RECTYPE_DCX_DAILY, dailydata_overflow = RECTYPE_DCX_DAILY_EXTENDED,
+    Daily = RECTYPE_RAW, DailyRecord = RECTYPE_RAW, Event = -1,
   };
   /// <summary>
   /// Array Sizes used by wait tables
@@ -215,7 +243,9 @@ namespace DravoVio.Utilities
       /// </summary>
       RECSRCH_WAIT_TABLE = 16,
       RECDNLD_WAIT_TABLE = 12,
-      EVTREQ_WAIT_TABLE = 12
+      EVTREQ_WAIT_TABLE = 12,
+      // The table a raw record download is requested and waited on.
+      ReadBlockAddress = RECDNLD_WAIT_TABLE,
   };
   /// <summary>
   /// Array Sizes used by wait blocks
@@ -228,5 +258,6 @@ namespace DravoVio.Utilities
       RECSRCH_WAIT_BLOCK = 1,
       RECDNLD_WAIT_BLOCK = 2,
       EVTREQ_WAIT_BLOCK = 2,
+      DataRecords = RECDNLD_WAIT_BLOCK,
   };
 }

@@ -40,7 +40,10 @@ namespace DravoVio.Utilities
     {
         DCX_LOGTYPE_AVERAGE = 0,
         DCX_LOGTYPE_SNAPSHOT,
-        DCX_LOGTYPE_USDA
+        DCX_LOGTYPE_USDA,
+        // Names the DCX sensor configuration uses: a config byte of 0 is start/stop, any other
+        // recurring, and the USDA probes ad hoc; compound is the raw converter's own kind.
+        DCXStartStop = DCX_LOGTYPE_AVERAGE, DCXRecurring = DCX_LOGTYPE_SNAPSHOT, DCXAdhoc = DCX_LOGTYPE_USDA, Compound,
     }
 
     public enum DateTimeConstants : int

@@ -14,7 +14,11 @@ namespace DravoVio.Utilities
         HDRFLAG_FOUND_NONE = 0x00,
         HDRFLAG_FOUND_STD = 0x01,
         HDRFLAG_FOUND_ENH = 0x02,
-        HDRFLAG_FOUND_BOTH = (HDRFLAG_FOUND_STD + HDRFLAG_FOUND_ENH)
+        HDRFLAG_FOUND_BOTH = (HDRFLAG_FOUND_STD + HDRFLAG_FOUND_ENH),
+        // Names the DCX header reader uses.
+        None = HDRFLAG_FOUND_NONE, NO_hdr = HDRFLAG_FOUND_NONE,
+        StdHdrFound = HDRFLAG_FOUND_STD, std_hdr_read = HDRFLAG_FOUND_STD, FoundStandard = HDRFLAG_FOUND_STD,
+        EnhHdrFound = HDRFLAG_FOUND_ENH, enh_hdr_read = HDRFLAG_FOUND_ENH, FoundEnhanced = HDRFLAG_FOUND_ENH,
     }
 
     public class InterrogatorUtilities

@@ -16,6 +16,9 @@ namespace DeviceHost
 
         public static event Action<string> Shown;
 
+        /// <summary>How many pages show their busy indicator now.</summary>
+        public static int Busy { get; internal set; }
+
         /// <summary>The dialogs open now, the newest last.</summary>
         public static IReadOnlyList<Dialog> Dialogs
         {
