@@ -226,12 +226,13 @@ namespace DravoVio.Utilities
     /// </summary>
     RECTYPE_DCX_DAILY_EXTENDED = 0x0F,   
 
-    // Names the DCX records and parser use. Event has no value in the files; -1 never matches one.
+    // Names the DCX records and parser use. Event (a record with a 4-byte size) has no value in the
+    // files; 0x7FFF, the largest type the reader gives back, marks none.
     Standard = RECTYPE_STD_HDR, RecTypeStandard = RECTYPE_STD_HDR, NoValue = RECTYPE_STD_HDR,
     Enhanced = RECTYPE_ENH_HDR, configdata = RECTYPE_CONFIGURATION, DCX = RECTYPE_CONFIGURATION,
     setpoint = RECTYPE_SETPOINT, RecTypeSetpoint = RECTYPE_SETPOINT,
     dailydata = RECTYPE_DCX_DAILY, DailyRec = RECTYPE_DCX_DAILY, dailydata_overflow = RECTYPE_DCX_DAILY_EXTENDED,
-    Daily = RECTYPE_RAW, DailyRecord = RECTYPE_RAW, Event = -1,
+    Daily = RECTYPE_RAW, DailyRecord = RECTYPE_RAW, Event = 0x7FFF,
   };
   /// <summary>
   /// Array Sizes used by wait tables

@@ -39,7 +39,7 @@ namespace Xamarin.Forms.Platform.Android
             if (!activityCreated)
                 throw new System.InvalidOperationException("Activity OnCreate was not called prior to loading the application. Did you forget a base.OnCreate call?");
             this.application = application ?? throw new System.ArgumentNullException(nameof(application));
-            Application.SetCurrentApplication(application);
+            Xamarin.Forms.Application.SetCurrentApplication(application);
             platform?.Detach();
             platform = new PagePlatform(application);
             MessagingCenter.Subscribe<Page, bool>(this, Page.BusySetSignalName, (page, busy) => Screen.Busy += busy ? 1 : -1);
