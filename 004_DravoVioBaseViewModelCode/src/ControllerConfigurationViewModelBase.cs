@@ -383,7 +383,7 @@ namespace DravoVio.BaseViewModelCode
                     var doAction = await _messageBoxService.Show(Common.Resources.MessageResource.MessageBoxTitle,
                     MessageResource.ChangesValidationMessage, IconType.Warning, MessageBoxButtons.YesNo);
                     //user accept and update the model in GUI directly
-                    if (doAction == DialogResult.Yes)
+                    if (doAction == 0)
                     {
                         // A Yes answer puts the selection back to the model that was last read or
                         // sent; for "custom" there is no list entry, so the selection is cleared.
@@ -524,7 +524,7 @@ namespace DravoVio.BaseViewModelCode
             // save, No goes ahead and marks it as a rename.
             if (_controllerConfigData.IsCustomCTRLConfigNameDuplicate(CustomConfigName))
             {
-                if (await _messageBoxService.Show(string.Empty, MessageResource.ST_CustomNameDuplicateMsg, IconType.Error, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                if (await _messageBoxService.Show(string.Empty, MessageResource.ST_CustomNameDuplicateMsg, IconType.Error, MessageBoxButtons.YesNo) == 0)
                 {
                     return;
                 }

@@ -8,7 +8,7 @@ using DravoVio.OfflineServicesBase;
 using DravoVio.Utilities;
 using Xamarin.Forms;
 
-namespace DravoVio.BaseViewModelCode
+namespace DravoVio.BaseViewModelCode.DataManager
 {
     public class FileDetailsViewModelBase : ViewModelBase
     {

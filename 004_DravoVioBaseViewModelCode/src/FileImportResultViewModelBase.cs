@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using DravoVio.Common;
 using DravoVio.Common.Resources;
 
-namespace DravoVio.BaseViewModelCode
+namespace DravoVio.BaseViewModelCode.DataManager
 {
     public class FileImportResultViewModelBase : ViewModelBase
     {

@@ -1,4 +1,4 @@
-namespace DravoVio.BaseViewModelCode
+namespace DravoVio.BaseViewModelCode.DataManager
 {
     public class FileImportStatus
     {

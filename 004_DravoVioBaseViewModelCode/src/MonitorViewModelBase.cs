@@ -16,7 +16,6 @@ using DravoVio.Utilities;
 using Xamarin.Forms;
 using ApplicationOptions = DravoVio.Common.ApplicationOptions;
 using Device = Xamarin.Forms.Device;
-using Page = DravoVio.Common.Page;
 
 namespace DravoVio.BaseViewModelCode
 {

@@ -24,7 +24,7 @@ namespace DravoVio.BaseViewModelCode
         public string DLVersion
         {
             get { return _dlversion; }
-            set { _dlversion = value; NotifyPropertyChanged(); }
+            set { _dlversion = value; NotifyPropertyChanged(nameof(DLVersion)); }
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace DravoVio.BaseViewModelCode
         {
             get
             {
-                if (DataLINEApps.Common.ApplicationOptions.TemperatureUnit == DravoVio.Common.TemperatureUnits.Celsius)
+                if (DravoVio.Common.ApplicationOptions.TemperatureUnit == DravoVio.Common.TemperatureUnits.Celsius)
                     return false;
                 else
                     return true;
@@ -48,7 +48,7 @@ namespace DravoVio.BaseViewModelCode
                     DravoVio.Common.ApplicationOptions.TemperatureUnit = DravoVio.Common.TemperatureUnits.Fahrenheit;
                 else
                     DravoVio.Common.ApplicationOptions.TemperatureUnit = DravoVio.Common.TemperatureUnits.Celsius;
-                NotifyPropertyChanged();
+                NotifyPropertyChanged(nameof(SelectedTemperatureUnits));
             }
         }
 
@@ -60,7 +60,7 @@ namespace DravoVio.BaseViewModelCode
         {
             get
             {
-                if (DataLINEApps.Common.ApplicationOptions.SelectedDateFormat == DravoVio.Common.DateFormat.MonthDayYear)
+                if (DravoVio.Common.ApplicationOptions.SelectedDateFormat == DravoVio.Common.DateFormat.MonthDayYear)
                     return false;
                 else
                     return true;
@@ -71,7 +71,7 @@ namespace DravoVio.BaseViewModelCode
                     DravoVio.Common.ApplicationOptions.SelectedDateFormat = DravoVio.Common.DateFormat.DayMonthYear;
                 else
                     DravoVio.Common.ApplicationOptions.SelectedDateFormat = DravoVio.Common.DateFormat.MonthDayYear;
-                NotifyPropertyChanged();
+                NotifyPropertyChanged(nameof(SelectedDateFormat));
             }
         }
     }

@@ -112,6 +112,12 @@ namespace DravoVio.Common
         Temperature = 0, Pressure, Voltage, Current, DateTime, Percent, Calculated, Flow, UnDefined = 9,
         // Names MLAttribute uses.
         NOT_APPLICABLE = UnDefined, TemperatureActual = Temperature, EconomizerFlow = Flow,
+        // Names the strategy tables use; each table names the roles its own way (raw values,
+        // temperatures, pressures, voltages, percentages, air flow).
+        None = UnDefined, Enumeration = UnDefined, ULLONG = UnDefined, Ascii = UnDefined, PresentValue = UnDefined,
+        Temp = Temperature, Self = Temperature, TemperatureFahrenheit = Temperature, TemperatureDeltaT = Pressure,
+        Battery = Voltage, TemperatureDifference = Voltage, Percentage = Percent, GasImpDecPlace = Percent,
+        TemperatureCelsius = Percent, CMH = Flow, Airflow = Flow, Length = Flow, Humidity = Flow,
     }
     /// <summary>
     /// Numbering starts at 1, so a default(AttributeType) of 0 matches no member. ATT_UINT_10 (16)
@@ -138,5 +144,11 @@ namespace DravoVio.Common
         // Names MLAttribute gives the format IDs 1 to 16.
         Byte = 1, Decimal, BitEncoded, BigEndiean, FixedPoint, TempDivide100, SignedHex, TempRes01F, Float, Array,
         Ascii, Raw, MMDDYY, MMDDYYHHMM, HHMMDDMYY, FixedPoint10,
+        // Names the monitor and parameter displays switch on, each the format whose decoded value
+        // its case handles; the cases that show nothing have values of their own.
+        Bit = BitEncoded, Enum = BitEncoded, Short = BigEndiean, Int16_NoSign = BigEndiean, UShort = Decimal,
+        UnsignedInt16 = Decimal, Sshort = SignedHex, Int16 = SignedHex, Status = TempDivide100,
+        TemperatureStatus = TempRes01F, SByte = TempRes01F, Single = Float, String = Ascii, BitArray = Array,
+        EventName = FixedPoint10, Unknown = 0, UnsignedInt8 = 17, Unsigned8High, SByteAB10, SByteAB30,
     }
 }

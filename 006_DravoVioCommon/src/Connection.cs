@@ -9,6 +9,8 @@ namespace DravoVio.Common
         Disconnected = 1,
         Connecting = 2,
         Connected = 3,
+        // Names the online services test.
+        Online = Connected, ONLINE = Connected, CP_OK = Connected, Offline = Disconnected,
     }
 
     /// <summary>
@@ -22,5 +24,6 @@ namespace DravoVio.Common
         USB = 2,
         // Name the online services set for the controller's Wi-Fi network.
         WiFiNetwork = WIFI,
+        BLE,
     }
 }

@@ -35,6 +35,8 @@ namespace DravoVio.Common
         UnKnown = 0,
         Low,
         Normal,
+        // Names the data-corder configuration uses: its resolution bytes are 1 low, 2 high, 0 unset.
+        LOW_RES = Low, LowResolution = Low, HI_RES = Normal, HighResolution = Normal, NotApplicable = UnKnown,
     }
 
     public enum SensorSampleType
@@ -42,6 +44,8 @@ namespace DravoVio.Common
         Average = 0,
         Snapshot,
         AveragedUSDA,
+        // Names the data-corder configuration uses for a logging-type bit: set (1) logs each sample.
+        LOG_SAMPLE_RECORD = Snapshot, HighSpeed = Snapshot, LowSpeed = Average,
     }
 
     public enum SensorTypes
@@ -51,6 +55,8 @@ namespace DravoVio.Common
         CA,
         // What a recorder sensor measures.
         Temperature, Humidity, CO2,
+        // Names the data-corder configuration uses: the recorder's own (analog) inputs are local.
+        Local = DC, ANALOG = DC, DOOR,
     }
 
     /// <summary>
@@ -97,11 +103,12 @@ namespace DravoVio.Common
         SLX = ML3Scroll, RoadTEC = ML5Scroll, Marine = ML3Recip, T_800 = ML5Scroll,
         Fire_Rated = 0x800, MX3500, MX3300, MX2500, X430, T_1200, T_1800, T_3000, Overseas, Capri, PurgeTemperature, NotSpecified,
         // Names the DCX parser uses: All (-1) asks the event table for every row, NotDefined and
-        // NoValue are the "no type found" value (0xFF, the parser's default and the header's code for
-        // an unknown type); the enhanced-header kinds have values of their own.
+        // NoValue are the "no type found" value (0xFF, the parser's default and the header's code
+        // for an unknown type); the enhanced-header kinds and the event parser's kind have values
+        // of their own.
         All = UnKnown, NotDefined = SYSNONE, NoValue = SYSNONE,
         Zephyr = 0x1000, Defrost, Mars, Venus, Marathon, SeparateDC, Amulet, Amulet4, Jupiter, Saturn, Axion, Sys5,
-        AmuletSN = Marathon,
+        AIRSQUIRE_MURPHY, AmuletSN = Marathon,
     }
 
     public enum PageOrientation

@@ -11,6 +11,9 @@ namespace DravoVio.Common
         MachineryAlarm = COMP_DC, ParameterAlarm = COMP_CONT, Sensor = COMP_CA,
         // The component whose release the DCX parser looks up.
         DC_RELEASE = COMP_DC, CONTROLLER_RELEASE = COMP_CONT,
+        // CommonStrategy's command frames: the CA licence block checks the CA release; the test-release
+        // query asks the recorder.
+        CADestBlock = COMP_CA, GeneralMaxrelBlock = COMP_DC,
     }
 
     public enum IconType

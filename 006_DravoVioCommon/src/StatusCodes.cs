@@ -156,7 +156,14 @@ namespace DravoVio.Common
         SUCCESS = MSG_SUCCESS, OK = MSG_SUCCESS, GENERIC_ERROR = MSG_UNKNOWN_ERROR, ERR_COMM_FAILURE = CCN_COMM_FAILED,
         ERR_ALARM_PRESENT = -1307, ERR_WRITE_ACCESS = INVALID_WRITE_ATTRIBUTE, INVALID_OPERATION = INVALID_WRITE_ATTRIBUTE,
         NOT_INITIALISED = -1504,
-        // Names the DCX config record uses.
+        // Names the DCX records use.
         Success = MSG_SUCCESS, Error = MSG_UNKNOWN_ERROR, Unknown = MSG_UNKNOWN_ERROR, Default = MSG_UNKNOWN_ERROR,
+        DL_COMM_SUCCESS = MSG_SUCCESS, DL_COMM_FAILED = CCN_COMM_FAILED, ERR_INVALID_OFFSET = BIN_FILE_OUTOFBOUND,
+        // Names the online services use. Each success name is 0; the results their callers also
+        // accept (alarm part only failed, attribute changed, event ID conflict) have values of their own.
+        Ok = MSG_SUCCESS, Good = MSG_SUCCESS, Successful = MSG_SUCCESS, _OK = MSG_SUCCESS, None = MSG_SUCCESS,
+        CommandSuccessful = MSG_SUCCESS, UnknownError = MSG_UNKNOWN_ERROR, BadExceptionOccurred = MSG_UNKNOWN_ERROR,
+        COMMUNICATION_ERROR = CCN_COMM_FAILED, PROCESS_CANCELLED = DOWNLOAD_CANCELLED, Bad_AttributeWriteFailed = -1505,
+        OnlyAlarmConfigFailed = -1506, WARNING_ATTRIB_HAS_BEEN_WRITTEN_CHANGED = -1507, _MESSAGE_EVENT_ID_CONFLICT = -1508,
     }
 }

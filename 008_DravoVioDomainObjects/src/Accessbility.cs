@@ -11,6 +11,6 @@ namespace DravoVio.Common
         ReadWrite = 3,
         READABLE = ReadOnly, READONLY = ReadOnly, READ_ONLY = ReadOnly, Read = ReadOnly,
         WRITABLE = WriteOnly, WRITEONLY = WriteOnly, WRITE_ONLY = WriteOnly, Write = WriteOnly, Save = WriteOnly,
-        BOTH = ReadWrite, Both = ReadWrite, READWRITE = ReadWrite, READ_WRITE = ReadWrite, ReadAndWrite = ReadWrite,
+        BOTH = ReadWrite, Both = ReadWrite, READWRITE = ReadWrite, READ_WRITE = ReadWrite, ReadAndWrite = ReadWrite, All = ReadWrite,
     }
 }

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 
 using DravoVio.CommEngine;
-using DravoVio.CommEngine.Scroll;
 using DravoVio.Common;
 using DravoVio.DataPlugin;
-using DravoVio.DataPlugin.Scroll;
-using DravoVio.DataPlugin.Violin;
 using DravoVio.DomainObjects;
 using DravoVio.Utilities;
 using Xamarin.Forms.Internals;

@@ -12,6 +12,8 @@ namespace DravoVio.OnlineServices
         DI = 1,
         AO = 2,
         DO = 3,
+        // Names the monitor screens use for the same four kinds.
+        AnalogInput = AI, DiscreteInput = DI, AnalogOutput = AO, DiscreteOutput = DO,
     }
 
     // these are digital - on or off
@@ -30,6 +32,8 @@ namespace DravoVio.OnlineServices
         Temperature = 1,
         Pressure = 2,
         Percent = 3,
-        Flow = 4
+        Flow = 4,
+        // The monitor's override check names the temperature family by its base unit.
+        Celsius = Temperature,
     }
 }

@@ -3,14 +3,6 @@ using DravoVio.Common;
 
 namespace DravoVio.BaseViewModelCode.DataManager
 {
-    public enum ListSortDirection
-    {
-        Ascending,
-
-        Descending
-
-    }
-
     /// <summary>
     /// Three chained sort levels: a level can only be chosen once the one above it is set, and
     /// clearing a level to "(None)" resets every level below it.

@@ -19,6 +19,9 @@ namespace DravoVio.BaseViewModelCode.DataManager
         UnableToLocateFile = 2,
         CancelledByUser = 3,
         SuccessFullyImported = 4,
-        SuccessFullyDeleted = 5
+        SuccessFullyDeleted = 5,
+        // Names the Data Manager import and delete use for the same results.
+        ParsingFailed = NotADCXFile, UserCanceled = CancelledByUser, ImportSuccessful = SuccessFullyImported,
+        FileRemoved = SuccessFullyDeleted
     }
 }

@@ -247,6 +247,8 @@ namespace DravoVio.Utilities
       EVTREQ_WAIT_TABLE = 12,
       // The table a raw record download is requested and waited on.
       ReadBlockAddress = RECDNLD_WAIT_TABLE,
+      // InterrogationHelper: table 12 holds the operating mode it polls, table 6 the blocks it reads.
+      FILE_12_OPERATING_MODE = 12, FILE_6_TEMP_CONFIG = 6,
   };
   /// <summary>
   /// Array Sizes used by wait blocks

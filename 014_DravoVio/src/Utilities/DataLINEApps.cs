@@ -24,7 +24,10 @@ namespace DravoVio.Utilities
         BIT12_MASK = 0x1000,
         BIT13_MASK = 0x2000,
         BIT14_MASK = 0x4000,
-        BIT15_MASK = 0x8000
+        BIT15_MASK = 0x8000,
+        // Names the data-corder sensor configuration uses for the bits of a byte.
+        BITMASK_ZERO = BIT0_MASK, BITMASK_ONE = BIT1_MASK, BITMASK_TWO = BIT2_MASK, BITMASK_THREE = BIT3_MASK,
+        BITMASK_FOUR = BIT4_MASK, BITMASK_FIVE = BIT5_MASK, BITMASK_SIX = BIT6_MASK, BITMASK_SEVEN = BIT7_MASK,
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 // Stand-in for Plugin.Connectivity: the device is connected while it has joined a Wi-Fi network or
 // reaches the internet (DRAVOVIO_INTERNET, see the Xamarin.Essentials stand-in); ConnectivityChanged
-// is raised when the joined network changes, as Android's connectivity broadcast does.
+// is raised when the joined network changes, on the thread that subscribed (the app's main thread), as
+// Android's connectivity broadcast is.
 using System;
 using System.Linq;
 using System.Threading;
@@ -35,6 +36,7 @@ namespace Plugin.Connectivity
         ConnectivityChangedEventHandler changed;
         Timer timer;
         string joined;
+        SynchronizationContext context;
 
         public event ConnectivityChangedEventHandler ConnectivityChanged
         {
@@ -45,6 +47,7 @@ namespace Plugin.Connectivity
                     changed += value;
                     if (timer == null)
                     {
+                        context = SynchronizationContext.Current;
                         joined = Joined();
                         timer = new Timer(_ => Poll(), null, 1000, 1000);
                     }
@@ -70,7 +73,11 @@ namespace Plugin.Connectivity
                 joined = now;
                 handler = changed;
             }
-            handler?.Invoke(this, new ConnectivityChangedEventArgs { IsConnected = joined != null || DeviceState.Internet });
+            var args = new ConnectivityChangedEventArgs { IsConnected = joined != null || DeviceState.Internet };
+            if (context != null)
+                context.Post(_ => handler?.Invoke(this, args), null);
+            else
+                handler?.Invoke(this, args);
         }
     }
 }

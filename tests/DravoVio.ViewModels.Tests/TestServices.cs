@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
+using DravoVio.Common;
+using DravoVio.Common.ReportClass;
+using DravoVio.CommonInterfaces;
+using Xamarin.Forms;
+
+namespace DravoVio.ViewModels.Tests
+{
+    /// <summary>
+    /// What the Android head registers with DependencyService, in memory: files by name, a silent
+    /// logger, and a message box that records what it shows and answers OK.
+    /// </summary>
+    internal static class TestServices
+    {
+        static TestServices()
+        {
+            Device.PlatformServices = new DravoVio.Dcx.Tests.TestPlatformServices();
+            DependencyService.Register<ILogger, NullLogger>();
+            DependencyService.Register<IFileOperations, MemoryFiles>();
+        }
+
+        public static MemoryFiles Files => (MemoryFiles)DependencyService.Get<IFileOperations>();
+
+        public static void Init() { }
+    }
+
+    internal class NullLogger : ILogger
+    {
+        public Task Debug(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Error(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Fatal(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Info(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Trace(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Warn(string text, string callerFilePath = "") => Task.CompletedTask;
+    }
+
+    internal class MessageBoxes : IMessageBoxService
+    {
+        public List<string> Shown = new List<string>();
+        public Task<int> Show(string title, string messageText, IconType Icon) => Show(title, messageText, Icon, MessageBoxButtons.OK);
+        public Task<int> Show(string title, string messageText, IconType Icon, MessageBoxButtons msgBoxButtons)
+        {
+            Shown.Add(messageText);
+            return Task.FromResult(0);
+        }
+    }
+
+    internal class MemoryFiles : IFileOperations
+    {
+        public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+
+        class Saving : MemoryStream
+        {
+            readonly Action<byte[]> _saved;
+            public Saving(Action<byte[]> saved) { _saved = saved; }
+            protected override void Dispose(bool disposing) { _saved(ToArray()); base.Dispose(disposing); }
+        }
+
+        public Task<Stream> GetReadStream(string filePath) =>
+            Task.FromResult<Stream>(Files.TryGetValue(filePath, out var b) ? new MemoryStream(b) : null);
+        public Task<Stream> GetWriteStream(string filePath) => Task.FromResult<Stream>(new Saving(b => Files[filePath] = b));
+        public bool FileExits(string fileName) => Files.ContainsKey(fileName);
+        public Task<bool> DeleteFile(string fileName) => Task.FromResult(Files.Remove(fileName));
+        public long GetFileSize(string filePath) => new FileInfo(filePath).Length;
+        public Task<bool> GetWriteStream(string filePath, byte[] bytes) => throw new NotSupportedException();
+        public Task<bool> GetWriteStream(string filePath, Stream stream) => throw new NotSupportedException();
+        public Task<string> CreateDCXFilePath(string containerID) => throw new NotSupportedException();
+        public string GetDcxDownloadPath() => throw new NotSupportedException();
+        public Task<List<string>> GetFiles(string folderPath, string searchString) => throw new NotSupportedException();
+        public List<string> GetFilesInDirectory(string directoryPath) => throw new NotSupportedException();
+        public List<FileInformation> GetDCXFiles(string folderPath, string searchString) => throw new NotSupportedException();
+        public void Save(string filename, string contentType, MemoryStream stream) => throw new NotSupportedException();
+        public Task<string> GetXmlFile(string filePath) => throw new NotSupportedException();
+        public Task<ExportStatus> SaveXmlFile(string fileName, object request) => throw new NotSupportedException();
+        public Task<string> ImportDCXFile() => throw new NotSupportedException();
+        public Task<string> CreateAndCopyDemoDCXFile() => throw new NotSupportedException();
+        public Task OpenDownloadFileLocation() => throw new NotSupportedException();
+        public Stream GetTempFileStream() => throw new NotSupportedException();
+    }
+}
