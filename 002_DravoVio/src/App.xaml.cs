@@ -268,7 +268,7 @@ namespace DravoVio
                         else if (permissionStatus == Plugin.Permissions.Abstractions.PermissionStatus.Denied)
                         {
                             var dialogResult = await messageBoxService.Show("Turn on Location services", "Wifi/Location permission required to communicate with the controller", Common.IconType.MaterialIcon, MessageBoxButtons.YesNo);
-                            if (dialogResult == DialogResult.Yes)
+                            if (dialogResult == 0)
                             {
                                 _locationService.LocationServiceEnable(false);
                             }
@@ -279,7 +279,7 @@ namespace DravoVio
                         {
                             var dialogResult = await messageBoxService.Show("Turn on Location services need to be on for this app to use of Wi-Fi",
                                 "Enable Location Services in Settings > Privacy > Location Services to use this feature", Common.IconType.MaterialIcon, MessageBoxButtons.YesNo);
-                            if (dialogResult == DialogResult.Yes)
+                            if (dialogResult == 0)
                             {
                                 _locationService.LocationServiceEnable(true);
                             }

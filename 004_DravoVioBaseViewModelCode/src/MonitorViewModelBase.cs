@@ -11,7 +11,6 @@ using DravoVio.Common.Resources;
 using DravoVio.CommonInterfaces;
 using DravoVio.OnlineServices;
 using DravoVio.OnlineServices.DemoMode;
-using DravoVio.OnlineServices.PageContext;
 using DravoVio.Utilities;
 using Xamarin.Forms;
 using ApplicationOptions = DravoVio.Common.ApplicationOptions;

@@ -1496,7 +1496,7 @@ namespace DravoVio.BaseViewModelCode
 
                     this.DCSerialNo = calibrationData.DCSerialNo;
 
-                    this.DCDateTime = calibrationData.DCDateTime.GetDateTimeString();
+                    this.DCDateTime = DateTimeHelper.GetDateTimeString(calibrationData.DCDateTime);
 
                     this.CTRLSerialNo = calibrationData.CTRLSerialNo;
 

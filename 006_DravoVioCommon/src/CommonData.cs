@@ -29,6 +29,12 @@ namespace DravoVio.Common
     /// </summary>
     public class CommonData
     {
+        /// <summary>
+        /// The app version that the monitor's log file header prints as Version.Revision.Build.
+        /// </summary>
+        public class VersionInfo { public int Version, Revision, Build; }
+        public static VersionInfo DisplayVersion = new VersionInfo();
+
         public const string SPACING = "        ";			// UI spacing between Date/time fields in Event/Parameter Tab
         public const string PreTripEventSPACING = "      ";	// UI spacing between Date/time fields in PreTrip Tab (Note. different from Event/Parameter)
         public const string EventSPACING = "      ";		// UI spacing between Date/time fields in Event/Parameter Tab

@@ -11,6 +11,10 @@ namespace DravoVio.Common
         Connected = 3,
         // Names the online services test.
         Online = Connected, ONLINE = Connected, CP_OK = Connected, Offline = Disconnected,
+        // Names the view models compare with; each "no connection" name they pair with
+        // NotConnected is the unset state.
+        CONNECTED = Connected, CONNECTING = Connecting, NOT_CONNECTED = NotConnected, NONE_SPECIFIED = NotConnected,
+        NoPorts = NotConnected, Unknown = NotConnected,
     }
 
     /// <summary>
@@ -25,5 +29,7 @@ namespace DravoVio.Common
         // Name the online services set for the controller's Wi-Fi network.
         WiFiNetwork = WIFI,
         BLE,
+        // Names the view models compare with: Bluetooth is BLE; MLPolar is a link of its own.
+        Bluetooth = BLE, MLPolar,
     }
 }

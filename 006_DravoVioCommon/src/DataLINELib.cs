@@ -109,6 +109,11 @@ namespace DravoVio.Common
         All = UnKnown, NotDefined = SYSNONE, NoValue = SYSNONE,
         Zephyr = 0x1000, Defrost, Mars, Venus, Marathon, SeparateDC, Amulet, Amulet4, Jupiter, Saturn, Axion, Sys5,
         AIRSQUIRE_MURPHY, AmuletSN = Marathon,
+        // Names the view models use. Controller is the ML5 family (the configuration page's own
+        // model is built as DCX type 13 for it); the monitor's offline unit, with revisions 5199
+        // and CA 3115 at the top of the ML3 bands, is ML3; the probe calibration's revision test
+        // (above 5367) falls inside the ML3 Scroll band 5301-5399. The CCN MP kinds are their own.
+        Controller = ML5Scroll, BridgeSentinelWireless = ML3Recip, AC3000 = ML3Scroll, CCNMP = 0x2000, CCNMP2,
     }
 
     public enum PageOrientation

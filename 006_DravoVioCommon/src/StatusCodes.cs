@@ -165,5 +165,9 @@ namespace DravoVio.Common
         CommandSuccessful = MSG_SUCCESS, UnknownError = MSG_UNKNOWN_ERROR, BadExceptionOccurred = MSG_UNKNOWN_ERROR,
         COMMUNICATION_ERROR = CCN_COMM_FAILED, PROCESS_CANCELLED = DOWNLOAD_CANCELLED, Bad_AttributeWriteFailed = -1505,
         OnlyAlarmConfigFailed = -1506, WARNING_ATTRIB_HAS_BEEN_WRITTEN_CHANGED = -1507, _MESSAGE_EVENT_ID_CONFLICT = -1508,
+        // Names the view models use: AbortMode is the failed attribute write that WriteConfiguration
+        // carries on past and reports as success; a pending Bluetooth login and a refused cancel
+        // have values of their own.
+        AbortMode = Bad_AttributeWriteFailed, BTDIsLoginPending = -1509, CancelFailure = -1510,
     }
 }

@@ -1126,10 +1126,10 @@ namespace DravoVio.OnlineServices
                                     continue;
                             }
 
-                            //If the attribute is ReadWrite, write through its Write-only counterpart
-                            if (attr.ReadWrite == Accessbility.ReadWrite)
+                            //If the attribute is ReadOnly, write through its Write-only counterpart
+                            if (attr.ReadWrite == Accessbility.ReadOnly)
                             {
-                                // A ReadWrite attribute is written through the write-only
+                                // A ReadOnly attribute is written through the write-only
                                 // attribute with the same ID in the active strategy. If no such
                                 // attribute exists, the value is only logged and is not sent.
                                 MLAttribute controllerAttribute = ServiceFactory.ActiveStrategy.Attributes.Find(item => item.AttributeID == attr.AttributeID && item.ReadWrite == Accessbility.Write);
@@ -1205,8 +1205,8 @@ namespace DravoVio.OnlineServices
                                 attr.AttributeValue = DCDateTime;
                             }
 
-                            //If the attribute is ReadWrite, write through its Write-only counterpart
-                            if (attr.ReadWrite == Accessbility.ReadWrite)
+                            //If the attribute is ReadOnly, write through its Write-only counterpart
+                            if (attr.ReadWrite == Accessbility.ReadOnly)
                             {
                                 MLAttribute controllerAttribute = ServiceFactory.ActiveStrategy.Attributes.Find(item => item.AttributeID == attr.AttributeID && item.ReadWrite == Accessbility.Write);
                                 if (controllerAttribute != null)

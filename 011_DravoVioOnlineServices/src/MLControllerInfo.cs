@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using DravoVio.DomainObjects;
 using DravoVio.Utilities;
 using DravoVio.Common;
+using Resources = DravoVio.Common.Resources;
 
 namespace DravoVio.OnlineServices
 {

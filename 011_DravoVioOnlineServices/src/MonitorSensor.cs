@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using DravoVio.Common;
+using Resources = DravoVio.Common.Resources;
 
 namespace DravoVio.OnlineServices
 {

@@ -7,6 +7,8 @@ namespace DravoVio.OnlineServices
     {
         TRIPSTART_BOTH_FAILED = 0,
         TRIPSTART_COMMENTS_FAILED = 1,
-        TRIPSTART_BOTH_SUCCESS = 2
+        TRIPSTART_BOTH_SUCCESS = 2,
+        // Names the System Configuration page compares with.
+        SUCCESS = TRIPSTART_BOTH_SUCCESS, FAILED = TRIPSTART_BOTH_FAILED, FAILEDWITHCOMMENT = TRIPSTART_COMMENTS_FAILED,
     }
 }

@@ -15,6 +15,12 @@ namespace DravoVio.Reports
         }
 
         /// <summary>
+        /// The running app's master-detail main page (the phone app's), whose Detail the Data
+        /// Manager replaces to show a file's details.
+        /// </summary>
+        public static MasterDetailPage MasterDetailView => Current?.MainPage as MasterDetailPage;
+
+        /// <summary>
         /// Lifecycle hooks are left empty, so start, sleep and resume do no work in this app shell.
         /// </summary>
         protected override void OnStart()

@@ -4,6 +4,9 @@ using DravoVio.Reports.ViewModel;
 using DravoVio.CommonInterfaces;
 using DravoVio.Reports.Helpers;
 using DravoVio.BaseViewModelCode.DataManager;
+using SelectionMode = Syncfusion.ListView.XForms.SelectionMode;
+using SwipeEndedEventArgs = Syncfusion.ListView.XForms.SwipeEndedEventArgs;
+using SwipeStartedEventArgs = Syncfusion.ListView.XForms.SwipeStartedEventArgs;
 namespace DravoVio.Reports
 {
     /// <summary>
@@ -44,7 +47,8 @@ namespace DravoVio.Reports
             this.viewModel.Navigation = bindable.Navigation;
             this.viewModel.sfListView = ListView;
             bindable.BindingContext = this.viewModel;
-            ListView.ItemsSource = this.viewModel.PopulateFileInfo();
+            ListView.ItemsSource = this.viewModel.DataManagerFileInfoList;
+            this.viewModel.PopulateFileInfo();
             base.OnAttachedTo(bindable);
         }
 

@@ -4,6 +4,7 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(DravoVio.Helpers.MessageBoxService))]
 namespace DravoVio.Helpers
 {
     /// <summary>

@@ -4,6 +4,7 @@ using System;
 using Xamarin.Forms;
 
 #pragma warning disable RECS0162
+[assembly: Dependency(typeof(DravoVio.Helpers.NavigationService))]
 namespace DravoVio.Helpers
 {
     public sealed class NavigationService : INavigationService

@@ -890,6 +890,12 @@ namespace DravoVio.Resources {
                 return ResourceManager.GetString("PO_Login", resourceCulture);
             }
         }
+        internal static string PO_Pressure {
+            get {
+                return ResourceManager.GetString("PO_Pressure", resourceCulture);
+            }
+        }
+        
         internal static string PO_Save {
             get {
                 return ResourceManager.GetString("PO_Save", resourceCulture);

@@ -12,6 +12,7 @@ using DravoVio.CommonInterfaces;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(DravoVio.Services.Service))]
 namespace DravoVio.Services
 {
     public class Service : IService

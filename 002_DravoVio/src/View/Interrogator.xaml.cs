@@ -8,10 +8,78 @@ using DravoVio.BaseViewModelCode;
 using Xamarin.Essentials;
 using Utilities;
 using DravoVio.Common.Reports;
+using DravoVio.ViewModel;
+using Xamarin.Forms.Xaml;
 namespace DravoVio.View
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Interrogator : ContentPage
     {
+        private const int AUTO_REFRESH_DELAY = 30000;
+
+        private readonly InterrogatorViewModel interrogatorViewModel;
+
+        /// <summary>
+        /// Refreshes the recorder and controller information while the page is shown.
+        /// </summary>
+        private readonly TimerWrapper _timer;
+
+        private int reattemptCounter;
+
+        private volatile bool isFromTimer;
+
+        private volatile bool isPageDisappeared;
+
+        private volatile bool isTimerTurnedOff;
+
+        public Interrogator()
+        {
+            InitializeComponent();
+            interrogatorViewModel = new InterrogatorViewModel(new Helpers.MessageBoxService());
+            interrogatorViewModel.StartTimerAfterDownload = StartTimer;
+            interrogationTypeList.ItemTemplate = new DataTemplate(typeof(LoadDataTemplate));
+            _timer = new TimerWrapper(AUTO_REFRESH_DELAY, RefreshTimerTick);
+            BindingContext = interrogatorViewModel;
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            isPageDisappeared = false;
+            // Opening the menu, losing the controller or locking the screen during a download
+            // cancels it.
+            MessagingCenter.Subscribe<MainPage>(this, "IconClick", interrogatorViewModel.OnHamburgerMenuOpen);
+            MessagingCenter.Subscribe<App, string>(this, "Connection", interrogatorViewModel.OnConnectionLost);
+            App.SetOnSleepCallback(() => interrogatorViewModel.OnScreenLock(null));
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            isPageDisappeared = true;
+            _timer.Stop();
+            MessagingCenter.Unsubscribe<MainPage>(this, "IconClick");
+            MessagingCenter.Unsubscribe<App, string>(this, "Connection");
+            App.SetOnSleepCallback(null);
+        }
+
+        private void StartTimer()
+        {
+            if (!isPageDisappeared && !isTimerTurnedOff && !_timer.Enabled)
+                _timer.Start();
+        }
+
+        /// <summary>
+        /// A refresh waits while a download is running.
+        /// </summary>
+        private void RefreshTimerTick()
+        {
+            if (interrogatorViewModel.IsDownloadInprogress)
+                return;
+            isFromTimer = true;
+            ContentPage_Appearing(this, EventArgs.Empty);
+        }
+
         async private void  ContentPage_Appearing(object sender, EventArgs e)
         {
             if (ApplicationOptions.IsDemoMode)

@@ -16,6 +16,7 @@ namespace DravoVio.View
     /// probes.
     /// </summary>
 
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class ProbeCalibration : ContentPage
     {
         ProbeCalibrationViewModel probeCalibrationViewModel;
@@ -107,6 +108,18 @@ namespace DravoVio.View
             }
             catch (Exception)
             {
+            }
+        }
+
+        /// <summary>
+        /// A calibration type picked by the user shows that type's probes; the load picks its own
+        /// and sets it up itself.
+        /// </summary>
+        private async void CalibrationType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!probeCalibrationViewModel.InitialLoad)
+            {
+                await probeCalibrationViewModel.SetCalibration(probeCalibrationViewModel.SelectedCalibrationItem);
             }
         }
 

@@ -68,6 +68,15 @@ namespace DravoVio.View
 
         #region Methods
 
+        public SystemTools()
+        {
+            InitializeComponent();
+            _initialLoad = true;
+            scanWifiInstance = DependencyService.Get<IScanWifi>();
+            _refreshTimer = new TimerWrapper(AUTO_REFRESH_DELAY, RefreshTimerTick);
+            CurrentPageChanged += SystemTools_CurrentPageChanged;
+        }
+
         protected override async void OnAppearing()
         {
             base.OnAppearing();

@@ -136,14 +136,22 @@ namespace DravoVio.ViewModel
 
         public ICommand CancelCommand => new DelegateCommand(new Action<object>(OnBtnCancelClick));
 
-        public void OnBtnOkclick(object context)
+        /// <summary>
+        /// Called with the formatted comment when OK closes the form.
+        /// </summary>
+        public Action<string> CommentEntered { get; set; }
+
+        public async void OnBtnOkclick(object context)
         {
             // OK only stores the formatted text; the individual field values are not cleared here.
             _formatedCommentString = FormateComment(false);
+            await Xamarin.Forms.Application.Current.MainPage.Navigation.PopModalAsync();
+            CommentEntered?.Invoke(_formatedCommentString);
         }
 
-        private void OnBtnCancelClick(object context)
+        private async void OnBtnCancelClick(object context)
         {
+            await Xamarin.Forms.Application.Current.MainPage.Navigation.PopModalAsync();
         }
 
         public void ResetCommentStrings()

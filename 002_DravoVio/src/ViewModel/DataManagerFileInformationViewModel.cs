@@ -135,7 +135,7 @@ namespace DravoVio.ViewModel
                                     {
                                         var overWriteFile = await this._messageService.Show(MessageResource.MessageBoxTitle, string.Format(@"{0}{1}{2}{1}{3}", MessageResource.DM_FileNameMessage, Environment.NewLine, fileFromUsb, MessageResource.DM_DoYouWantoOverWriteMessage), IconType.Warning, MessageBoxButtons.YesNo);
 
-                                        if (overWriteFile == MessageBoxResult.No)
+                                        if (overWriteFile == 1)
                                         {
                                             // A declined overwrite keeps the existing entry and is
                                             // recorded as cancelled, so the results page still
@@ -331,7 +331,7 @@ namespace DravoVio.ViewModel
             if (this.DataManagerFileInfoList.ToList().Count(x => x.Selected == true) > 0)
             {
                 var messageResult = await _messageService.Show(MessageResource.MessageBoxTitle, MessageResource.DM_DeleteWarningMessage, IconType.Warning, MessageBoxButtons.YesNo);
-                if (messageResult == MessageBoxResult.Yes)
+                if (messageResult == 0)
                 {
                     try
                     {

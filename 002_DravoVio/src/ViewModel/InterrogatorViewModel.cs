@@ -435,9 +435,13 @@ namespace DravoVio.ViewModel
         /// Start command handler
         /// </summary>
         /// <param name="obj"></param>
-        private void OnStartClick(object obj)
+        private async void OnStartClick(object obj)
         {
-
+            // The download starts from the comment form's OK, with the comment it made.
+            var commentViewModel = DCXFileCommentViewModel.GetInstance();
+            commentViewModel.ResetCommentStrings();
+            commentViewModel.CommentEntered = comment => OnStartClick(obj, comment);
+            await Application.Current.MainPage.Navigation.PushModalAsync(new View.DCXFileComment());
         }
 
         /// <summary>
@@ -898,7 +902,7 @@ namespace DravoVio.ViewModel
             {
                 var action = await messageBoxServiceInstance.Show("Download Operation", "Download is In progress, leaving this page will terminate the download",
                                                IconType.Warning, MessageBoxButtons.OKCancel);
-                if (action == MessageDialogResult.OK)
+                if (action == 0)
                 {                 // Cancel operation
                     if (cancellationTokenSource != null)
                     {

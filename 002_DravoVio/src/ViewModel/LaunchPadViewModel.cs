@@ -89,7 +89,7 @@ namespace DravoVio.ViewModel
                 {
                     return;
                 }
-                else if (obj.ToString() == "System Tools")
+                else if (obj.ToString() == "System Configuration")
                 {
                     // EnableNavigation guards against a second tap while a page is being switched;
                     // every branch checks it before building a page.
@@ -100,7 +100,7 @@ namespace DravoVio.ViewModel
                     EnableNavigation = true;
                     page = new NavigationPage(new SystemTools());
                 }
-                else if (obj.ToString() == "Monitor")
+                else if (obj.ToString() == "System Values")
                 {
                     if (EnableNavigation)
                     {
@@ -109,7 +109,7 @@ namespace DravoVio.ViewModel
                     EnableNavigation = true;
                     page = new NavigationPage(new Monitor());
                 }
-                else if (obj.ToString() == "Interrogator")
+                else if (obj.ToString() == "Data Download")
                 {
                     if (EnableNavigation)
                     {
@@ -136,7 +136,7 @@ namespace DravoVio.ViewModel
                     EnableNavigation = true;
                     page = new NavigationPage(new AboutPage());
                 }
-                else if (obj.ToString() == "DCX Manager")
+                else if (obj.ToString() == "Data Manager")
                 {
                     if (EnableNavigation)
                     {

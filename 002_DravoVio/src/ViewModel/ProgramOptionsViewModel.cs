@@ -1163,7 +1163,7 @@ namespace DravoVio.ViewModel
                     else if (status == PermissionStatus.Denied)
                     {
                         var response = await _messageBoxService.Show("Turn on Location services", "Wifi/Location permission required to communicate with the controller", IconType.Warning, MessageBoxButtons.Ok_Cancel);
-                        if (response == MessageBoxResults.Ok)
+                        if (response == 0)
                         {
                             // After a plain denial, the location service is asked to open with
                             // false. After services are disabled, it is asked with true.
@@ -1177,7 +1177,7 @@ namespace DravoVio.ViewModel
                     else if (status == PermissionStatus.Disabled)
                     {
                         var response = await _messageBoxService.Show("Turn on Location services need to be on for this app to use of Wi-Fi", "Enable Location Services in Settings > Privacy > Location Services to use this feature", IconType.Warning, MessageBoxButtons.Ok_Cancel);
-                        if (response == MessageBoxResults.Ok)
+                        if (response == 0)
                         {
                             _locationService.LocationServiceEnable(true);
                         }

@@ -599,6 +599,11 @@ namespace DravoVio.ViewModel
         }
 
         /// <summary>
+        /// True while any operating mode is shown, so the operating mode heading is shown with them.
+        /// </summary>
+        public bool IsOperatingModeAvailable => IsOperatingMode_1_Available || IsOperatingMode_2_Available || IsOperatingMode_3_Available || IsOperatingMode_4_Available;
+
+        /// <summary>
         /// This property decides weather the operating mode 1 is avaialble or not.
         /// </summary>
         public bool IsOperatingMode_1_Available
@@ -611,6 +616,7 @@ namespace DravoVio.ViewModel
             {
                 _isOperatingMode_1_Available = value;
                 NotifyPropertyChanged("IsOperatingMode_1_Available");
+                NotifyPropertyChanged(nameof(IsOperatingModeAvailable));
             }   
         }
         /// <summary>
@@ -659,6 +665,7 @@ namespace DravoVio.ViewModel
             {
                 _isOperatingMode_2_Available = value;
                 NotifyPropertyChanged("IsOperatingMode_2_Available");
+                NotifyPropertyChanged(nameof(IsOperatingModeAvailable));
             }
 
         }
@@ -708,6 +715,7 @@ namespace DravoVio.ViewModel
             {
                 _isOperatingMode_3_Available = value;
                 NotifyPropertyChanged("IsOperatingMode_3_Available");
+                NotifyPropertyChanged(nameof(IsOperatingModeAvailable));
             }
 
         }
@@ -757,6 +765,7 @@ namespace DravoVio.ViewModel
             {
                 _isOperatingMode_4_Available = value;
                 NotifyPropertyChanged("IsOperatingMode_4_Available");
+                NotifyPropertyChanged(nameof(IsOperatingModeAvailable));
             }
 
         }

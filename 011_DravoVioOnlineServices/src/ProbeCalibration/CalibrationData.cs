@@ -530,7 +530,7 @@ namespace DravoVio.OnlineServices.ProbeCalibration
 
                 // Status -1302 is accepted like success; any other non-None status raises.
                 if (result != StatusCodes.None && (int)result != -1302)
-                    throw new CCNException(result, "Error while sending Service Info Data....");
+                    throw new CCNException(result, "Error while sending Service Info Data....", LoggingType.All);
 
             }
             catch (Exception e)

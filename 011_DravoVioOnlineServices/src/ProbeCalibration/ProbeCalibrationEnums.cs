@@ -12,7 +12,9 @@ namespace DravoVio.OnlineServices.ProbeCalibration
         STS = 5,
         SRS = 6,
         RTS = 7,
-        RRS = 8
+        RRS = 8,
+        // Name the probe calibration page filters on.
+        CARGO = Cargo,
     }
 
     public enum CalibrationType

@@ -664,15 +664,15 @@ namespace DravoVio.Reports.UserControls
                 this._graphReportSettingsViewModel.RefreshSensorList(ReportTypeTemplate.Line, this._graphReportSettingsViewModel.IsAcceptedByUser);
                 this._graphReportSettingsViewModel.LoadDefaultSensorsToSelectedList();
                 this._graphReportSettingsViewModel.PopulateCreateReport(
-                              isReportForSelectedDate: false,
-                              sensorsInput: this._currentReportMainPageViewModel.Sensors,
-                              selectedReport: ReportTypeTemplate.Line,
-                              selectedStartDate: this._currentReportMainPageViewModel.DateOfFirstRecord,
-                              selectedEndDate: this._currentReportMainPageViewModel.DateOfLastRecord,
+                              isForCustom: false,
+                              sensors: this._currentReportMainPageViewModel.Sensors,
+                              reportType: ReportTypeTemplate.Line,
+                              DateOfFirstRecord: this._currentReportMainPageViewModel.DateOfFirstRecord,
+                              DateOfLastRecord: this._currentReportMainPageViewModel.DateOfLastRecord,
                               lastTripStartDate: this._currentReportMainPageViewModel.LastTripStartDate,
                               isNewFile: this._isNewFile,
-                              isSelected: this._graphReportSettingsViewModel.IsAcceptedByUser,
-                              isGraphReportSettings: true);
+                              isAcceptedByUser: this._graphReportSettingsViewModel.IsAcceptedByUser,
+                              isCallEnableContent: true);
             });
             Device.BeginInvokeOnMainThread(() =>
             {
@@ -747,10 +747,10 @@ namespace DravoVio.Reports.UserControls
             // The previous response is passed in and then replaced by the result.
             // SetValuesForGraph has to run after this so the axis range matches the new data.
             this._processResponse = await this._currentReportMainPageViewModel.ProcessReportData(
-                  reportTypeTemplate: ReportTypeTemplate.Line,
-                  startDateTime: StartDate,
-                  endDateTime: EndDate,
-                  selectedSensors: listToBeSend,
+                  reportType: ReportTypeTemplate.Line,
+                  dateOfFirstRecord: StartDate,
+                  dateOfLastRecord: EndDate,
+                  selectedSensorsList: listToBeSend,
                   includeControllerSetPoint: IncludeControllerSetPoint,
                   processResponse: this._processResponse);
 

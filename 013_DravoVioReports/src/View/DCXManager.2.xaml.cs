@@ -8,6 +8,8 @@ namespace DravoVio.Reports.View
     {
         private sealed partial class p
         {
+            internal DCXManager root;
+
             /// <summary>
             /// Builds the SfListView header row in code. It holds five tappable cells in the order
             /// container ID, download date, first record, last record, file name. Each cell is a

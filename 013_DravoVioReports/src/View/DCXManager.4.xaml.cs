@@ -1,6 +1,4 @@
 using DravoVio.Common;
-using DravoVio.Common.Enum;
-using DravoVio.Common.Helpers;
 using DravoVio.Reports.ViewModel;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -9,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DravoVio.Reports.View
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DCXManager : ContentPage
     {
         private DataTemplate CreateFileItemTemplate()

@@ -48,6 +48,8 @@ namespace DravoVio.Reports.View
         public DCXManager()
         {
             InitializeComponent();
+            listView.HeaderTemplate = new DataTemplate(new p { root = this }.LoadDataTemplate);
+            listView.ItemTemplate = CreateFileItemTemplate();
             fileOperationsService = DependencyService.Get<IFileOperations>();
             sendMailService = DependencyService.Get<ISendMail>();
             messageBoxService = DependencyService.Get<IMessageBoxService>();
@@ -373,8 +375,8 @@ namespace DravoVio.Reports.View
                 // is reported. Otherwise a toast is shown.
                 if (Connectivity.NetworkAccess == NetworkAccess.Internet)
                 {
-                    // SelectionMode None means a single current file is shared. SingleDeselect is
-                    // the mode in which the files flagged Selected are shared together.
+                    // SelectionMode None means a single current file is shared. Multiple (after a
+                    // long press) is the mode in which the files flagged Selected are shared together.
                     if (listView.SelectionMode == Syncfusion.ListView.XForms.SelectionMode.None)
                     {
                         if (dcxManagerViewModel.SelectedFileInfo != null)
@@ -410,7 +412,7 @@ namespace DravoVio.Reports.View
 
                         }
                     }
-                    else if (listView.SelectionMode == Syncfusion.ListView.XForms.SelectionMode.SingleDeselect)
+                    else if (listView.SelectionMode == Syncfusion.ListView.XForms.SelectionMode.Multiple)
                     {
                         EmailMessage emailMessage = null;
                         List<EmailAttachment> emailAttachedFile = new List<EmailAttachment>();

@@ -13,6 +13,7 @@ using DravoVio.OfflineServicesBase;
 using DravoVio.ReportingEngine;
 using DravoVio.Reports.Common;
 using DravoVio.Reports.UserControls;
+using DravoVio.Reports.UserControls.Phone;
 using DravoVio.Reports.View;
 using DravoVio.Reports.View.Phone;
 using DravoVio.Utilities;
@@ -26,6 +27,8 @@ using Syncfusion.SfBusyIndicator.XForms;
 
 namespace DravoVio.Reports.ViewModel
 {
+    using Resources = DravoVio.Common.Resources;
+
     public partial class DCXManagerViewModel : FileInformationViewModelBase
     {
         #region Members
@@ -592,6 +595,141 @@ namespace DravoVio.Reports.ViewModel
                     GraphViewData();
                     return false;
                 });
+        }
+
+        /// <summary>
+        /// Builds the text report of the selected file with the text report settings (the defaults
+        /// the first time the file is opened) and opens it: a ReportPage holding a TextViewReport
+        /// on a tablet, a TextViewReportPhone on a phone.
+        /// </summary>
+        async Task TextViewData()
+        {
+            var settings = TextReportSettingsViewModel.GetInstance();
+            bool isLoaded = TextSettingsOpenedForThisFile ? await ReadDCXFileInformationForText(settings) : await LoadDefaultTextSettings(settings);
+            if (!isLoaded)
+            {
+                this.HideBusyIndicator();
+                await _messageService.Show("DataLINE Connect", "Unable to load DCX file because it is corrupted.", IconType.Information);
+                return;
+            }
+            TextSettingsOpenedForThisFile = true;
+            var reportViewModel = ReportMainPageViewModelInstance;
+            var reportType = settings.SelectedReportTypeTemplate;
+            ReportHeader header = null;
+            List<ReportTextViewObjects> rows = null;
+            GrenerateReportRequest request = null;
+            if (reportType == ReportTypeTemplate.TripwiseReport)
+            {
+                // As the report controls do, the trip list is read from the file's records and its
+                // newest trip is shown first.
+                if (settings.TripWiseReportViewModel == null)
+                    settings.TripWiseReportViewModel = new TripWiseReportViewModel();
+                settings.TripWiseReportViewModel.PopulateCreateReport(ReportTemplateTypes.TripwiseRecords, settings.AllRecords);
+                settings.TripWiseReportViewModel.SelectedDate = settings.TripWiseReportViewModel.RTDEventsList.FirstOrDefault();
+                var response = reportViewModel.ProcessTripwiseSummary(settings.TripWiseReportViewModel);
+                if (response != null)
+                {
+                    header = response.Header; rows = response.TextViewObjetcs; request = response.Request;
+                }
+            }
+            else
+            {
+                var response = await reportViewModel.ProcessReportData(reportType,
+                    settings.ViewAllData ? reportViewModel.DateOfFirstRecord : settings.StartDate,
+                    settings.ViewAllData ? reportViewModel.DateOfLastRecord : settings.EndDate,
+                    GetOriginalSensorConfigText(settings, settings.GetSelectedSensorsList()), settings.IncludeControllerSetPoint, null);
+                if (response != null)
+                {
+                    header = response.ReportHeaderInstance; rows = response.ReportTextViewObjects; request = response.Request;
+                }
+            }
+            if (rows == null)
+            {
+                this.HideBusyIndicator();
+                return;
+            }
+            string reportName = settings.TextReportTypes[settings.SelectedReportIndex];
+            if (Device.Idiom == TargetIdiom.Phone)
+            {
+                var reportPage = new TextViewReportPhone { Title = SelectedFileInfo.FileName, ReportType = reportType, MappedReportType = reportName, GenerateReportRequest = request };
+                reportPage.LoadReportData(header, rows, reportViewModel, IsNewFile);
+                await OpenReportPage(reportPage);
+            }
+            else
+            {
+                var textViewReport = new TextViewReport(_messageService) { ReportType = reportType, MappedReportType = reportName, GenerateReportRequest = request };
+                textViewReport.LoadReportData(header, rows, reportViewModel, IsNewFile);
+                var reportPage = new ReportPage { Title = SelectedFileInfo.FileName };
+                reportPage.SetContent(textViewReport);
+                await OpenReportPage(reportPage);
+            }
+        }
+
+        /// <summary>
+        /// Builds the graph of the selected file with the graph report settings (the defaults the
+        /// first time the file is opened) and opens it: a ReportPage holding a LineGraphReport on
+        /// a tablet, a GraphViewReportPhone holding a LineGraphReportPhone on a phone. The graph
+        /// pages draw it when they appear.
+        /// </summary>
+        async Task GraphViewData()
+        {
+            var settings = GraphReportSettingsViewModel.GetInstance();
+            bool isLoaded = GraphSettingsOpenedForThisFile ? await ReadDCXFileInformationFroGraph(settings) : await LoadDefaultGraphSettings(settings);
+            if (!isLoaded)
+            {
+                this.HideBusyIndicator();
+                await _messageService.Show("DataLINE Connect", "Unable to load DCX file because it is corrupted.", IconType.Information);
+                return;
+            }
+            GraphSettingsOpenedForThisFile = true;
+            var reportViewModel = ReportMainPageViewModelInstance;
+            var selectedSensors = settings.GetSelectedSensorsList();
+            // As on a reload of the graph pages, at most five sensors are drawn.
+            if (selectedSensors.Count > 5)
+            {
+                selectedSensors.RemoveRange(5, selectedSensors.Count - 5);
+            }
+            var sensors = GetOriginalSensorConfigGraph(settings, selectedSensors);
+            // A graph is drawn by the handler that the response brings in.
+            var processResponse = await reportViewModel.ProcessReportData(settings.SelectedReportTemplate,
+                settings.ViewAllData ? reportViewModel.DateOfFirstRecord : settings.StartDate,
+                settings.ViewAllData ? reportViewModel.DateOfLastRecord : settings.EndDate,
+                sensors, settings.IncludeControllerSetPoint, new GenereateReportProcessResponse { ReportHandlerInstance = new ReportHandler() });
+            if (Device.Idiom == TargetIdiom.Phone)
+            {
+                var graph = new LineGraphReportPhone(reportViewModel.DCXParserInstance);
+                graph.SetValuesForGraph(processResponse, sensors);
+                var headerInfo = processResponse.Request.ReportHeaderFooterInfo;
+                var reportPage = new GraphViewReportPhone { Title = SelectedFileInfo.FileName };
+                reportPage.SetContent($"Container: {headerInfo.ContainerID} Serial: {headerInfo.ContSerNum}\n           {processResponse.Request.Startrecord.ToString("MMM dd,yyyy")} - {processResponse.Request.Endrecord.ToString("MMM dd,yyyy")}",
+                    graph, reportViewModel, IsNewFile, processResponse);
+                await OpenReportPage(reportPage);
+            }
+            else
+            {
+                var graph = new LineGraphReport(reportViewModel.DCXParserInstance);
+                graph.SetValuesForGraph(processResponse, sensors, reportViewModel, IsNewFile);
+                var reportPage = new ReportPage { Title = SelectedFileInfo.FileName };
+                reportPage.SetContent(graph);
+                await OpenReportPage(reportPage);
+            }
+        }
+
+        /// <summary>
+        /// Opens a report page over the Data Manager the way ShowDetails opens the details page on
+        /// UWP and on a tablet, so the back button returns to the list.
+        /// </summary>
+        async Task OpenReportPage(ContentPage reportPage)
+        {
+            if (Device.RuntimePlatform == "UWP")
+            {
+                _customNavigation.NavigatePage(reportPage);
+            }
+            else
+            {
+                await Navigation.PushAsync(reportPage);
+            }
+            this.HideBusyIndicator();
         }
 
         /// <summary>

@@ -63,7 +63,9 @@ namespace DravoVio.Utilities
         TIMEFORMAT_HHMMSS,
         DATEFORMAT_MMMMDDYYYY,
         DATEFORMAT_MMMDDYYYYHHMMSS,
-        DATEFORMAT_MMMDDYYYYHHMM
+        DATEFORMAT_MMMDDYYYYHHMM,
+        // Trip start and end: the month-name layout for the DD_MMM_YY_HH_MM_SS setting, else the US one.
+        DATE_TIME_MEDIUM = DATEFORMAT_MMMDDYYYYHHMMSS, US_DATE_TIME = DATEFORMAT_MMDDYYYYHHMM,
     }
 
     /// <summary>

@@ -366,10 +366,9 @@ namespace Telvovel.DataLinePhone.ViewModels
         public ICommand PasswordImageTapped { get; }
 
         /// <summary>
-        /// This is private, so bindings to IsPageEnabled may not see it. Setting it still raises
-        /// the change notice.
+        /// Gets a value indicating whether the page is enabled (off while a login runs)
         /// </summary>
-        private bool IsPageEnabled
+        public bool IsPageEnabled
         {
             get
             {

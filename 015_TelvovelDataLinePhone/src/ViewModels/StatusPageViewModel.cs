@@ -70,7 +70,7 @@ namespace Telvovel.DataLinePhone.ViewModels
         /// </summary>
         private int _curOperatingModePos = -1;
         private List<Tuple<string, string>> _operatingModes;
-        private List<DataLINEApps.Common.AlarmModel> _alarmslist;
+        private List<AlarmModel> _alarmslist;
         /// <summary>
         /// This starts at -1, which means no refresh has run yet. Each timer tick adds one.
         /// </summary>
@@ -82,7 +82,7 @@ namespace Telvovel.DataLinePhone.ViewModels
         private string _alarmHeader = "Alarms";
         private string tripwiseStatusHeader = string.Empty;
 
-        private ObservableCollection<DataLINEApps.Common.AlarmModel> alarms;
+        private ObservableCollection<AlarmModel> alarms;
         #endregion
 
         #region Constructor
@@ -99,8 +99,8 @@ namespace Telvovel.DataLinePhone.ViewModels
                 _alarmsAttributes = new List<MLAttribute>(MAX_ALARM_ATTRIBUTES);
                 _controlModes = ContainerInfo.InitializeControllerModes();
             }
-            _alarmslist = new List<DataLINEApps.Common.AlarmModel>();
-            AlarmsList = new ObservableCollection<DataLINEApps.Common.AlarmModel>();
+            _alarmslist = new List<AlarmModel>();
+            AlarmsList = new ObservableCollection<AlarmModel>();
             _operatingModes = new List<Tuple<string, string>>();
             IsSupplyControlProbe = false;
             IsReturnControlProbe = false;
@@ -124,7 +124,7 @@ namespace Telvovel.DataLinePhone.ViewModels
             IsLeftButtonVisible = false;
             IsRightButtonVisible = false;
 
-            _alarmslist = new List<DataLINEApps.Common.AlarmModel>();
+            _alarmslist = new List<AlarmModel>();
         }
 
         #endregion
@@ -134,7 +134,7 @@ namespace Telvovel.DataLinePhone.ViewModels
         /// <summary>
         /// Shows list of Alarms
         /// </summary>
-        public ObservableCollection<DataLINEApps.Common.AlarmModel> AlarmsList
+        public ObservableCollection<AlarmModel> AlarmsList
         {
             get
             {
@@ -975,12 +975,12 @@ namespace Telvovel.DataLinePhone.ViewModels
                             // close it.
                             Device.BeginInvokeOnMainThread(() =>
                             {
-                                _messageService.Show(MessageResource.MessageBoxTitle, "Unable to fetch details from Controller");
+                                _messageService.Show(MessageResource.MessageBoxTitle, "Unable to fetch details from Controller", IconType.Error);
                             });
                         }
                         else
                         {
-                            await _messageService.Show(MessageResource.MessageBoxTitle, "Unable to fetch details from Controller");
+                            await _messageService.Show(MessageResource.MessageBoxTitle, "Unable to fetch details from Controller", IconType.Error);
                         }
                     }
                     LogHelper.WriteLog(LogType.ERROR,
@@ -1141,7 +1141,7 @@ namespace Telvovel.DataLinePhone.ViewModels
             // Assigning null and then a new collection forces the list view to rebind, even when
             // the alarm count has not changed.
             AlarmsList = null;
-            AlarmsList = new ObservableCollection<DataLINEApps.Common.AlarmModel>(_alarmslist);
+            AlarmsList = new ObservableCollection<AlarmModel>(_alarmslist);
             // The header has the form "Alarms: 3", or "Alarms " when the list is empty.
             AlarmHeader = AlarmsList?.Count > 0 ? $"Alarms: {AlarmsList.Count}" : "Alarms ";
         }
@@ -1350,9 +1350,6 @@ namespace Telvovel.DataLinePhone.ViewModels
                     MLControllerInfo.GetAttribute(950, CommonData.DatacorderSoftwareRev, CommonData.SysType));
 
                 _alarmsAttributes.Add(
-                    MLControllerInfo.GetAttribute(950, CommonData.DatacorderSoftwareRev, CommonData.SysType));
-
-                _alarmsAttributes.Add(
                     MLControllerInfo.GetAttribute(951, CommonData.DatacorderSoftwareRev, CommonData.SysType));
 
                 _alarmsAttributes.Add(
@@ -1390,7 +1387,7 @@ namespace Telvovel.DataLinePhone.ViewModels
                             // text. A name without a colon makes index 1 throw, which the caller's
                             // catch reports as a failed fetch.
                             string[] alarmNames = alarmInfo.AttributeName.Split(':');
-                            _alarmslist.Add(new DataLINEApps.Common.AlarmModel()
+                            _alarmslist.Add(new AlarmModel()
                             {
                                 AlarmID = alarmNames[0].ToString(),
                                 AlarmType = isCriticalAlarm ? "icon_alarm_red128.png" : "icon_alarm_yellow_128.png",
@@ -1502,7 +1499,7 @@ namespace Telvovel.DataLinePhone.ViewModels
         /// Updates the alarm header on user selecting a row from the list.
         /// </summary>
         /// <param name="alarmModel">Current alarm.</param>
-        public void OnAlarmItemSeleced(DataLINEApps.Common.AlarmModel alarmModel)
+        public void OnAlarmItemSeleced(AlarmModel alarmModel)
         {
             if (alarmModel == null || string.IsNullOrWhiteSpace(alarmModel.AlarmID))
             {
@@ -1672,19 +1669,19 @@ namespace Telvovel.DataLinePhone.ViewModels
 
             if (_alarmslist == null)
             {
-                _alarmslist = new List<DataLINEApps.Common.AlarmModel>();
+                _alarmslist = new List<AlarmModel>();
             }
 
             _alarmslist.Clear();
             if (statusPageData.HasAlarms)
             {
-                foreach (DataLINEApps.Common.AlarmModel alarmModel in statusPageData.AlarmsList)
+                foreach (AlarmModel alarmModel in statusPageData.AlarmsList)
                 {
                     _alarmslist.Add(alarmModel);
                 }
             }
 
-            AlarmsList = new ObservableCollection<DataLINEApps.Common.AlarmModel>(_alarmslist);
+            AlarmsList = new ObservableCollection<AlarmModel>(_alarmslist);
             AlarmHeader = AlarmsList?.Count > 0 ? $"Alarms: {AlarmsList.Count}" : "Alarms ";
             // The demo cycle re-arms the one-shot timer itself, because it returns from LoadData
             // before that method's finally block.

@@ -2,6 +2,7 @@ using DravoVio.Common;
 using DravoVio.Common.WiFi;
 using DravoVio.CommonInterfaces;
 using DravoVio.OnlineServices;
+using DravoVio.BaseViewModelCode;
 using Telvovel.DataLinePhone.Utilities;
 using System;
 using System.Collections.ObjectModel;
@@ -139,7 +140,7 @@ namespace Telvovel.DataLinePhone.ViewModels
                         {
                             if (_messageBoxService != null)
                             {
-                                await _messageBoxService.Show(DravoVio.Common.Resources.MessageResource.MessageBoxTitle, "Unable to Connect Wi-Fi Access point. Opening Device Settings");
+                                await _messageBoxService.Show(DravoVio.Common.Resources.MessageResource.MessageBoxTitle, "Unable to Connect Wi-Fi Access point. Opening Device Settings", IconType.Info);
                             }
 
                             // Goto wifi settings

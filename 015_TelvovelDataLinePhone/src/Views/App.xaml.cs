@@ -29,7 +29,7 @@ namespace Telvovel.DataLinePhone.Views
             InitializeComponent();
             messageBoxService = DependencyService.Get<IMessageBoxService>();
             appVersion = DependencyService.Get<IAppVersion>();
-            MessagingCenter.Subscribe<object, string>(this, "LocationPermissionGranted", PermissionGranted);
+            MessagingCenter.Subscribe<object>(this, "LocationPermissionGranted", sender => PermissionGranted(sender, null));
             ControllerManager.Instance.IsSettingsPageOpened = false;
             _scanService = DependencyService.Get<IScanWifi>();
             _locationService = DependencyService.Get<ILocationService>();
@@ -257,7 +257,7 @@ namespace Telvovel.DataLinePhone.Views
                     else if (permissionStatus == PermissionStatus.Denied)
                     {
                         var result = await messageBoxService.Show("Turn on Location services", "Wifi/Location permission required to communicate with the controller", IconType.Info, MessageBoxButtons.YesNo);
-                        if (result == MessageBoxResult.Yes)
+                        if (result == 0)
                         {
                             // The argument tells the platform service which case applies: false
                             // for permission denied to this app, true for location services
@@ -272,7 +272,7 @@ namespace Telvovel.DataLinePhone.Views
                     else if (permissionStatus == PermissionStatus.Disabled)
                     {
                         var result = await messageBoxService.Show("Turn on Location services need to be on for this app to use of Wi-Fi", "Enable Location Services in Settings > Privacy > Location Services to use this feature", IconType.Info, MessageBoxButtons.YesNo);
-                        if (result == MessageBoxResult.Yes)
+                        if (result == 0)
                         {
                             _locationService.LocationServiceEnable(true);
                         }

@@ -31,7 +31,7 @@ namespace Telvovel.DataLinePhone.Views
             BindingContext = loginViewModel;
             // Mirrors the XAML IsPageEnabled binding, so the view model can disable the whole page
             // while a login runs.
-            SetBinding(IsEnabledProperty, "IsPageEnabled");
+            this.SetBinding(IsEnabledProperty, "IsPageEnabled");
         }
 
         protected override void OnDisappearing()

@@ -123,7 +123,7 @@ namespace Telvovel.DataLinePhone.Views
                 case 7:
                     // Reports come from a shared instance rather than a new page like the other
                     // cases.
-                    targetPage = DataLINEApps.Reports.View.Phone.Phone_DCXManager.GetInstance(true);
+                    targetPage = DravoVio.Reports.View.Phone.Phone_DCXManager.GetInstance(true);
                     break;
                 case 8:
                     targetPage = new Monitor();

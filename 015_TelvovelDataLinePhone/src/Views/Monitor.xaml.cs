@@ -108,7 +108,7 @@ namespace Telvovel.DataLinePhone.Views
             {
                 tabIndex = 0;
             }
-            else if (CurrentPage.Title == "Switches/Protectors")
+            else if (CurrentPage.Title == "Switches/Protector")
             {
                 tabIndex = 1;
             }

@@ -7,6 +7,9 @@ namespace Telvovel.DataLinePhone.Views
 {
     public partial class StatusPage : ContentPage
     {
+        private Grid ParentGrid;
+        private SfBusyIndicator activityIndicator;
+
         private void InitializeComponent()
         {
             var temperatureConverter = new NullValueToStringConverters();
@@ -202,24 +205,7 @@ namespace Telvovel.DataLinePhone.Views
                 BackgroundColor = Color.White,
                 SeparatorVisibility = SeparatorVisibility.None,
                 Header = alarmListHeader,
-                ItemTemplate = new DataTemplate(() =>
-                {
-                    var rowGrid = new Grid();
-                    rowGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
-                    AddAlarmColumns(rowGrid);
-
-                    var alarmType = new Label { FontSize = smallFont, TextColor = Color.Black };
-                    alarmType.SetBinding(Label.TextProperty, "AlarmType");
-                    var alarmId = new Label { FontSize = smallFont, TextColor = Color.Black };
-                    alarmId.SetBinding(Label.TextProperty, "AlarmID");
-                    var alarmDescription = new Label { FontSize = smallFont, TextColor = Color.Black };
-                    alarmDescription.SetBinding(Label.TextProperty, "AlarmDescription");
-
-                    rowGrid.Children.Add(alarmType, 0, 0);
-                    rowGrid.Children.Add(alarmId, 1, 0);
-                    rowGrid.Children.Add(alarmDescription, 2, 0);
-                    return new ViewCell { View = rowGrid };
-                })
+                ItemTemplate = AlarmItemTemplate
             };
             alarmList.ItemSelected += AlarmList_ItemSelected;
             alarmList.SetBinding(ListView.ItemsSourceProperty, "AlarmsList");
@@ -265,8 +251,8 @@ namespace Telvovel.DataLinePhone.Views
 
         private static void AddAlarmColumns(Grid grid)
         {
-            // Header and item rows both call this, so the ALARM TYPE, #ID and DESCRIPTION columns
-            // keep the same 1 : 0.5 : 2 star ratio and line up; on a 350-wide row that is 100, 50
+            // The header's ALARM TYPE, #ID and DESCRIPTION columns keep the 1 : 0.5 : 2 star ratio
+            // of the AlarmItemTemplate rows, so they line up; on a 350-wide row that is 100, 50
             // and 200.
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.5, GridUnitType.Star) });

@@ -20,8 +20,8 @@ namespace Telvovel.DataLinePhone.Views
         public WifiSettingsPage()
         {
             InitializeComponent();
-            BindingContext = new WifiSettingsViewModel();
             _wifiSettingsViewModel = new WifiSettingsViewModel();
+            BindingContext = _wifiSettingsViewModel;
             _locationService = DependencyService.Get<ILocationService>();
             listAccessPoints.ItemSelected += WiFiAccessPoints_ItemSelected;
         }

@@ -1,17 +1,11 @@
 using System;
 using System.IO;
-using DravoVio.Base;
 using DravoVio.Common;
-using DravoVio.Common.View.Phone;
-using DravoVio.Common.ViewModels;
-using DravoVio.Data;
-using DravoVio.Reports.ViewModels;
 using DravoVio.Reports.UserControls;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DravoVio.Reports.Helpers;
-using Syncfusion.Data.Extensions;
 using Syncfusion.ListView.XForms;
 using Syncfusion.SfBusyIndicator.XForms;
 
@@ -19,6 +13,12 @@ namespace DravoVio.Reports.View.Phone
 {
     public partial class Phone_DCXManager : ContentPage
     {
+        BusyIndicatorStackLayout busyStack;
+        SfBusyIndicator busyIndicator;
+        SfListView listView;
+        Grid iconsGrid;
+        Image viewTextActive, viewTextInActive, graphReportActive, graphReportInActive;
+
         /// <summary>
         /// The list and the busy stack share row 0; the busy stack is added last, so it draws
         /// centered over the list.
@@ -30,7 +30,7 @@ namespace DravoVio.Reports.View.Phone
             frameStyle.Setters.Add(new Setter { Property = Frame.OutlineColorProperty, Value = Color.Black });
             frameStyle.Setters.Add(new Setter { Property = Frame.HasShadowProperty, Value = false });
             frameStyle.Setters.Add(new Setter { Property = Xamarin.Forms.View.MarginProperty, Value = new Thickness(5d, 8d) });
-            frameStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(0d) });
+            frameStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(0d) });
 
             var labelStyle = new Style(typeof(Label));
             labelStyle.Setters.Add(new Setter { Property = Label.FontSizeProperty, Value = 14d });
@@ -87,10 +87,10 @@ namespace DravoVio.Reports.View.Phone
             listView.SetBinding(SfListView.SelectedItemProperty, new Binding("SelectedFileInfo"));
             listView.SelectionGesture = TouchGesture.Tap;
             listView.SelectionMode = Syncfusion.ListView.XForms.SelectionMode.None;
-            listView.HeaderTemplate = new DataTemplate(new HeaderTemplateLoader { root = this }.LoadDataTemplate);
-            listView.ItemTemplate = new DataTemplate(new ItemTemplateLoader { root = this }.LoadDataTemplate);
-            listView.LeftSwipeTemplate = new DataTemplate(new LeftSwipeTemplateLoader { root = this }.LoadDataTemplate);
-            listView.RightSwipeTemplate = new DataTemplate(new RightSwipeTemplateLoader { root = this }.LoadDataTemplate);
+            listView.HeaderTemplate = CreateListHeaderTemplate();
+            listView.ItemTemplate = LoadDataTemplate();
+            listView.LeftSwipeTemplate = CreateLeftSwipeTemplate();
+            listView.RightSwipeTemplate = CreateRightSwipeTemplate();
             listView.Behaviors.Add(new ListViewSwipingBehavior());
 
             listFrame.Content = listView;

@@ -1,13 +1,9 @@
 using DravoVio.Reports.Helpers;
-using DravoVio.Reports.View.Phone.Parameters;
-using DravoVio.Reports.ViewModel.DCXManagerViewModel;
-using DravoVio.Reports.ViewModel.ViewTextViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace DravoVio.Reports.View.Phone
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class Phone_DCXManager : ContentPage
 	{
 		/// <summary>

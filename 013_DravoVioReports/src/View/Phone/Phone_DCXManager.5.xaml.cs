@@ -1,12 +1,6 @@
 using System;
-using DravoVio.BaseEntities.Common;
 using DravoVio.Common;
-using DravoVio.Infrastructure.Common.LocalStorage;
-using DravoVio.Library.Attributes;
-using DravoVio.Library.ShowMessageBoxService;
 using DravoVio.Reports.ViewModel;
-using DravoVio.Utility.Helper;
-using DravoVio.ViewModel.Report;
 using Syncfusion.XForms.PopupLayout;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -14,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DravoVio.Reports.View.Phone
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Phone_DCXManager : ContentPage
     {
         // Swipe template that opens the selected data file as a table.

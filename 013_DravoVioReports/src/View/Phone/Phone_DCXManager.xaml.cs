@@ -263,7 +263,7 @@ namespace DravoVio.Reports.View.Phone
                 // happens.
                 if (Connectivity.NetworkAccess == NetworkAccess.Internet)
                 {
-                    if (listView.SelectionMode == Syncfusion.ListView.XForms.SelectionMode.Single)
+                    if (listView.SelectionMode == Syncfusion.ListView.XForms.SelectionMode.None)
                     {
                         if (dcxManagerViewModel.SelectedFileInfo != null)
                         {

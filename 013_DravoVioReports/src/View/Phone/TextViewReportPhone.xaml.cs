@@ -517,7 +517,7 @@ namespace DravoVio.Reports.View.Phone
                 List<DCXSensorCfg> originalSelectedSensors = new List<DCXSensorCfg>();
                 originalSelectedSensors = GetOriginalSensorConfigText(textReportSettingsViewModel, selectedSensors);
                 
-                GenereateReportProcessResponse generateReportProcessResp = await _currentReportMainPageVM.ProcessReportData(textReportSettingsViewModel.SelectedReportTypeTemplate, startDate, endDate, originalSelectedSensors, textReportSettingsViewModel.IncludeControllerSetPoint);
+                GenereateReportProcessResponse generateReportProcessResp = await _currentReportMainPageVM.ProcessReportData(textReportSettingsViewModel.SelectedReportTypeTemplate, startDate, endDate, originalSelectedSensors, textReportSettingsViewModel.IncludeControllerSetPoint, null);
                 if (generateReportProcessResp != null)
                 {
                     LoadReportData(generateReportProcessResp.ReportHeaderInstance, generateReportProcessResp.ReportTextViewObjects, _currentReportMainPageVM, _isNewFile);
