@@ -7,7 +7,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System;
 using System.Windows.Input;
-using CommonInterfaces;
+using DravoVio.CommonInterfaces;
 using DravoVio.OfflineServicesBase;
 using DravoVio.OnlineServices;
 using DravoVio.UserControls;

@@ -13,8 +13,13 @@ namespace DravoVio.Common
         /// </summary>
         public const int DataLINEBaudRate = 9600;
 
-        public static string IPToCommunicate;
-        public static int PortNumberToCommunicate;
+        /// <summary>
+        /// The controller's address on its own access point network and its TCP and HTTPS ports; the settings
+        /// file may point them elsewhere.
+        /// </summary>
+        public static string IPToCommunicate = "10.110.110.1";
+        public static int PortNumberToCommunicate = 2167;
+        public static int HttpsPortToCommunicate = 443;
         public static string Password { get; set; } = string.Empty;
         public static string DerviedToken { get; set; } = string.Empty;
 

@@ -114,6 +114,10 @@ namespace DravoVio.Common
         // and CA 3115 at the top of the ML3 bands, is ML3; the probe calibration's revision test
         // (above 5367) falls inside the ML3 Scroll band 5301-5399. The CCN MP kinds are their own.
         Controller = ML5Scroll, BridgeSentinelWireless = ML3Recip, AC3000 = ML3Scroll, CCNMP = 0x2000, CCNMP2,
+        // Names the report engine uses: NONE and UNKNOWN as above; the other families it tests for
+        // (midnight shown as 00:00, trip-wise checks) are none of this program's and have their own values.
+        NONE = SYSNONE, UNKNOWN = UnKnown,
+        CXSeries = 0x4000, SCREEN_SERIES2, Container_Monitor, Container_Surveillance, DX, Graphic, Propack, Reefer, ROC,
     }
 
     public enum PageOrientation

@@ -18,6 +18,12 @@ namespace DravoVio.OfflineServicesBase
 
         #endregion
 
+        /// <summary>Event ids the report graphs look for: 1 is the set point change, 31 the power loss ("OFF").</summary>
+        public enum EventID { OFFSET_VALU = 1, SYST_DESR_OFF = 31 }
+
+        /// <summary>Graph series ids: 0 is the set point pseudo-sensor, 999 the series of OFF markers.</summary>
+        public enum SensorID { SP = 0, BAK_EV = 999 }
+
         #region Instance Properties
         public int ID { get; set; }
         public int DataLen { get; set; }

@@ -190,10 +190,7 @@ namespace DravoVio.OnlineServices
                 }
 
 
-                // Fixed address and port of the controller on its own access point network.
-                ApplicationOptions.IPToCommunicate = "10.110.110.1";
                 ApplicationOptions.SelectedConnType = ConnectionType.WiFiNetwork;
-                ApplicationOptions.PortNumberToCommunicate = 2167;
                 CommonData.CommType = CommunicationType.INTERNET;
 
                 connectionStatus = false;
@@ -387,9 +384,7 @@ namespace DravoVio.OnlineServices
                 }
 
 
-                ApplicationOptions.IPToCommunicate = "10.110.110.1";
                 ApplicationOptions.SelectedConnType = ConnectionType.WiFiNetwork;
-                ApplicationOptions.PortNumberToCommunicate = 2167;
                 CommonData.CommType = CommunicationType.INTERNET;
 
                 connectionStatus = false;

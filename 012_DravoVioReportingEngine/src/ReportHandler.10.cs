@@ -13,8 +13,6 @@ namespace DravoVio.ReportingEngine
   using Common.ReportClass;
   using Common.Resources;
   using DataPlugin;
-  using Interfaces;
-  using Common.LocalDataTypes;
   using System.Resources;
   using System.Reflection;
   using OfflineServicesBase;

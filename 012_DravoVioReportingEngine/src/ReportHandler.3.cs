@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using static DravoVio.OfflineServicesBase.DCXFileArchiveManager;
 using DravoVio.OfflineServicesBase;
 using DravoVio.Utilities;
 using DravoVio.EventParser;
@@ -254,7 +253,7 @@ namespace DravoVio.ReportingEngine
                                                     // time to 2 January; for SERIES2 systems that
                                                     // rolled-over point is skipped instead of being
                                                     // added.
-                                                    if (DCXUtils.DCXSysType == DCXSystemType.SERIES2)
+                                                    if (DCXUtils.DCXSysType == SystemType.SCREEN_SERIES2)
                                                     {
                                                         DateTime dtTempTime = dtNewTime.Date;
 
@@ -312,7 +311,7 @@ namespace DravoVio.ReportingEngine
                                                         bDisplayDate = NeedToDisplayDate(dtNoDataLoggedFilledDateTime);
 
                                                         dtNewTime = dtNewTime.AddMinutes(iMinutesCurrenttime);
-                                                        if (DCXUtils.DCXSysType == DCXSystemType.SERIES2)
+                                                        if (DCXUtils.DCXSysType == SystemType.SCREEN_SERIES2)
                                                         {
                                                             DateTime dtTempTime = dtNewTime.Date;
 
@@ -599,7 +598,7 @@ namespace DravoVio.ReportingEngine
                                                         {
                                                             dtNewTime = dtCurrentTime.AddMinutes(iMinutesCurrenttime);
 
-                                                            if (DCXUtils.DCXSysType == DCXSystemType.SERIES2)
+                                                            if (DCXUtils.DCXSysType == SystemType.SCREEN_SERIES2)
                                                             {
                                                                 DateTime dtTempTime = dtNewTime.Date;
 
@@ -634,7 +633,7 @@ namespace DravoVio.ReportingEngine
                                                 {
                                                     bDisplayDate = NeedToDisplayDate(dtNoDataLoggedFilledDateTime);
                                                     dtNewTime = dtNewTime.AddMinutes(iMinutesCurrenttime);
-                                                    if (DCXUtils.DCXSysType == DCXSystemType.SERIES2)
+                                                    if (DCXUtils.DCXSysType == SystemType.SCREEN_SERIES2)
                                                     {
                                                         DateTime dtTempTime = dtNewTime.Date;
 

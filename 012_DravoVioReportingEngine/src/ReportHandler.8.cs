@@ -121,7 +121,7 @@ namespace DravoVio.ReportingEngine
                         }
                         int DigitsValue = 0;
                         float RoundOff = 0;
-                        if (DCXUtils.DCXSysType == DCXUtils.DCXSystemType.ROC)
+                        if (DCXUtils.DCXSysType == SystemType.ROC)
                         {
                             // On ROC systems sensors 46 and 47 always use 2 decimal digits instead
                             // of their configured DCXLogMult.

@@ -7,7 +7,6 @@ using DravoVio.Common;
 using DravoVio.Common.ReportClass;
 using DravoVio.Common.Resources;
 using DravoVio.DataPlugin;
-using DravoVio.EventParser.BaseClass;
 using DravoVio.OfflineServicesBase;
 using DravoVio.Utilities;
 using System.Reflection;

@@ -10,8 +10,9 @@ using Xamarin.Forms;
 namespace DravoVio.ViewModels.Tests
 {
     /// <summary>
-    /// What the Android head registers with DependencyService, in memory: files by name, a silent
-    /// logger, and a message box that records what it shows and answers OK.
+    /// What the Android head registers with DependencyService: the DCX file reader, and in memory
+    /// the app's files by name and a silent logger; and a message box that records what it shows
+    /// and answers OK.
     /// </summary>
     internal static class TestServices
     {
@@ -20,9 +21,8 @@ namespace DravoVio.ViewModels.Tests
             Device.PlatformServices = new DravoVio.Dcx.Tests.TestPlatformServices();
             DependencyService.Register<ILogger, NullLogger>();
             DependencyService.Register<IFileOperations, MemoryFiles>();
+            DependencyService.Register<IBinaryFile, DravoVio.Droid.InterfaceImplementations.BinaryFile>();
         }
-
-        public static MemoryFiles Files => (MemoryFiles)DependencyService.Get<IFileOperations>();
 
         public static void Init() { }
     }

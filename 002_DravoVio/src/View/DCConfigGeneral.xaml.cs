@@ -1,7 +1,7 @@
 namespace DravoVio.View
 {
     using DravoVio.ViewModel;
-    using DravoVio.ViewModel.DataCorderConfigViewModel;
+    using static DravoVio.ViewModel.DataCorderConfigViewModel;
     using System;
     using Xamarin;
     using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using TabbedPageSample;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DravoVio.CommonInterfaces;

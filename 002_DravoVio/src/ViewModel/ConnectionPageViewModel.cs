@@ -285,11 +285,7 @@ namespace DravoVio.ViewModel
                     }
                     if (connectionStatus)
                     {
-                        // A Wi-Fi link to the controller always uses this fixed address and port
-                        // 2167; these options must be set before TryConnection reads them.
-                        ApplicationOptions.IPToCommunicate = "10.110.110.1";
                         ApplicationOptions.SelectedConnType = ConnectionType.Wifi;
-                        ApplicationOptions.PortNumberToCommunicate = 2167;
                         CommonData.CommType = CommunicationType.Wifi;
                         await CommEngine.ConnectionManager.GetConnection.TryConnection();
                         // Joining the network is not enough; the device is reported connected only

@@ -174,6 +174,21 @@ namespace DravoVio.Droid.InterfaceImplementations
                             {
                                 ApplicationOptions.VersionCode = versionCodeNode.InnerText;
                             }
+                            var controllerIPNode = item.SelectSingleNode("ControllerIP");
+                            if (controllerIPNode != null)
+                            {
+                                ApplicationOptions.IPToCommunicate = controllerIPNode.InnerText;
+                            }
+                            var controllerTcpPortNode = item.SelectSingleNode("ControllerTcpPort");
+                            if (controllerTcpPortNode != null)
+                            {
+                                ApplicationOptions.PortNumberToCommunicate = Convert.ToInt32(controllerTcpPortNode.InnerText);
+                            }
+                            var controllerHttpsPortNode = item.SelectSingleNode("ControllerHttpsPort");
+                            if (controllerHttpsPortNode != null)
+                            {
+                                ApplicationOptions.HttpsPortToCommunicate = Convert.ToInt32(controllerHttpsPortNode.InnerText);
+                            }
                         }
                     }
                     else
@@ -211,6 +226,9 @@ namespace DravoVio.Droid.InterfaceImplementations
                 file.WriteLine("<Token></Token>");
                 file.WriteLine("<LicenseAgreement></LicenseAgreement>");
                 file.WriteLine("<VersionCode></VersionCode>");
+                file.WriteLine("<ControllerIP>" + ApplicationOptions.IPToCommunicate + "</ControllerIP>");
+                file.WriteLine("<ControllerTcpPort>" + ApplicationOptions.PortNumberToCommunicate + "</ControllerTcpPort>");
+                file.WriteLine("<ControllerHttpsPort>" + ApplicationOptions.HttpsPortToCommunicate + "</ControllerHttpsPort>");
                 file.WriteLine("</ProgramOptions>");
             }
         }

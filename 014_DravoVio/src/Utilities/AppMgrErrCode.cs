@@ -157,6 +157,8 @@ namespace DravoVio.Utilities
     // file's EOF code; the others share the code above of the same meaning.
     FALSE = DVW_SUCCESS, NOERROR = DVW_SUCCESS, NoError = DVW_SUCCESS, Success = DVW_SUCCESS, ERR_SUCCESS = DVW_SUCCESS,
     INTERRMGR_SUCCESS = DVW_SUCCESS, INTERR_MGR_SUCCESS = DVW_SUCCESS,
+    // Names the report engine uses.
+    NoErr = DVW_SUCCESS, SUCCESS = DVW_SUCCESS, REPORT_GENERation_Ended_with_Errors = UNKNOWN_ERROR,
     END_OF_FILE_ERROR = -1351, InterrFileEndReachedInReading = END_OF_FILE_ERROR, FILE_READ_FAIL = END_OF_FILE_ERROR,
     INTERRMGR_OUTOF_BOUNDS = -1350,
     INTERR_MGR_ERROR = UNKNOWN_ERROR, InterrOther = UNKNOWN_ERROR, InterrCorruptedDCXMessage = DVW_REC_IS_CORRUPT,
@@ -233,6 +235,11 @@ namespace DravoVio.Utilities
     setpoint = RECTYPE_SETPOINT, RecTypeSetpoint = RECTYPE_SETPOINT,
     dailydata = RECTYPE_DCX_DAILY, DailyRec = RECTYPE_DCX_DAILY, dailydata_overflow = RECTYPE_DCX_DAILY_EXTENDED,
     Daily = RECTYPE_RAW, DailyRecord = RECTYPE_RAW, Event = 0x7FFF,
+    // Names the report engine uses for the parsed DCX records.
+    EnhHdrRec = RECTYPE_ENH_HDR, I_RECORD_ENH = RECTYPE_ENH_HDR,
+    SETPOINT_RECORD = RECTYPE_SETPOINT, S_RECORD_DCX = RECTYPE_SETPOINT, SP_CLOCK_CHANGE = RECTYPE_SETPOINT,
+    DAILY_RECORD = RECTYPE_DCX_DAILY, D_RECORD_DCX = RECTYPE_DCX_DAILY, CHARTLOG_DAILY = RECTYPE_DCX_DAILY,
+    DailyRecF = RECTYPE_DCX_DAILY, DailyDC = RECTYPE_DCX_DAILY, DAILY = RECTYPE_DCX_DAILY,
   };
   /// <summary>
   /// Array Sizes used by wait tables

@@ -47,6 +47,8 @@ namespace DravoVio.Utilities
         // Names the DCX sensor configuration uses: a config byte of 0 is start/stop, any other
         // recurring, and the USDA probes ad hoc; compound is the raw converter's own kind.
         DCXStartStop = DCX_LOGTYPE_AVERAGE, DCXRecurring = DCX_LOGTYPE_SNAPSHOT, DCXAdhoc = DCX_LOGTYPE_USDA, Compound,
+        // Names the report engine prints.
+        AVG = DCX_LOGTYPE_AVERAGE, SNAP = DCX_LOGTYPE_SNAPSHOT, USDA = DCX_LOGTYPE_USDA,
     }
 
     public enum DateTimeConstants : int
