@@ -62,7 +62,7 @@ namespace DravoVio.ReportingEngine
 
 				foreach (HeaderRecord rec in recordsList)
 				{
-					if (rec.RecordType == RecTypes.DCX)
+					if (rec.RecordType == RecTypes.DailyRec)
 					{
 						DailyRecordDCX dailyRecord = (DailyRecordDCX)rec;
 						// Only daily records from the last trip start through _enddaterecord are
@@ -125,7 +125,7 @@ namespace DravoVio.ReportingEngine
 												}
 												if (ApplicationOptions.TemperatureUnit == TemperatureUnits.Fahrenheit && item.IsTemp)
 												{
-													item.SensorValue = DataConversion.ConvertCtoF(item.SensorValue);
+													item.SensorValue = (float)DataConversion.ConvertCtoF(item.SensorValue);
 												}
 
 												usda = item.SensorValue;
