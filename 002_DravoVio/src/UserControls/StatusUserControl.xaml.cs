@@ -1,6 +1,5 @@
 using DravoVio.Common;
 using DravoVio.OnlineServices;
-using DravoVio.UI;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;

@@ -1,6 +1,4 @@
 using DravoVio.Common;
-using DravoVio.UI;
-using DravoVio.UI.Utilities;
 using DravoVio.Utilities;
 using System;
 using Xamarin.Forms;

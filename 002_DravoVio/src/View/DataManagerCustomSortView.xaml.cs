@@ -5,8 +5,6 @@ using Xamarin.Forms.Xaml;
 using Syncfusion.SfListView.XForms;
 using DravoVio.Helpers;
 using DravoVio.ViewModel;
-using DravoVio.Interfaces;
-using DravoVio.DataPlugin.Model;
 
 namespace DravoVio.View
 {

@@ -1,7 +1,6 @@
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
 using DravoVio.ViewModel;
-using DravoVio.Interface;
 using Xamarin.Essentials;
 using DravoVio.Helpers;
 

@@ -3,11 +3,9 @@ using Xamarin.Forms;
 using DravoVio.OnlineServices;
 using DravoVio.DataPlugin;
 using DravoVio.Common;
-using DravoVio.Common.ReportingEngine;
 using DravoVio.BaseViewModelCode;
 using Xamarin.Essentials;
 using Utilities;
-using DravoVio.Common.Reports;
 using DravoVio.ViewModel;
 using Xamarin.Forms.Xaml;
 namespace DravoVio.View

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 using Syncfusion.ListView.XForms;
 using DravoVio.Common;
 using DravoVio.ViewModel;
-using DravoVio.DataPluginExtentions;
 
 
 namespace DravoVio.View

@@ -1,7 +1,6 @@
 using DravoVio.BaseViewModelCode;
 using DravoVio.Common;
 using DravoVio.Common.Interrogator;
-using DravoVio.Common.MessageBox;
 using DravoVio.Common.Resources;
 using DravoVio.Common.WiFi;
 using DravoVio.CommonInterfaces;

@@ -3,7 +3,6 @@ using DravoVio;
 using DravoVio.Common;
 using DravoVio.Model;
 using DravoVio.DataPlugin;
-using DataLINENewUI.Resources;
 using DravoVio.CommonInterfaces;
 using DravoVio.Utilities;
 using Utilities;
