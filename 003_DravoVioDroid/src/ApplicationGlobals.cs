@@ -4,6 +4,7 @@ using Android.App;
 using Android.Content;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.ApplicationGlobals))]
 namespace DravoVio.Droid
 {
     /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Threading.Tasks;
+using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -15,7 +16,7 @@ using Android.Net;
 using Android.Locations;
 using DravoVio.CommonInterfaces;
 using DravoVio.OnlineServices;
-using Telvovel.DataLINEConnect.Helpers;
+using Telvovel.DataLinePhone.Helpers;
 using Xamarin.Forms;
 using Plugin.CurrentActivity;
 using DravoVio.Helpers;
@@ -285,7 +286,7 @@ namespace DravoVio.Droid
                     if (!providerStatus)
                     {
                         var response = await DependencyService.Get<IMessageBoxService>().Show("DataLINE Connect", "Turn on Location services need to be on for this app to use of Wi-Fi", Common.IconType.Warning, Common.MessageBoxButtons.OkCancel);
-                        if (response == Common.MessageBoxResult.Ok)
+                        if (response == 0)
                         {
                             var intent = new Android.Content.Intent(Android.Provider.Settings.ActionLocationSourceSettings);
                             // NewTask is required because the settings screen is started from the

@@ -8,6 +8,24 @@ namespace DravoVio.Droid {
 	/// </summary>
     public partial class Resource {
         public partial class Styleable {
+            // The arrays that the static constructor fills.
+            public static int[] ActionBar, ActionBarLayout, ActionMenuItemView, ActionMode, ActivityChooserView,
+                AlertDialog, AnimatedStateListDrawableCompat, AnimatedStateListDrawableItem,
+                AnimatedStateListDrawableTransition, AppBarLayout, AppBarLayoutStates, AppBarLayout_Layout,
+                AppCompatImageView, AppCompatSeekBar, AppCompatTextHelper, AppCompatTextView, AppCompatTheme,
+                BottomAppBar, BottomNavigationView, BottomSheetBehavior_Layout, ButtonBarLayout, CardView,
+                Chip, ChipGroup, CollapsingToolbarLayout, CollapsingToolbarLayout_Layout, ColorStateListItem,
+                CompoundButton, CoordinatorLayout, CoordinatorLayout_Layout, DesignTheme, DrawableStates,
+                DrawerArrowToggle, FloatingActionButton, FloatingActionButton_Behavior_Layout, FlowLayout,
+                FontFamily, FontFamilyFont, ForegroundLinearLayout, GradientColor, GradientColorItem,
+                LinearLayoutCompat, LinearLayoutCompat_Layout, ListPopupWindow, MaterialButton,
+                MaterialCardView, MaterialComponentsTheme, MediaRouteButton, MenuGroup, MenuItem, MenuView,
+                NavigationView, PopupWindow, PopupWindowBackgroundState, RecycleListView, RecyclerView,
+                ScrimInsetsFrameLayout, ScrollingViewBehavior_Layout, SearchView, SfBusyIndicator, SfCheckBox,
+                SfNumericTextBox, SfPicker, SfPopupLayout, SfRangeSlider, SfSegmentedControl, Snackbar,
+                SnackbarLayout, Spinner, StateListDrawable, StateListDrawableItem, SwitchCompat, TabItem,
+                TabLayout, TextAppearance, TextInputLayout, ThemeEnforcement, Toolbar, View,
+                ViewBackgroundHelper, ViewStubCompat;
             
             static Styleable() {
                 ActionBar = new int[]{2130772004, 2130772006, 2130772007, 2130772008, 2130772009, 2130772010, 2130772011, 2130772012, 2130772013, 2130772014, 2130772015, 2130772016, 2130772017, 2130772018, 2130772019, 2130772020, 2130772021, 2130772022, 2130772023, 2130772024, 2130772025, 2130772026, 2130772027, 2130772028, 2130772029, 2130772030, 2130772031, 2130772032, 2130772107};

@@ -3,6 +3,13 @@
 namespace DravoVio.Droid {
     public partial class Resource {
         
+        // The layouts that MainActivity gives Xamarin.Forms for its tab bar and toolbar.
+        public class Layout {
+            public const int Tabbar = 2131427328;
+            
+            public const int Toolbar = 2131427329;
+        }
+        
         public class Animation {
             public const int abc_fade_in = 2130968576;
             

@@ -4,7 +4,6 @@ using Android.Graphics.Drawables;
 using Android.Support.V7.Widget;
 using Android.Util;
 using DravoVio.Common;
-using DravoVio.Common.CRM.API.DataObjects;
 using DravoVio.Droid;
 using DravoVio.Droid.InterfaceImplementations;
 using Telvovel.DataLinePhone.Models;

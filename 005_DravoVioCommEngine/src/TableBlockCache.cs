@@ -266,6 +266,10 @@ namespace DravoVio.CommEngine
                     entry.IsDirty = false;
                     //Copy the data back.
                     Array.Copy(tempData, entry.Data, tempData.Length);
+                    // A block that was only ever written (a command block) is not kept, so the
+                    // next command to it carries its own bytes and no stale tail of this one.
+                    if (entry.ExpiryTime == default(DateTime))
+                        this.lstCache.Remove(entry);
                 }
 
                 // Write-access and communication failures stop the commit. Entries after the

@@ -15,6 +15,10 @@ namespace DravoVio.Common
         // NotConnected is the unset state.
         CONNECTED = Connected, CONNECTING = Connecting, NOT_CONNECTED = NotConnected, NONE_SPECIFIED = NotConnected,
         NoPorts = NotConnected, Unknown = NotConnected,
+        // Names the tablet pages compare with: Locked is a connected session, Listening and
+        // CheckingInternet a connect in progress, Inactive and Error a lost link, Idle no link.
+        Locked = Connected, Listening = Connecting, CheckingInternet = Connecting, Inactive = Disconnected,
+        Error = Disconnected, Idle = NotConnected,
     }
 
     /// <summary>
@@ -31,5 +35,7 @@ namespace DravoVio.Common
         BLE,
         // Names the view models compare with: Bluetooth is BLE; MLPolar is a link of its own.
         Bluetooth = BLE, MLPolar,
+        // Name the tablet connection page sets for the controller's Wi-Fi network.
+        Wifi = WIFI,
     }
 }

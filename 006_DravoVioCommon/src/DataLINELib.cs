@@ -157,6 +157,10 @@ namespace DravoVio.Common
         Export_Failed = 0,
         Schema_Failed,
         Export_Success,
+        // Names the export callers use for the same results.
+        Failed = Export_Failed, FailedValidation = Schema_Failed, Success = Export_Success,
+        // The XML export's result before it has run.
+        NotSet = -1,
     }
     #endregion
 

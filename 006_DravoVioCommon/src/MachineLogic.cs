@@ -52,6 +52,8 @@ namespace DravoVio.Common
         IP = 3,                 // DCX 2i controllers will use IP connection
         // Names the connection managers switch on.
         SERIAL = Serial, INTERNET = IP, BT = 4,
+        // Name the tablet connection page sets: the controller's Wi-Fi network is an IP link.
+        Wifi = IP,
     }
 
     /// <summary>

@@ -169,5 +169,9 @@ namespace DravoVio.Common
         // carries on past and reports as success; a pending Bluetooth login and a refused cancel
         // have values of their own.
         AbortMode = Bad_AttributeWriteFailed, BTDIsLoginPending = -1509, CancelFailure = -1510,
+        // Name the tablet status page gives a completed attribute read.
+        DONE = MSG_SUCCESS,
+        // Names the Android TCP connection returns: the link failed, or a response did not match its request.
+        NetConnectionError = CCN_COMM_FAILED, Failure = MSG_UNKNOWN_ERROR,
     }
 }

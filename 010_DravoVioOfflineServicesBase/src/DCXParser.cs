@@ -670,6 +670,8 @@ namespace DravoVio.OfflineServicesBase
                     // config and setpoint records are never added to the list through the store
                     // step below.
                     hasConfingRec = false;
+                    // A failed release lookup drops only the daily record it was found in.
+                    goodParse = true;
 
                     if (recHdr.RecType == RecTypes.configdata)
                     {
@@ -729,7 +731,7 @@ namespace DravoVio.OfflineServicesBase
                         }
 
 
-                        eventList = oDailyRec.SensorEventList;
+                        eventList = oDailyRec.EventList;
                         // A release event in a daily record can set the controller release and
                         // system type when the header did not give a supported one. _contRev still
                         // being UNSUPPORTED_RELEASE is what arms the later assignment.
@@ -740,11 +742,10 @@ namespace DravoVio.OfflineServicesBase
                             {
                                 byte[] ContRelNum = new byte[eventInstance.DataLen];
                                 ContRelNum = eventInstance.Data;
+                                tempContRev = BitConverter.ToInt16(ContRelNum, 0);
 
                                 relSysType = (int)SystemType.NotDefined;
                                 tmpRelData = UNSUPPORTED_RELEASE;
-                                // The lookup passes tempContRev, which this method never changes
-                                // from 0, not the event's data.
                                 status = CheckRelSupported(tempContRev, ref relSysType, ref tmpRelData, MLComponents.CONTROLLER_RELEASE);
                                 if (status == InterrMgrErrCodes.FALSE)
                                 {
@@ -780,6 +781,7 @@ namespace DravoVio.OfflineServicesBase
                                 {
                                     byte[] SelfTestREL = new byte[eventInstance.DataLen];
                                     SelfTestREL = eventInstance.Data;
+                                    tempDCRev = BitConverter.ToInt16(SelfTestREL, 0);
 
                                     relSysType = (int)SystemType.NotDefined;
                                     tmpRelData = UNSUPPORTED_RELEASE;
@@ -842,7 +844,7 @@ namespace DravoVio.OfflineServicesBase
                             oDailyRec.SensorEventList.Insert(0, previousInvalidEvent);
                             previousInvalidEvent = null;
                         }
-                        eventList = oDailyRec.SensorEventList;
+                        eventList = oDailyRec.EventList;
                         eventInstance = eventList.Find(item => item.ID == (int)SensorEvents.CONTROLLER_REL);
                         if (eventInstance != null)
                         {
@@ -850,6 +852,7 @@ namespace DravoVio.OfflineServicesBase
                             {
                                 byte[] ContRelNum = new byte[eventInstance.DataLen];
                                 ContRelNum = eventInstance.Data;
+                                tempContRev = BitConverter.ToInt16(ContRelNum, 0);
 
                                 relSysType = (int)SystemType.NotDefined;
                                 tmpRelData = UNSUPPORTED_RELEASE;
@@ -887,6 +890,7 @@ namespace DravoVio.OfflineServicesBase
                                 {
                                     byte[] SelfTestREL = new byte[eventInstance.DataLen];
                                     SelfTestREL = eventInstance.Data;
+                                    tempDCRev = BitConverter.ToInt16(SelfTestREL, 0);
 
                                     relSysType = (int)SystemType.NotDefined;
                                     tmpRelData = UNSUPPORTED_RELEASE;

@@ -9,6 +9,8 @@ using Xamarin.Forms.Internals;
 
 namespace DravoVio.OnlineServices
 {
+    using Accessbility = ML5ScrollStrategy.Access;
+
     /// <summary>
     /// Attribute table for this controller model. Every entry is bound to the same system type and
     /// the same 6301–6399 range, so that pair does not tell one entry from another. The leading

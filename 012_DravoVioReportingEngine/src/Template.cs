@@ -119,6 +119,13 @@ namespace DravoVio.ReportingEngine
         UNKNOWN,
         OTHER,
         FOR_DEFECT_IN_OLD_FILES,
+        // Names the Android XML export (FileOperations.GetSensorValue) uses; its switch decodes them
+        // as ReportHandler's switch decodes these formats, case for case and in the same order.
+        SENS_EVT_FMT_U8 = UNSIGNED_BYTE, SENS_EVT_FMT_S16 = UNSIGNED_INTEGER, SENS_EVT_FMT_THERM = ONE_BYTE_THERMISTOR,
+        SENS_EVT_FMT_SUPPLY_THERM = ONE_BYTE_NON_THERM_OR_SIGNED_BYTE, SENS_EVT_FMT_LUMBER_THERM = ONE_BYTE_NON_THERM_SIGNED_BYTE,
+        SENS_EVT_FMT_RH = TWO_BYTE_THERISTOR_FLOAT, SENS_EVT_FMT_LOGMULT = SIGNED_INTEGER, SENS_EVT_FMT_NOT_USED = BITMAP,
+        SENS_EVT_FMT_STR = ONE_BYTE_RELATIVE, SENS_EVT_FMT_FLOAT = UNKNOWN, SENS_EVT_NEW_FMT_SUPPLY_THERM = OTHER,
+        SENS_EVT_NEW_FMT_LUMBER_THERM = FOR_DEFECT_IN_OLD_FILES,
     }
 
     public enum SeriesType

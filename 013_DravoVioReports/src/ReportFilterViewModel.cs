@@ -6,7 +6,6 @@ using DravoVio.Common;
 using DravoVio.ReportingEngine;
 using DravoVio.OfflineServicesBase;
 using System.Collections.ObjectModel;
-using DravoVio.Common.Interfaces;
 
 namespace DravoVio.Reports
 {

@@ -270,13 +270,13 @@ namespace DravoVio.Reports
             {
                 DoBasicParseResponse basicParse = await this.dCXParser.DoBasicParse(item.FileFullName);
 
-                if (basicParse != null && basicParse.StatusCode == InterrMgrErrCodes.NON_ERROR)
+                if (basicParse != null && basicParse.StatusCode == InterrMgrErrCodes.NOERROR)
                 {
                     // Only daily records carry a config record; the cast below depends on
-                    // RecordType being DailyRecord.
+                    // RecordType being DailyRec (a DCX daily record).
                     foreach (var record in basicParse.RecordList)
                     {
-                        if(record.RecordType == RecTypes.DailyRecord)
+                        if(record.RecordType == RecTypes.DailyRec)
                         {
                             var dailyRecordDCX = (DailyRecordDCX) record;
                             var sensorEventList = dailyRecordDCX.SensorEventList;

@@ -20,7 +20,8 @@ namespace DravoVio
     /// </summary>
     public class LogHelper
     {
-        private static ILogger logger = DependencyService.Get<ILogger>();
+        // Looked up at each call: the platform registers its logger only once Xamarin.Forms has started.
+        private static ILogger logger => DependencyService.Get<ILogger>();
 
         /// <summary>
         /// The caller path is filled in by the compiler but never reaches the message; only the

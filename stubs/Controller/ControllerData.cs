@@ -21,7 +21,7 @@ namespace ControllerStub
         public int WifiChangeoverTime;
         public JsonArray WifiNetworks;
         public JsonObject Recorder, Controller;
-        public bool DownloadBusy;
+        public bool DownloadBusy, DownloadFails;
         public int DownloadInProgressPolls;
         public int UnknownBlockSize;
         public readonly Dictionary<(int, int), byte[]> Blocks = new Dictionary<(int, int), byte[]>();
@@ -43,6 +43,7 @@ namespace ControllerStub
                 Recorder = root["recorder"]?.AsObject() ?? new JsonObject(),
                 Controller = root["controller"]?.AsObject() ?? new JsonObject(),
                 DownloadBusy = (bool?)root["download"]?["busy"] ?? false,
+                DownloadFails = (bool?)root["download"]?["fail"] ?? false,
                 DownloadInProgressPolls = (int?)root["download"]?["inProgressPolls"] ?? 1,
                 UnknownBlockSize = (int?)root["unknownBlockSize"] ?? 0,
             };

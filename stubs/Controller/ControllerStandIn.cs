@@ -267,7 +267,8 @@ namespace ControllerStub
             return null;
         }
 
-        byte[] ReadBlock(int table, int block)
+        /// <summary>A copy of the block as the device holds it now (what a read of it answers); null if it has none.</summary>
+        public byte[] ReadBlock(int table, int block)
         {
             var d = Data();
             lock (gate)
@@ -434,6 +435,7 @@ namespace ControllerStub
                     await response.WriteAsync(controller.ToJsonString());
                     break;
                 case "/api/interrogator/recorder/tripdata/init":
+                    Log?.Invoke("https: download-header \"" + request.Headers["download-header"] + "\"");
                     lock (gate)
                     {
                         if (d.DownloadBusy || DcxFile == null || !File.Exists(DcxFile))
@@ -450,7 +452,7 @@ namespace ControllerStub
                     lock (gate)
                     {
                         if (downloadState == InProgress && pollsLeft-- <= 0)
-                            downloadState = Complete;
+                            downloadState = d.DownloadFails ? Fail : Complete;
                         if (downloadState == Idle)
                             response.StatusCode = 400;
                         response.Headers["download-status-code"] = downloadState.ToString(CultureInfo.InvariantCulture);

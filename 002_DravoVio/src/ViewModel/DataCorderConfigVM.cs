@@ -1,5 +1,6 @@
 using DravoVio.Common;
 using DravoVio.Model;
+using ApplicationOptions = DravoVio.Common.ApplicationOptions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -70,10 +70,10 @@ namespace DravoVio.ViewModel
                         if (CalibrationDataInstance != null)
                         {
                             ProbeDataCollection.Clear();
-                            // Auto and External list only probes other than return, supply,
-                            // ambient and humidity, sorted by position.
+                            // Auto and External list only the USDA and cargo probes, not the
+                            // supply and return ones, sorted by position.
                             foreach (var item in CalibrationDataInstance.Probes
-                                .Where(item => (item.Position != ProbePosition.ReturnAir) && (item.Position != ProbePosition.SupplyAir) && (item.Position != ProbePosition.Ambient) && (item.Position != ProbePosition.Humidity))
+                                .Where(item => (item.Position != ProbePosition.RRS) && (item.Position != ProbePosition.SRS) && (item.Position != ProbePosition.RTS) && (item.Position != ProbePosition.STS))
                                 .OrderBy(x => x.Position).ToList<ProbeModel>())
                             {
                                 ProbeDataCollection.Add(item);
@@ -96,7 +96,7 @@ namespace DravoVio.ViewModel
                         {
                             ProbeDataCollection.Clear();
                             foreach (var item in CalibrationDataInstance.Probes
-                                .Where(item => (item.Position != ProbePosition.ReturnAir) && (item.Position != ProbePosition.SupplyAir) && (item.Position != ProbePosition.Ambient) && (item.Position != ProbePosition.Humidity))
+                                .Where(item => (item.Position != ProbePosition.RRS) && (item.Position != ProbePosition.SRS) && (item.Position != ProbePosition.RTS) && (item.Position != ProbePosition.STS))
                                 .OrderBy(x => x.Position).ToList<ProbeModel>())
                             {
                                 ProbeDataCollection.Add(item);

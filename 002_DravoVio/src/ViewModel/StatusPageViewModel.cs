@@ -12,6 +12,7 @@ using System.Threading.Tasks;
 using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using DravoVio.CommonInterfaces;
+using ItemTappedEventArgs = Syncfusion.ListView.XForms.ItemTappedEventArgs;
 
 namespace DravoVio.ViewModel
 {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.AndroidCryptoHelper))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     public class AndroidCryptoHelper : ICryptoHelper

@@ -9,6 +9,7 @@ using Xamarin.Forms;
 using DravoVio.Droid.InterfaceImplementations;
 using DravoVio.CommonInterfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.AppVersion))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     public class AppVersion : IAppVersion

@@ -4,6 +4,7 @@ using System.IO;
 
 using DravoVio.CommonInterfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.BinaryFile))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     /// <summary>

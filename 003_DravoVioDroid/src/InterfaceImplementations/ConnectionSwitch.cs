@@ -5,6 +5,7 @@ using System.Net;
 using Xamarin.Android;
 using Xamarin.Android.Net;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.ConnectionSwitch))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     public class ConnectionSwitch : IConnectionSwitch

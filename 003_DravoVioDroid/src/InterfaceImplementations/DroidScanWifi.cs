@@ -14,6 +14,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Application = Android.App.Application;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.DroidScanWifi))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
 	public class DroidScanWifi : IScanWifi

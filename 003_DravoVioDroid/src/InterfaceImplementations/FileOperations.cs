@@ -18,6 +18,7 @@ using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Schema;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.FileOperations))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     public class FileOperations : IFileOperations

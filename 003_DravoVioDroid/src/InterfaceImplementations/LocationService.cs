@@ -10,6 +10,7 @@ using DravoVio.CommonInterfaces;
 using Plugin.CurrentActivity;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.LocationService))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     /// <summary>
@@ -28,7 +29,7 @@ namespace DravoVio.Droid.InterfaceImplementations
                 var messageBoxService = DependencyService.Get<IMessageBoxService>();
                 var messageCommand = await messageBoxService.Show("DataLINE Connect", "Turn on Location services need to be on for this app to use of Wi-Fi", Common.IconType.Question,
                                         Common.MessageBoxButtons.YesNo);
-                if (messageCommand == Common.MessageCommand.Yes)
+                if (messageCommand == 0)
                 {
                     var intent = new Intent(Settings.ActionLocationSourceSettings);
                     intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
@@ -47,7 +48,7 @@ namespace DravoVio.Droid.InterfaceImplementations
             }
             catch (Exception e)
             {
-                LogHelper.WriteLog(Common.LogType.Error, string.Format("ProgramOptions - OpenDeviceWiFiSettings - exception occured due to {0} {1}", e.Message, e.StackTrace));
+                LogHelper.WriteLog(LogType.Error, string.Format("ProgramOptions - OpenDeviceWiFiSettings - exception occured due to {0} {1}", e.Message, e.StackTrace));
             }
         }
     }

@@ -8,6 +8,7 @@ using Android.Runtime;
 using System.IO;
 using Android.OS;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.Logger))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     /// <summary>

@@ -9,6 +9,7 @@ using DravoVio.Droid;
 using DravoVio.Droid.InterfaceImplementations;
 using System.Xml;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.SettingsFile))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     /// <summary>

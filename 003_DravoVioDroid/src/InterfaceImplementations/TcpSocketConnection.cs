@@ -11,6 +11,7 @@ using static DravoVio.Common.CCNHelper;
 using System.IO;
 using DravoVio.Common;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.TcpSocketConnection))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     public class TcpSocketConnection : ITCPSocketConnection, IConnection
@@ -25,7 +26,7 @@ namespace DravoVio.Droid.InterfaceImplementations
         private bool readInprocess = false;
         static StreamWriter LogFileWriter = null;
 
-        static ILogger logger = Xamarin.Forms.DependencyService.Get<ILogger>();
+        static ILogger logger => Xamarin.Forms.DependencyService.Get<ILogger>();
         public event EventHandler<ConnectionStateEventArgs> ConnectionStateChanged;
         public TcpSocketConnection()
 

@@ -2,6 +2,7 @@ using Android.App;
 using Android.Widget;
 using DravoVio.CommonInterfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DravoVio.Droid.InterfaceImplementations.ToastAndroidMessage))]
 namespace DravoVio.Droid.InterfaceImplementations
 {
     public class ToastAndroidMessage : IToastMessage

@@ -508,8 +508,8 @@ namespace DravoVio.OnlineServices.ProbeCalibration
                 byte[] data = new byte[512];
                 byte pq_level = 0;
                 pq_level = 255;
-                // The entry is read into the shared cache before the local cache writes and
-                // commits the same address.
+                // The block is read into the shared cache, so its bytes before the comment are
+                // sent back as they are.
                 await TBCache.DataCache.ReadCacheEntry(
                     48,
                     27,
@@ -518,15 +518,16 @@ namespace DravoVio.OnlineServices.ProbeCalibration
                     pq_level,
                     true);
                 
-                _tbcache.WriteCacheEntry(
+                // The comment is attribute 892, at offset 11 of the block just read.
+                TBCache.DataCache.WriteCacheEntry(
                     48,
                     27,
                     1,
-                    0,
+                    11,
                     centerlocation,
                     -1);
 
-                result = await _tbcache.CommitCache();
+                result = await TBCache.DataCache.CommitCache();
 
                 // Status -1302 is accepted like success; any other non-None status raises.
                 if (result != StatusCodes.None && (int)result != -1302)

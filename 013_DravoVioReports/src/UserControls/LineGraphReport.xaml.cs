@@ -8,13 +8,11 @@ using DravoVio.ReportingEngine;
 using Syncfusion.XForms.PopupLayout;
 using DravoVio.OfflineServicesBase;
 using DravoVio.CommonInterfaces;
-using DravoVio.EventParser.Enums;
 using Syncfusion.SfChart.XForms;
 using DravoVio.Reports.Helpers;
 using DravoVio.Common;
 using DravoVio.Reports.ViewModel;
 using DravoVio.Reports.View.Phone;
-using DravoVio.Binding;
 using Syncfusion.SfBusyIndicator.XForms;
 
 namespace DravoVio.Reports.UserControls

@@ -10,8 +10,6 @@ using DravoVio.Common.ReportClass;
 using DravoVio.Common;
 using DravoVio.OfflineServicesBase;
 using System.Windows.Input;
-using DravoVio.Reports.Views;
-using DravoVio.OfflineServicesBase.DCXCommandStructures;
 using DravoVio.Reports.ViewModel;
 using Syncfusion.SfChart.XForms;
 using Syncfusion.SfBusyIndicator.XForms;

@@ -19,6 +19,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DependencyService = Xamarin.Forms.DependencyService;
 using FileInfo = DravoVio.BaseViewModelCode.DataManager.DataManagerFileInfo;
+using ListSortDirection = Syncfusion.DataSource.ListSortDirection;
 
 namespace DravoVio.Reports.View
 {

@@ -1,10 +1,8 @@
-using DravoVio.Reports.Client.ViewModel;
 using DravoVio.Utilities;
 using Syncfusion.XForms.PopupLayout;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using DravoVio.BaseViewModelCode;
-using DravoVio.CommonUIComponent;
 using DravoVio.Common;
 
 

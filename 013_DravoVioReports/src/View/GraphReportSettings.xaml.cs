@@ -8,6 +8,7 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ItemTappedEventArgs = Syncfusion.ListView.XForms.ItemTappedEventArgs;
 using DravoVio.Common;
 
 namespace DravoVio.Reports.View
@@ -146,7 +147,7 @@ namespace DravoVio.Reports.View
             }
             catch (Exception ex)
             {
-                ex.HandleException();
+                MessageLogger.HandleException(ex);
             }
 
             MessageLogger.LogMessage($"OnReportTypeSelectedIndex()- End");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using DravoVio.BaseViewModel;
 using DravoVio.OfflineServicesBase;
 using DravoVio.ReportingEngine;
 

@@ -207,7 +207,7 @@ namespace DravoVio.Reports.ViewModel
                     record = recordsList[counter];
                     // Only daily records carry the event lists scanned here; other record types
                     // are skipped.
-                    if (record.RecordType == RecTypes.DailyDCXRecordType)
+                    if (record.RecordType == RecTypes.DailyRec)
                     {
                         DailyRecordDCX dailyRecord = (DailyRecordDCX)record;
                         Eventdata = dailyRecord.EventList;

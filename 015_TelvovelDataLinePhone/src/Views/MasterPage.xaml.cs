@@ -83,8 +83,9 @@ namespace Telvovel.DataLinePhone.Views
             }
 
             // Tapping the item already shown only closes the menu, keeping the current page and
-            // its state.
-            if (_previousPageItemID == item.Id)
+            // its state; a page opened from outside the menu (file details, a shared file, the
+            // licence from About) does not count as that item's page.
+            if (_previousPageItemID == item.Id && current.CurrentPage?.GetType() == item.TargetType)
             {
                 mDetailpage.IsPresented = false;
                 // Same menu item selected same as the previous one

@@ -289,7 +289,7 @@ namespace DravoVio.View.Reports
                             #endregion
 
                             var processResponse = await reportMainPageViewModel.ProcessReportData(selectedTemplate,
-                                selectedFromDate, selectedToDate, sensorsList, includeControllerSetpoint);
+                                selectedFromDate, selectedToDate, sensorsList, includeControllerSetpoint, null);
 
                             // A null response means processing produced nothing to show, so the
                             // grid is left empty.
@@ -372,7 +372,7 @@ namespace DravoVio.View.Reports
                             // The text view receives the handler's sensor export data in addition
                             // to the header and text rows.
                             normalReportView.SensorExportDataColl = processResponse.ReportHandlerInstance._sensorExportDataColl;
-                            normalReportView.LoadReportData(reportHeaderInstance, textViewObjects, reportMainPageViewModel);
+                            normalReportView.LoadReportData(reportHeaderInstance, textViewObjects, reportMainPageViewModel, true);
                             dataGrid.Children.Add(normalReportView);
 
                             #endregion
@@ -387,7 +387,7 @@ namespace DravoVio.View.Reports
                             tripwiseTextReportView.Margin = 5;
                             tripwiseTextReportView.ReportType = selectedTemplate;
                             tripwiseTextReportView.MappedReportType = reportMainPageViewModel.SelectedReportType;
-                            tripwiseTextReportView.LoadReportData(tripwiseReportResult.Header, tripwiseReportResult.TextViewObjetcs, reportMainPageViewModel);
+                            tripwiseTextReportView.LoadReportData(tripwiseReportResult.Header, tripwiseReportResult.TextViewObjetcs, reportMainPageViewModel, true);
                             dataGrid.Children.Add(tripwiseTextReportView);
                         }
                         #endregion

@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 using Syncfusion.SfChart.XForms;
 using Syncfusion.XForms.Buttons;
 using DravoVio.ReportingEngine;
-using DravoVio.EventParser.BaseClasses;
 using DravoVio.Utilities;
 
 namespace DravoVio.Reports.UserControls.Phone

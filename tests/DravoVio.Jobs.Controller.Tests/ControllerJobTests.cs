@@ -1,0 +1,142 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using DravoVio.BaseViewModelCode;
+using DravoVio.Common;
+using DravoVio.Common.Resources;
+using DravoVio.OnlineServices;
+using Xunit;
+
+namespace DravoVio.Jobs.Controller.Tests
+{
+    /// <summary>
+    /// The jobs on a connected controller, each through its page's view model, against the
+    /// controller stand-in (an ML5 Scroll unit, revision 6301): what the page reads, and what the
+    /// stand-in holds after a send.
+    /// </summary>
+    public class ControllerJobTests : IDisposable
+    {
+        readonly Stand stand = new Stand();
+        public ControllerJobTests(Xunit.Abstractions.ITestOutputHelper o) { stand.Controller.Log = x => { try { o.WriteLine(x); } catch { } }; }
+
+        public void Dispose() => stand.Dispose();
+
+        byte[] Block(int table, int block) => stand.Controller.ReadBlock(table, block);
+
+        [Fact]
+        public async Task SystemValuesListTheUnitsReadings()
+        {
+            Assert.True(await MLControllerInfo.RefreshSystemType());
+            var page = new MonitorViewModelBase(stand.Messages, null);
+            await Stand.Until(() => page.AnalogInputs.Count > 0 && !page.ShowBusyIndicator);
+            Assert.Equal("28.50", page.AnalogInputs.Single(s => s.Acronym == "Ambient Temp").DisplayText);
+            Assert.Equal("-18.30", page.AnalogInputs.Single(s => s.Acronym == "STS").DisplayText);
+
+            await page.UpdateMonitorVariables(SensorType.DI);
+            Assert.Equal("OFF", page.DiscretesInputs.Single(s => s.Acronym == "MDS").DisplayText);
+            await page.UpdateMonitorVariables(SensorType.DO);
+            Assert.Equal("ON", page.DiscretesOutputs.Single(s => s.Acronym == "In-Rng Relay").DisplayText);
+            await page.UpdateMonitorVariables(SensorType.AO);
+            Assert.Equal("42.00", page.AnalogOutputs.Single(s => s.Acronym == "EEV").DisplayText);
+        }
+
+        [Fact]
+        public async Task GeneralSendsSetpointSyncsClockAndStartsATrip()
+        {
+            // As the System Configuration page opens its General tab.
+            var page = new SystemToolsGeneralViewModelBase(stand.Messages);
+            Assert.True(await MLControllerInfo.RefreshSystemType());
+            page.ContainerInformation.InitializeContainerInfo(false);
+            await page.DoDataRefresh(false, false, true);
+            var info = page.ContainerInformation;
+            Assert.Equal("ABCU1234567", info.ContainerId);
+            Assert.Equal(-18.0f, info.Setpoint);
+            Assert.Equal(12340, info.CompressorHourMeter);
+            Assert.Equal("69NT40-561-001", info.ControllerName);
+            Assert.Equal("6301", info.DataCorderSoftwareRevision);
+
+            // The number pad's OK, then Send.
+            info.Setpoint = -20.5f;
+            page.ContentChanged = page.SetPointChanged = true;
+            await stand.Tap(page.SendControllerInformationCommand, MessageResource.ControllerInformationSentMessage);
+            Assert.Equal(-20.5f, BitConverter.ToSingle(Block(15, 2), 30));
+
+            // The DataCorder clock takes the tablet's time.
+            stand.Controller.Log = null;
+            await stand.Tap(page.SynchronizeWithPCDateCommand, MessageResource.DataCorderDateTimeUpdatedMessage);
+            var clock = Block(3, 1);
+            var set = new DateTime(2000 + clock[5], clock[3], clock[4], clock[0], clock[1], 0);
+            Assert.InRange((DateTime.Now - set).TotalMinutes, 0, 2);
+
+            // A new trip with its comment.
+            page.TripCommentEnabled = true;
+            page.TripComment = "FROZEN FISH";
+            await stand.Tap(page.StartNewTripCommand, MessageResource.TripEventSuccessMessage);
+            Assert.StartsWith("\u000fQFROZEN FISH", Encoding.ASCII.GetString(Block(4, 1)));
+            Assert.Equal(new byte[] { (byte)DateTime.Now.Month, (byte)DateTime.Now.Day }, Block(5, 3).Take(2));
+
+            // A new read shows the setpoint sent.
+            page.ContentChanged = false;
+            await page.DoDataRefresh(false, false, true);
+            Assert.Equal(-20.5f, info.Setpoint);
+        }
+
+        [Fact]
+        public async Task IsoTripHeaderIsReadEditedAndSent()
+        {
+            var page = new ISOTripHeaderViewModelBase(stand.Messages);
+            await page.LoadInitialData();
+            Assert.Equal("ROTTERDAM", page.ISOTripHeader.Origin);
+            Assert.Equal("BK4471200", page.ISOTripHeader.Booking);
+
+            page.ISOTripHeader.Origin = "HAMBURG";
+            await stand.Tap(page.SendCommand, MessageResource.ISOHeaderSentSuccessMessage);
+            Assert.Contains("\u00aaHAMBURG\u00aaFRESHFARM BV\u00aa", Encoding.Latin1.GetString(Block(5, 7)));
+
+            var again = new ISOTripHeaderViewModelBase(stand.Messages);
+            await again.LoadInitialData();
+            Assert.Equal("HAMBURG", again.ISOTripHeader.Origin);
+        }
+
+        [Fact]
+        public async Task ControllerConfigurationSendsTheChosenModel()
+        {
+            // The page's tabs are built together; the General tab loads first.
+            var general = new SystemToolsGeneralViewModelBase(stand.Messages);
+            var page = new ControllerConfigurationViewModelBase(stand.Messages);
+            Assert.True(await MLControllerInfo.RefreshSystemType());
+            general.ContainerInformation.InitializeContainerInfo(false);
+            await page.LoadInitialData(false, true);
+            Assert.Equal("69NT40-561-001", page.ModelNumber);
+
+            var model = page.ControllerConfigurationModels.Single(m => m.ModelName == "69NT40-561-002");
+            await page.ConfigModelDoubleTapped(model);
+            Assert.NotEmpty(page.ControllerFixedConfigOptions);
+            await stand.Tap(page.SendControllerConfigurationCommand, $"{MessageResource.Status_CTRLConfigSuccess}{Environment.NewLine}{MessageResource.ST_CTRLCfgSuccessMsg}{Environment.NewLine}{MessageResource.ST_DCCfgSuccessMsg}");
+            Assert.Equal(model.Words.Take(7).SelectMany(w => BitConverter.GetBytes((ushort)w)), Block(18, 5).Take(14));
+            Assert.StartsWith("69NT40-561-002", Encoding.ASCII.GetString(Block(18, 14)));
+
+            await page.LoadInitialData(false, true);
+            Assert.Equal("69NT40-561-002", page.ModelNumber);
+        }
+
+        [Fact]
+        public async Task ControllerParametersAreListedAndSent()
+        {
+            Assert.True(await MLControllerInfo.RefreshSystemType());
+            var page = new ControllerParametersViewModelBase(stand.Messages);
+            await page.LoadIntialData(false, true);
+            var defrost = page.ControllerParametersList.Single(p => p.ParamName == "Defrost Interval");
+            Assert.Equal("12 Hours", defrost.DisplayText);
+
+            // The picker's choice.
+            defrost.NewSendValue = defrost.Values.Single(v => v.DisplayText == "6 Hours");
+            await stand.Tap(page.SendControllerParametersCommand, MessageResource.CP_ControllerParametersSendSuccessMessage);
+            Assert.Equal(1, Block(18, 2)[0]);
+
+            await page.LoadIntialData(false, true);
+            Assert.Equal("6 Hours", page.ControllerParametersList.Single(p => p.ParamName == "Defrost Interval").DisplayText);
+        }
+    }
+}

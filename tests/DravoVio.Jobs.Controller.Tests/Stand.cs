@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
+using ControllerStub;
+using DravoVio.CommEngine;
+using DravoVio.Common;
+using DravoVio.CommonInterfaces;
+using DravoVio.DomainObjects;
+using DravoVio.Droid.InterfaceImplementations;
+using Xamarin.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DravoVio.Jobs.Controller.Tests
+{
+    /// <summary>
+    /// The tablet connected to the controller stand-in over the Android head's TCP socket: the
+    /// stand-in runs in-process on 127.0.0.1 with its shipped data, the app's controller address
+    /// settings point at it, and the socket is opened as ControllerManager opens it after login.
+    /// </summary>
+    public sealed class Stand : IDisposable
+    {
+        public readonly ControllerStandIn Controller;
+        public readonly MessageBoxes Messages = new MessageBoxes();
+
+        public Stand()
+        {
+            Device.PlatformServices = new DravoVio.Dcx.Tests.TestPlatformServices();
+            Device.SetIdiom(TargetIdiom.Tablet);
+            DependencyService.Register<ILogger, NullLogger>();
+            DependencyService.Register<ITCPSocketConnection, TcpSocketConnection>();
+            DependencyService.RegisterSingleton<IMessageBoxService>(Messages);
+
+            string data = Path.Combine(Path.GetTempPath(), "controller-" + Guid.NewGuid().ToString("N") + ".json");
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "controller.json"), data);
+            Controller = new ControllerStandIn(data);
+            Controller.Start();
+
+            ApplicationOptions.IPToCommunicate = "127.0.0.1";
+            ApplicationOptions.PortNumberToCommunicate = Controller.TcpPort;
+            ApplicationOptions.IsConnectedToController = true;
+            CommonData.CommType = CommunicationType.INTERNET;
+            ConnectionManager.GetConnection.TryConnection().Wait();
+            // Nothing cached from an earlier stand-in.
+            TBCache.DataCache.CacheExpirySeconds = 0;
+            TBCache.DataCache.CacheExpirySeconds = 3;
+        }
+
+        public void Dispose()
+        {
+            Controller.Dispose();
+            File.Delete(Controller.DataFile);
+        }
+
+        /// <summary>Runs a command as a button tap does and waits for the message box it ends with.</summary>
+        public async Task Tap(System.Windows.Input.ICommand command, string message, int seconds = 30)
+        {
+            command.Execute(null);
+            await Until(() => { lock (Messages.Shown) return Messages.Shown.Contains(message); }, seconds);
+        }
+
+        /// <summary>Waits for what an async void command or load leaves behind.</summary>
+        public static async Task Until(Func<bool> done, int seconds = 30)
+        {
+            for (var end = DateTime.Now.AddSeconds(seconds); !done(); await Task.Delay(50))
+                if (DateTime.Now > end)
+                    throw new TimeoutException();
+        }
+    }
+
+    /// <summary>The message box: records each message and answers OK (0), or the queued answers.</summary>
+    public class MessageBoxes : IMessageBoxService
+    {
+        public readonly List<string> Shown = new List<string>();
+        public readonly Queue<int> Answers = new Queue<int>();
+        public Task<int> Show(string title, string messageText, IconType Icon) => Show(title, messageText, Icon, MessageBoxButtons.OK);
+        public Task<int> Show(string title, string messageText, IconType Icon, MessageBoxButtons msgBoxButtons)
+        {
+            lock (Shown)
+                Shown.Add(messageText);
+            return Task.FromResult(Answers.Count > 0 ? Answers.Dequeue() : 0);
+        }
+    }
+
+    class NullLogger : ILogger
+    {
+        public Task Debug(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Error(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Fatal(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Info(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Trace(string text, string callerFilePath = "") => Task.CompletedTask;
+        public Task Warn(string text, string callerFilePath = "") => Task.CompletedTask;
+    }
+}

@@ -1,0 +1,163 @@
+// The device that the job tests run on: the Android stand-in on a fresh device root, with the
+// controller's Wi-Fi network and another one in range, the controller stand-in in-process (the app's
+// settings file points the app at 127.0.0.1 and the stand-in's ports), and the app started as Android
+// starts it (MainApplication, SplashActivity, MainActivity), its licence accepted through the licence
+// page's own Accept button. Everything the app shows is read and touched on its main thread.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using ControllerStub;
+using DeviceHost;
+using DravoVio.Common;
+using DravoVio.Common.Resources;
+using Xamarin.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DravoVio.Jobs.Start.Tests
+{
+    static class Run
+    {
+        /// <summary>The unit of the controller stand-in's data file, the passcode its password is derived from, and another unit in range.</summary>
+        public const string Container = "ABCU1234567", Passcode = "12345", Other = "TRLU7654321";
+
+        static ControllerStandIn controller;
+
+        static string SettingsFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DataLINE", "DataLINE.xml");
+
+        /// <summary>A fresh device in the idiom given ("tablet" or "phone"), the app started on it and its licence accepted.</summary>
+        public static void Start(string idiom, bool internet = false)
+        {
+            if (controller == null)
+            {
+                Environment.SetEnvironmentVariable("DRAVOVIO_DEVICE_ROOT", Path.Combine(Path.GetTempPath(), "dravovio-jobs-" + Environment.ProcessId));
+                controller = new ControllerStandIn();
+                controller.Start();
+            }
+            Environment.SetEnvironmentVariable("DRAVOVIO_INTERNET", internet ? "1" : "0");
+            Quit();
+            foreach (var folder in new[] { DeviceRoot.AppHome, DeviceRoot.ExternalStorage })
+            {
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+                Directory.CreateDirectory(folder);
+            }
+            Wifi();
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+            File.WriteAllText(SettingsFile, "<ProgramOptions>" +
+                Node(MessageResource.PO_DateFormat, MessageResource.PO_DateFormatMMDDYY) +
+                Node(MessageResource.PO_Temperature, MessageResource.PO_TemperatureCentigrade) +
+                Node(MessageResource.PO_Pressure, MessageResource.PO_PressurePsi) +
+                "<UserName/><Password/><Token/><LicenseAgreement/><VersionCode/>" + Node("ControllerIP", "127.0.0.1") +
+                Node("ControllerTcpPort", controller.TcpPort.ToString()) + Node("ControllerHttpsPort", controller.HttpsPort.ToString()) +
+                "</ProgramOptions>");
+            // What a new process of the app starts with.
+            ApplicationOptions.IsConnectedToController = false;
+            ApplicationOptions.UserName = ApplicationOptions.Password = ApplicationOptions.TokenInput = ApplicationOptions.Token = string.Empty;
+            DravoVio.MainPage.PreviouslySelectedPageType = null;
+            DravoVio.App.IsUpgradePopupShownFirst = Telvovel.DataLinePhone.Views.App.IsUpgradePopupShownFirst = false;
+
+            var eula = Launch(idiom, page => page.GetType().Name == "EULA" ? page : null);
+            OnMain(() => ((IButtonController)eula.FindByName<Button>("btnAccept")).SendClicked());
+            WaitFor(() => Main);
+        }
+
+        /// <summary>The app is closed and started again on the same device.</summary>
+        public static MasterDetailPage Restart(string idiom)
+        {
+            Quit();
+            return (MasterDetailPage)Launch(idiom, page => page as MasterDetailPage);
+        }
+
+        static Page Launch(string idiom, Func<Page, Page> first)
+        {
+            var previous = Application.Current;
+            Display.Use(idiom);
+            Device.SetIdiom(idiom == "phone" ? TargetIdiom.Phone : TargetIdiom.Tablet);
+            Activities.Launch(typeof(DravoVio.Droid.MainActivity).Assembly);
+            return WaitFor(() => Application.Current != previous && Application.Current?.MainPage != null ? first(Application.Current.MainPage) : null);
+        }
+
+        static void Quit()
+        {
+            foreach (var dialog in Screen.Dialogs)
+                dialog.Dismiss();
+            if (Activities.Current != null)
+                Activities.Quit();
+        }
+
+        static string Node(string name, string value) => $"<{name}>{value}</{name}>";
+
+        /// <summary>The networks in range: the controller's (the one joined, if so) and another.</summary>
+        public static void Wifi(bool controllerInRange = true, bool joined = false)
+        {
+            var lines = new List<string> { $"{Other};-71;[WPA2-PSK-CCMP][ESS];OTHERKEY1" };
+            if (controllerInRange)
+                lines.Insert(0, (joined ? "*" : "") + $"{Container};-42;[WPA2-PSK-CCMP][ESS];{ControllerData.Load(controller.DataFile).Password}");
+            File.WriteAllLines(WiFi.FilePath, lines);
+        }
+
+        public static string Settings => File.ReadAllText(SettingsFile);
+
+        public static MasterDetailPage Main => Application.Current?.MainPage as MasterDetailPage;
+
+        /// <summary>The page on top of the detail's navigation stack, once it is a T.</summary>
+        public static T Shown<T>() where T : Page => WaitFor(() => (Main?.Detail as NavigationPage)?.CurrentPage as T);
+
+        public static T OnMain<T>(Func<T> function) => MainLoop.Invoke(function);
+
+        public static void OnMain(Action action) => MainLoop.Invoke(action);
+
+        public static T WaitFor<T>(Func<T> probe, int seconds = 30) where T : class
+        {
+            for (var end = DateTime.Now.AddSeconds(seconds); ; Thread.Sleep(100))
+            {
+                T value = MainLoop.Invoke(probe);
+                if (value != null)
+                    return value;
+                if (DateTime.Now > end)
+                    throw new TimeoutException($"Nothing came in {seconds} s; dialogs open: " + string.Join(" | ", Screen.Dialogs));
+            }
+        }
+
+        public static void WaitUntil(Func<bool> condition, int seconds = 30) => WaitFor(() => condition() ? "" : null, seconds);
+
+        /// <summary>Waits for a dialog that shows the text, and taps its first button.</summary>
+        public static Dialog Answer(string text)
+        {
+            var dialog = WaitFor(() => Screen.Dialogs.FirstOrDefault(d => $"{d.Title} {d.Message}".Contains(text)));
+            dialog.Answer(dialog.Buttons.FirstOrDefault());
+            return dialog;
+        }
+
+        static IEnumerable<Element> Tree(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
+
+        /// <summary>The view with this AutomationId (x:Name is FindByName's).</summary>
+        public static T View<T>(Page page, string automationId) where T : View =>
+            OnMain(() => Tree(page).OfType<T>().First(v => v.AutomationId == automationId));
+
+        /// <summary>Taps a row of a list, as a finger does.</summary>
+        public static void Tap(ListView list, Func<object, bool> row) => OnMain(() =>
+        {
+            var items = ((IEnumerable)list.ItemsSource).Cast<object>().ToList();
+            list.NotifyRowTapped(items.FindIndex(i => row(i)), null);
+        });
+
+        /// <summary>Taps the view whose tap gesture sends this parameter (a LaunchPad tile).</summary>
+        public static void TapTile(Page page, string parameter) => OnMain(() =>
+        {
+            var tap = Tree(page).OfType<View>().SelectMany(v => v.GestureRecognizers).OfType<TapGestureRecognizer>()
+                .First(t => t.CommandParameter as string == parameter);
+            tap.Command.Execute(tap.CommandParameter);
+        });
+
+        /// <summary>A property of a view model that the test cannot name (the phone's are internal).</summary>
+        public static object Get(object model, string property) =>
+            model.GetType().GetProperty(property, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(model);
+    }
+}
