@@ -39,15 +39,16 @@ namespace Xamarin.Forms
 #pragma warning disable CS0618
             Context = activity;
 #pragma warning restore CS0618
+            // As on Android, the device info and idiom follow the screen of the activity that calls Init.
+            Device.Info = new Platform.Android.StandInDeviceInfo();
+            var metrics = activity.Resources.DisplayMetrics;
+            Device.SetIdiom(Math.Min(metrics.WidthPixels, metrics.HeightPixels) / metrics.Density >= 600 ? TargetIdiom.Tablet : TargetIdiom.Phone);
             if (IsInitialized)
                 return;
             Device.PlatformServices = new Platform.Android.PlatformServices(head);
-            Device.Info = new Platform.Android.StandInDeviceInfo();
             Device.SetFlags(new string[0]);
             Ticker.SetDefault(null);
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportFontAttribute) });
-            var metrics = activity.Resources.DisplayMetrics;
-            Device.SetIdiom(Math.Min(metrics.WidthPixels, metrics.HeightPixels) / metrics.Density >= 600 ? TargetIdiom.Tablet : TargetIdiom.Phone);
             IsInitialized = true;
         }
     }
@@ -181,6 +182,11 @@ namespace Xamarin.Forms.Platform.Android
 
     public class StandInDeviceInfo : DeviceInfo
     {
+        public StandInDeviceInfo()
+        {
+            CurrentOrientation = Display.WidthPixels > Display.HeightPixels ? DeviceOrientation.Landscape : DeviceOrientation.Portrait;
+        }
+
         public override Size PixelScreenSize => new Size(Display.WidthPixels, Display.HeightPixels);
 
         public override Size ScaledScreenSize => new Size(Display.WidthPixels / Display.Density, Display.HeightPixels / Display.Density);

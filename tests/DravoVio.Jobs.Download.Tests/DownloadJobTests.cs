@@ -1,0 +1,137 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DravoVio.BaseViewModelCode.DataManager;
+using DravoVio.Common.Interrogator;
+using DravoVio.Reports.View;
+using DravoVio.View;
+using DravoVio.ViewModel;
+using Syncfusion.ListView.XForms;
+using Telvovel.DataLinePhone.Views;
+using Xamarin.Forms;
+using Xunit;
+
+namespace DravoVio.Jobs.Download.Tests
+{
+    /// <summary>
+    /// T15 and P9 (../PLAN.md §5): the recorder's data downloaded from the controller stand-in into a
+    /// DCX file, from the Data Download page, through the file comment form, as a user runs it.
+    /// </summary>
+    public class DownloadJobTests
+    {
+        static T Find<T>(Element root, string automationId) where T : VisualElement => Bench.OnMain(() =>
+            Tree(root).OfType<T>().First(v => v.AutomationId == automationId));
+
+        static IEnumerable<Element> Tree(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
+
+        static void Press(Element root, string automationId)
+        {
+            var button = Find<Button>(root, automationId);
+            Bench.WaitUntil(() => button.IsEnabled);
+            Bench.OnMain(() => ((IButtonController)button).SendClicked());
+        }
+
+        /// <summary>The file is the served one, byte for byte, in the download folder, and the stored list holds its header.</summary>
+        static void AssertDownloaded(string fileName)
+        {
+            Assert.Equal(File.ReadAllBytes(Bench.Sample), File.ReadAllBytes(Path.Combine(Bench.DownloadFolder, fileName)));
+            var stored = Assert.Single((List<DataManagerFileInfo>)new DataManagerStorageHelper().ReadFileList().Result);
+            Assert.Equal((fileName, "MSKU7012345", "DC482913"), (stored.FileName, stored.ContainerId, stored.DCSerial));
+            Assert.Equal((new DateTime(2024, 3, 6), new DateTime(2024, 3, 4), new DateTime(2024, 3, 5)),
+                (stored.DownloadDate, stored.FirstRecordDate, stored.LastRecordDate));
+            // The form's fields went to the controller as the 230 characters of the file comment.
+            string header;
+            lock (Bench.Log)
+                header = Bench.Log.Last(l => l.StartsWith("https: download-header"));
+            Assert.Equal(230 + "https: download-header \"\"".Length, header.Length);
+            Assert.StartsWith("https: download-header \"Bill of Lading #: BL-778", header);
+            Assert.Contains("Origin: ROTTERDAM", header);
+        }
+
+        [Fact]
+        public void TabletDownloadsAllDataAndOpensItInDataManager()
+        {
+            Bench.Start("tablet");
+            var page = Bench.Open<Interrogator>("Data Download");
+            var vm = (InterrogatorViewModel)page.BindingContext;
+            Bench.WaitUntil(() => vm.ContainerId == Bench.Container && vm.StartInterrogationButtonEnabled);
+            Assert.Equal(("CTL00012345", "6301", 1440, -18.0), (vm.RecorderSerialNo, vm.SoftwareRevision, vm.NumberOfRecords, vm.Setpoint));
+
+            var types = Find<ListView>(page, "IN_InterrogationType");
+            Bench.OnMain(() => types.NotifyRowTapped(vm.InterrogationTypeCollection.ToList().FindIndex(t => t.Code == "all"), null));
+            Bench.OnMain(() => Find<CheckBox>(page, "IN_ViewDataCheck").IsChecked = true);
+            Press(page, "IN_Start");
+            var form = Bench.Modal<DCXFileComment>();
+            var comment = (DCXFileCommentViewModel)form.BindingContext;
+            Bench.OnMain(() => { comment.BillOfLading = "BL-778"; comment.Origin = "ROTTERDAM"; });
+            Press(form, "DCXFileComment_Ok");
+
+            Bench.Answer("is downloaded successfully");
+            var manager = Bench.WaitFor(() => (Bench.Main.Detail as NavigationPage)?.CurrentPage as DCXManager);
+            var files = Bench.OnMain(() => manager.FindByName<SfListView>("listView"));
+            var chosen = Bench.WaitFor(() => files.SelectedItem as DataManagerFileInfo);
+            Assert.StartsWith(Bench.Container + "_", chosen.FileName);
+            AssertDownloaded(chosen.FileName);
+        }
+
+        [Fact]
+        public void PhoneDownloadsAllDataIntoTheStoredList()
+        {
+            Bench.Start("phone");
+            var page = Bench.Open<DataDownloadPage>("Data Download");
+            var vm = page.BindingContext;
+            var types = Find<SfListView>(page, "InterrogationTypeList");
+            Bench.OnMain(() => types.TapItem(((IEnumerable)types.ItemsSource).Cast<InterrogationType>().First(t => t.Code == "all")));
+            Press(page, "StartDownloadButton");
+            var form = Bench.Modal<FileCommentDialog>();
+            Bench.OnMain(() => { Bench.Set(form.BindingContext, "BillOfLading", "BL-778"); Bench.Set(form.BindingContext, "Origin", "ROTTERDAM"); });
+            Press(form, "AcceptButton");
+
+            var done = Bench.Answer("is downloaded successfully");
+            string fileName = done.Message.Split(' ')[2];
+            Bench.WaitUntil(() => (bool)Bench.Get(vm, "StartDownloadButtonEnabled") && !(bool)Bench.Get(vm, "IsIndicatorVisible"));
+            AssertDownloaded(fileName);
+        }
+
+        /// <summary>A download that cannot finish ends with its message, leaves no file and lets the user start again.</summary>
+        [Fact]
+        public void BusyStoppedOrFailedDownloadEndsWithItsMessage()
+        {
+            Bench.Start("tablet");
+            var page = Bench.Open<Interrogator>("Data Download");
+            var vm = (InterrogatorViewModel)page.BindingContext;
+            Bench.WaitUntil(() => vm.StartInterrogationButtonEnabled);
+
+            void Start()
+            {
+                Press(page, "IN_Start");
+                Press(Bench.Modal<DCXFileComment>(), "DCXFileComment_Ok");
+            }
+
+            // Another download runs on the controller: init answers 400 with download-status-code 9.
+            Bench.Download("\"busy\": true");
+            Start();
+            Bench.Answer("Other download operation is in progress");
+
+            // Stop while the controller is still collecting: the cancel reaches the controller.
+            Bench.Download("\"inProgressPolls\": 1000");
+            Start();
+            Bench.WaitUntil(() => vm.IsDownloadInprogress);
+            Press(page, "IN_Stop");
+            Bench.Answer("Cancel operation is successful");
+            lock (Bench.Log)
+                Assert.Contains("https: GET /api/interrogator/recorder/tripdata/cancel", Bench.Log);
+
+            // The controller reports the download failed midway: it ends, not polled forever.
+            Bench.Download("\"inProgressPolls\": 2, \"fail\": true");
+            Start();
+            Bench.Answer("Failed to download the DCX file");
+
+            Bench.WaitUntil(() => vm.StartInterrogationButtonEnabled && !vm.IsDownloadInprogress);
+            Assert.Empty(Directory.GetFiles(Bench.DownloadFolder, "*.dcx"));
+        }
+    }
+}
