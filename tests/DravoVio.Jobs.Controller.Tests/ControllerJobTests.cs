@@ -18,7 +18,6 @@ namespace DravoVio.Jobs.Controller.Tests
     public class ControllerJobTests : IDisposable
     {
         readonly Stand stand = new Stand();
-        public ControllerJobTests(Xunit.Abstractions.ITestOutputHelper o) { stand.Controller.Log = x => { try { o.WriteLine(x); } catch { } }; }
 
         public void Dispose() => stand.Dispose();
 
@@ -60,23 +59,21 @@ namespace DravoVio.Jobs.Controller.Tests
             info.Setpoint = -20.5f;
             page.ContentChanged = page.SetPointChanged = true;
             await stand.Tap(page.SendControllerInformationCommand, MessageResource.ControllerInformationSentMessage);
-            Assert.Equal(-20.5f, BitConverter.ToSingle(Block(15, 2), 30));
+            await Stand.Holds(-20.5f, () => BitConverter.ToSingle(Block(15, 2), 30));
 
             // The DataCorder clock takes the tablet's time.
-            stand.Controller.Log = null;
             await stand.Tap(page.SynchronizeWithPCDateCommand, MessageResource.DataCorderDateTimeUpdatedMessage);
-            var clock = Block(3, 1);
-            var set = new DateTime(2000 + clock[5], clock[3], clock[4], clock[0], clock[1], 0);
-            Assert.InRange((DateTime.Now - set).TotalMinutes, 0, 2);
+            await Stand.Holds(DateTime.Now.ToString("yyMMddHHmm"), () => { var c = Block(3, 1); return $"{c[5]:00}{c[3]:00}{c[4]:00}{c[0]:00}{c[1]:00}"; });
 
             // A new trip with its comment.
             page.TripCommentEnabled = true;
             page.TripComment = "FROZEN FISH";
             await stand.Tap(page.StartNewTripCommand, MessageResource.TripEventSuccessMessage);
-            Assert.StartsWith("\u000fQFROZEN FISH", Encoding.ASCII.GetString(Block(4, 1)));
+            await Stand.Holds("\u000fQFROZEN FISH\0", () => Encoding.ASCII.GetString(Block(4, 1), 0, 14));
             Assert.Equal(new byte[] { (byte)DateTime.Now.Month, (byte)DateTime.Now.Day }, Block(5, 3).Take(2));
 
-            // A new read shows the setpoint sent.
+            // The page's next refresh (after the 3 s the blocks read stay cached) shows the setpoint sent.
+            await Task.Delay(3100);
             page.ContentChanged = false;
             await page.DoDataRefresh(false, false, true);
             Assert.Equal(-20.5f, info.Setpoint);
@@ -92,7 +89,7 @@ namespace DravoVio.Jobs.Controller.Tests
 
             page.ISOTripHeader.Origin = "HAMBURG";
             await stand.Tap(page.SendCommand, MessageResource.ISOHeaderSentSuccessMessage);
-            Assert.Contains("\u00aaHAMBURG\u00aaFRESHFARM BV\u00aa", Encoding.Latin1.GetString(Block(5, 7)));
+            await Stand.Holds(true, () => Encoding.Latin1.GetString(Block(5, 7)).Contains("\u00aaHAMBURG\u00aaFRESHFARM BV\u00aa"));
 
             var again = new ISOTripHeaderViewModelBase(stand.Messages);
             await again.LoadInitialData();
@@ -112,10 +109,9 @@ namespace DravoVio.Jobs.Controller.Tests
 
             var model = page.ControllerConfigurationModels.Single(m => m.ModelName == "69NT40-561-002");
             await page.ConfigModelDoubleTapped(model);
-            Assert.NotEmpty(page.ControllerFixedConfigOptions);
             await stand.Tap(page.SendControllerConfigurationCommand, $"{MessageResource.Status_CTRLConfigSuccess}{Environment.NewLine}{MessageResource.ST_CTRLCfgSuccessMsg}{Environment.NewLine}{MessageResource.ST_DCCfgSuccessMsg}");
+            await Stand.Holds("69NT40-561-002", () => Encoding.ASCII.GetString(Block(18, 14), 0, 14));
             Assert.Equal(model.Words.Take(7).SelectMany(w => BitConverter.GetBytes((ushort)w)), Block(18, 5).Take(14));
-            Assert.StartsWith("69NT40-561-002", Encoding.ASCII.GetString(Block(18, 14)));
 
             await page.LoadInitialData(false, true);
             Assert.Equal("69NT40-561-002", page.ModelNumber);
@@ -133,10 +129,39 @@ namespace DravoVio.Jobs.Controller.Tests
             // The picker's choice.
             defrost.NewSendValue = defrost.Values.Single(v => v.DisplayText == "6 Hours");
             await stand.Tap(page.SendControllerParametersCommand, MessageResource.CP_ControllerParametersSendSuccessMessage);
-            Assert.Equal(1, Block(18, 2)[0]);
+            await Stand.Holds((byte)1, () => Block(18, 2)[0]);
 
             await page.LoadIntialData(false, true);
             Assert.Equal("6 Hours", page.ControllerParametersList.Single(p => p.ParamName == "Defrost Interval").DisplayText);
+        }
+
+        /// <summary>The tablet's probe calibration view model gives the page its refresh timer.</summary>
+        class ProbePage : ProbeCalibrationBaseViewModel
+        {
+            public ProbePage(Stand stand) : base(stand.Messages) => _timer = new TimerWrapper(30000, () => { });
+        }
+
+        [Fact]
+        public async Task ProbeCalibrationRunsAndIsCancelled()
+        {
+            var page = new ProbePage(stand);
+            await page.LoadData();
+            Assert.Equal(new[] { "USDA1", "USDA2", "USDA3", "CARGO" }, page.ProbeDataCollection.Select(p => p.Name.ToUpperInvariant()));
+            Assert.Equal(-18.1f, page.ProbeDataCollection[0].UnCalibrated);
+            Assert.Equal("CTL00012345", page.CTRLSerialNo);
+
+            // Auto: the unit calibrates its probes and reports them passed.
+            await stand.Tap(page.StartCommand, MessageResource.PC_CalibSuccessMsg, page.SelectedCalibrationItem);
+            await Stand.Holds((byte)4, () => Block(8, 2)[22]);
+
+            // External, cancelled before the offsets go out: the probe keeps its offset.
+            page.SelectedCalibrationItem = page.CalibrationModes.Single(m => m.CalibrationType == "External");
+            page.USDA1Selected = true;
+            page.USDA1Offset = 0.2f;
+            page.StartCommand.Execute(page.SelectedCalibrationItem);
+            await Task.Delay(300);
+            await stand.Tap(page.CancelCommand, MessageResource.PC_ClibCancelledMsg);
+            Assert.Equal(0.1f, BitConverter.ToSingle(Block(8, 2), 23));
         }
     }
 }

@@ -54,10 +54,22 @@ namespace DravoVio.Jobs.Controller.Tests
         }
 
         /// <summary>Runs a command as a button tap does and waits for the message box it ends with.</summary>
-        public async Task Tap(System.Windows.Input.ICommand command, string message, int seconds = 30)
+        public async Task Tap(System.Windows.Input.ICommand command, string message, object parameter = null)
         {
-            command.Execute(null);
-            await Until(() => { lock (Messages.Shown) return Messages.Shown.Contains(message); }, seconds);
+            command.Execute(parameter);
+            await Until(() => { lock (Messages.Shown) return Messages.Shown.Contains(message); });
+        }
+
+        /// <summary>
+        /// What the stand-in holds once it has taken the writes sent (a write has no reply, so the
+        /// send returns before the device has it).
+        /// </summary>
+        public static async Task Holds<T>(T expected, Func<T> actual)
+        {
+            for (var end = DateTime.Now.AddSeconds(5); DateTime.Now < end && !Equals(expected, actual()); await Task.Delay(20))
+            {
+            }
+            Xunit.Assert.Equal(expected, actual());
         }
 
         /// <summary>Waits for what an async void command or load leaves behind.</summary>

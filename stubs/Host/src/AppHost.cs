@@ -187,6 +187,7 @@ namespace Host
             readonly List<(string text, Func<Action> tap)> taps = new List<(string, Func<Action>)>();
             readonly List<(string text, Action pick, bool menu)> rows = new List<(string, Action, bool)>();
             readonly List<Field> fields = new List<Field>();
+            readonly List<ToolbarItem> tools = new List<ToolbarItem>();
             string lastLabel;
             int depth;
             bool inMenu;
@@ -319,14 +320,18 @@ namespace Host
 
             void Page(Page page)
             {
+                // The toolbar shows the items of every page on the way to the one in front.
+                tools.AddRange(page.ToolbarItems.Where(t => !string.IsNullOrEmpty(t.Text)));
                 switch (page)
                 {
                     case MasterDetailPage masterDetail:
                         Page(masterDetail.Detail);
+                        tools.Clear();
                         Menu(masterDetail.Master);
                         break;
                     case FlyoutPage flyout:
                         Page(flyout.Detail);
+                        tools.Clear();
                         Menu(flyout.Flyout);
                         break;
                     case NavigationPage navigation:
@@ -346,7 +351,6 @@ namespace Host
                         break;
                     case ContentPage content:
                         Line("== " + content.Title + " ==" + (content.Navigation.NavigationStack.Count > 1 ? "  (back)" : ""));
-                        var tools = content.ToolbarItems.Where(t => !string.IsNullOrEmpty(t.Text)).ToList();
                         if (tools.Count > 0)
                             Line("Toolbar: " + string.Join(" ", tools.Select(t => "[" + t.Text + "]")));
                         foreach (var tool in tools)

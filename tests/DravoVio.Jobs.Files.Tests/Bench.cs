@@ -1,0 +1,132 @@
+// The device that the DCX file job tests run on: the Android stand-in on a fresh device root whose DCX
+// download folder holds copies of tests/Data/sample.dcx (and any other files a test names), the app's
+// settings file pointing the controller address at this machine (no job here talks to the controller),
+// and the app started as Android starts it with its licence accepted through the licence page's Accept
+// button. Everything the app shows is read and touched on its main thread.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using DeviceHost;
+using Xamarin.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DravoVio.Jobs.Files.Tests
+{
+    static class Bench
+    {
+        /// <summary>The name a downloaded copy of the sample file gets (container ID and time, as the app names it).</summary>
+        public const string File1 = "MSKU7012345_20240306101500.dcx";
+
+        public static readonly string Sample = Path.Combine(AppContext.BaseDirectory, "sample.dcx");
+
+        public static string Folder => Path.Combine(DeviceRoot.ExternalStorage, "Download", "DataLINE");
+
+        /// <summary>A fresh device in the idiom given ("tablet" or "phone") whose download folder holds the files
+        /// named (a copy of the sample, or the bytes given), the app started on it and its licence accepted.</summary>
+        public static void Start(string idiom, params (string name, byte[] bytes)[] files)
+        {
+            Environment.SetEnvironmentVariable("DRAVOVIO_DEVICE_ROOT", Path.Combine(Path.GetTempPath(), "dravovio-files-" + Environment.ProcessId));
+            Environment.SetEnvironmentVariable("DRAVOVIO_INTERNET", "1");
+            foreach (var dialog in Screen.Dialogs)
+                dialog.Dismiss();
+            if (Activities.Current != null)
+                Activities.Quit();
+            foreach (var folder in new[] { DeviceRoot.AppHome, DeviceRoot.ExternalStorage })
+            {
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+                Directory.CreateDirectory(folder);
+            }
+            Directory.CreateDirectory(Folder);
+            foreach (var (name, bytes) in files.DefaultIfEmpty((File1, null)))
+                File.WriteAllBytes(Path.Combine(Folder, name), bytes ?? File.ReadAllBytes(Sample));
+            string settings = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DataLINE", "DataLINE.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(settings));
+            File.WriteAllText(settings, "<ProgramOptions><UserName/><Password/><Token/><LicenseAgreement/><VersionCode/>" +
+                "<ControllerIP>127.0.0.1</ControllerIP><ControllerTcpPort>9</ControllerTcpPort><ControllerHttpsPort>9</ControllerHttpsPort></ProgramOptions>");
+            // What a new process of the app starts with: no Data Manager page or report settings yet.
+            DravoVio.MainPage.PreviouslySelectedPageType = null;
+            DravoVio.Reports.ViewModel.DCXManagerViewModel.SelectedFile = null;
+            foreach (var type in new[] { typeof(DravoVio.Reports.View.DCXManager), typeof(DravoVio.Reports.View.Phone.Phone_DCXManager),
+                typeof(DravoVio.Reports.ViewModel.DCXManagerViewModel), typeof(DravoVio.Reports.ViewModel.TextReportSettingsViewModel),
+                typeof(DravoVio.Reports.ViewModel.GraphReportSettingsViewModel) })
+                foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType == type))
+                    field.SetValue(null, null);
+
+            var previous = Application.Current;
+            Display.Use(idiom);
+            Xamarin.Forms.Device.SetIdiom(idiom == "phone" ? TargetIdiom.Phone : TargetIdiom.Tablet);
+            Activities.Launch(typeof(DravoVio.Droid.MainActivity).Assembly);
+            var eula = WaitFor(() => Application.Current != previous && Application.Current?.MainPage?.GetType().Name == "EULA" ? Application.Current.MainPage : null);
+            OnMain(() => ((IButtonController)eula.FindByName<Button>("btnAccept")).SendClicked());
+            WaitFor(() => Main);
+        }
+
+        public static MasterDetailPage Main => Application.Current?.MainPage as MasterDetailPage;
+
+        /// <summary>The page on top of the detail's navigation stack, once it is a T.</summary>
+        public static T Shown<T>() where T : Page => WaitFor(() => (Main?.Detail as NavigationPage)?.CurrentPage as T);
+
+        /// <summary>Opens a page from the master menu, as a tap on its row does, and returns it once shown.</summary>
+        public static T Open<T>(string title) where T : Page
+        {
+            OnMain(() =>
+            {
+                var menu = Tree(Main.Master).OfType<ListView>().First();
+                var items = ((IEnumerable)menu.ItemsSource).Cast<object>().ToList();
+                menu.NotifyRowTapped(items.FindIndex(i => (string)Get(i, "Title") == title), null);
+            });
+            return Shown<T>();
+        }
+
+        /// <summary>Waits for a dialog that shows the text, and taps the button named.</summary>
+        public static void Answer(string text, string button)
+        {
+            var dialog = WaitFor(() => Screen.Dialogs.FirstOrDefault(d => $"{d.Title} {d.Message}".Contains(text)));
+            dialog.Answer(dialog.Buttons.First(b => b == button));
+        }
+
+        public static T OnMain<T>(Func<T> function) => MainLoop.Invoke(function);
+
+        public static void OnMain(Action action) => MainLoop.Invoke(action);
+
+        public static T WaitFor<T>(Func<T> probe, int seconds = 30) where T : class
+        {
+            for (var end = DateTime.Now.AddSeconds(seconds); ; Thread.Sleep(100))
+            {
+                T value = MainLoop.Invoke(probe);
+                if (value != null)
+                    return value;
+                if (DateTime.Now > end)
+                    throw new TimeoutException($"Nothing came in {seconds} s; dialogs open: " + string.Join(" | ", Screen.Dialogs));
+            }
+        }
+
+        public static void WaitUntil(Func<bool> condition, int seconds = 30) => WaitFor(() => condition() ? "" : null, seconds);
+
+        public static IEnumerable<Element> Tree(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
+
+        /// <summary>The view of this type with this AutomationId or x:Name.</summary>
+        public static T View<T>(Element root, string name) where T : Element =>
+            OnMain(() => Tree(root).OfType<T>().FirstOrDefault(v => v.AutomationId == name) ?? root.FindByName<T>(name));
+
+        /// <summary>Taps a view as a finger does: its tap gestures, or its click if it is a button.</summary>
+        public static void Tap(View view) => OnMain(() =>
+        {
+            if (view is Button button)
+                ((IButtonController)button).SendClicked();
+            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>())
+                tap.SendTapped(view);
+        });
+
+        /// <summary>A member that the test cannot name (internal ones).</summary>
+        public static object Get(object model, string property) =>
+            model.GetType().GetProperty(property, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(model);
+    }
+}
