@@ -1421,6 +1421,11 @@ namespace DravoVio.BaseViewModelCode
                 {
                     reattemptCounter++;
                 }
+                else if (isConnected)
+                {
+                    // A good load ends the run of failed refreshes.
+                    reattemptCounter = 0;
+                }
                 // The timer is re-armed only while the connection is up, the page is still shown
                 // and polling has not been switched off.
                 if (ApplicationOptions.IsConnectedToController && !isPageDisappeared && !isTimerTurnedOff && !_timer.Enabled)

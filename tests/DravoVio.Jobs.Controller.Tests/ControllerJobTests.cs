@@ -72,6 +72,12 @@ namespace DravoVio.Jobs.Controller.Tests
             await Stand.Holds("\u000fQFROZEN FISH\0", () => Encoding.ASCII.GetString(Block(4, 1), 0, 14));
             Assert.Equal(new byte[] { (byte)DateTime.Now.Month, (byte)DateTime.Now.Day }, Block(5, 3).Take(2));
 
+            // The next trip's command goes out alone, with no tail of the comment sent before it.
+            var frames = new System.Collections.Generic.List<string>();
+            stand.Controller.Log = frame => { lock (frames) frames.Add(frame); };
+            await stand.Tap(page.StartNewTripCommand, MessageResource.TripEventSuccessMessage);
+            await Stand.Holds("tcp: write 4/1 <- 0E-02-02", () => { lock (frames) return frames.LastOrDefault(f => f.StartsWith("tcp: write 4/1")); });
+
             // The page's next refresh (after the 3 s the blocks read stay cached) shows the setpoint sent.
             await Task.Delay(3100);
             page.ContentChanged = false;

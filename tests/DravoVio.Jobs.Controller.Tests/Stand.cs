@@ -56,6 +56,8 @@ namespace DravoVio.Jobs.Controller.Tests
         /// <summary>Runs a command as a button tap does and waits for the message box it ends with.</summary>
         public async Task Tap(System.Windows.Input.ICommand command, string message, object parameter = null)
         {
+            lock (Messages.Shown)
+                Messages.Shown.Clear();
             command.Execute(parameter);
             await Until(() => { lock (Messages.Shown) return Messages.Shown.Contains(message); });
         }

@@ -63,7 +63,7 @@ namespace DravoVio.Jobs.Download.Tests
             File.WriteAllText(WiFi.FilePath, $"{Container};-42;[WPA2-PSK-CCMP][ESS];{ControllerData.Load(Controller.DataFile).Password}\n");
             string settings = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DataLINE", "DataLINE.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(settings));
-            File.WriteAllText(settings, "<ProgramOptions><UserName/><Password/><Token/><LicenseAgreement/><VersionCode/>" +
+            File.WriteAllText(settings, "<ProgramOptions><DateFormat>MM/DD/YY</DateFormat><Temperature>Centigrade</Temperature><Pressure>Psi</Pressure><UserName/><Password/><Token/><LicenseAgreement/><VersionCode/>" +
                 $"<ControllerIP>127.0.0.1</ControllerIP><ControllerTcpPort>{Controller.TcpPort}</ControllerTcpPort>" +
                 $"<ControllerHttpsPort>{Controller.HttpsPort}</ControllerHttpsPort></ProgramOptions>");
             // What a new process of the app starts with.
@@ -82,7 +82,7 @@ namespace DravoVio.Jobs.Download.Tests
             // As the Connect (tablet) or Login (phone) button connects: joins the network, logs in, opens the socket.
             var connected = OnMain(() => ControllerManager.Instance.ConnectToController(Container, Passcode));
             if (!connected.Wait(60000) || !connected.Result.Item1)
-                throw new InvalidOperationException("not connected: " + connected.Result?.Item2);
+                throw new InvalidOperationException("not connected: " + connected.Result?.Item2 + "; " + string.Join(" | ", Log));
         }
 
         /// <summary>Sets the stand-in's "download" entry (the data file is reloaded on change).</summary>

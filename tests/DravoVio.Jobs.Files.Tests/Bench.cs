@@ -117,13 +117,27 @@ namespace DravoVio.Jobs.Files.Tests
             OnMain(() => Tree(root).OfType<T>().FirstOrDefault(v => v.AutomationId == name) ?? root.FindByName<T>(name));
 
         /// <summary>Taps a view as a finger does: its tap gestures, or its click if it is a button.</summary>
-        public static void Tap(View view) => OnMain(() =>
+        public static void Tap(Xamarin.Forms.View view) => OnMain(() =>
         {
             if (view is Button button)
                 ((IButtonController)button).SendClicked();
             foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>())
                 tap.SendTapped(view);
         });
+
+        /// <summary>Taps a text as a finger does: the nearest view around it that takes taps.</summary>
+        public static void TapText(Element root, string text) => OnMain(() =>
+        {
+            Element e = Tree(root).OfType<Label>().First(l => l.Text == text);
+            while (!(e is Xamarin.Forms.View v && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()))
+                e = e.Parent;
+            foreach (var tap in ((Xamarin.Forms.View)e).GestureRecognizers.OfType<TapGestureRecognizer>())
+                tap.SendTapped((Xamarin.Forms.View)e);
+        });
+
+        /// <summary>The texts of the rows a list shows (the header's first), a row's labels joined by " | ".</summary>
+        public static List<string> Rows(Syncfusion.ListView.XForms.SfListView list) => OnMain(() =>
+            list.Children.Select(c => string.Join(" | ", Tree(c).OfType<Label>().Select(l => l.Text))).ToList());
 
         /// <summary>A member that the test cannot name (internal ones).</summary>
         public static object Get(object model, string property) =>

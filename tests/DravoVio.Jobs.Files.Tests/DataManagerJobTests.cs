@@ -9,22 +9,113 @@ using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using Xunit;
 using Xunit.Abstractions;
+using SelectionMode = Syncfusion.ListView.XForms.SelectionMode;
 
 namespace DravoVio.Jobs.Files.Tests
 {
+    /// <summary>T16, T22 / P10 (../PLAN.md §5): the Data Manager's list, its sorting, multi-select and delete.</summary>
     public class DataManagerJobTests
     {
         readonly ITestOutputHelper output;
         public DataManagerJobTests(ITestOutputHelper output) { this.output = output; }
 
-        [Fact]
-        public void Explore()
+        const string File2 = "ABCU1234567_20240201093000.dcx";
+
+        static DataManagerFileInfo Stored(string container, string name, int month, int day) => new DataManagerFileInfo
         {
-            Bench.Start("tablet", (Bench.File1, null), ("BROKEN.dcx", new byte[] { 1, 2, 3 }));
+            ContainerId = container, FileName = name, FilePath = Bench.Folder, DCSerial = "DC482913",
+            DownloadDate = new DateTime(2024, month, day), FirstRecordDate = new DateTime(2024, month, day - 2), LastRecordDate = new DateTime(2024, month, day - 1),
+        };
+
+        /// <summary>Two downloaded files in the stored list, as the download left them, and a third file only in the folder, whose header does not parse.</summary>
+        static SfListView OpenList(string idiom, out DCXManagerViewModel model)
+        {
+            Bench.Start(idiom, (Bench.File1, null), (File2, null), ("BROKEN.dcx", new byte[] { 1, 2, 3 }));
+            new DataManagerStorageHelper().SaveFileList(new List<DataManagerFileInfo> { Stored("MSKU7012345", Bench.File1, 3, 6), Stored("ABCU1234567", File2, 2, 3) }).Wait();
             var page = Bench.Open<DCXManager>("Data Manager");
             var list = Bench.View<SfListView>(page, "listView");
-            Bench.WaitUntil(() => list.DataSource.DisplayItems.Count == 2);
-            output.WriteLine(Bench.OnMain(() => string.Join("\n", list.Children.Select(c => string.Join(" | ", Bench.Tree(c).OfType<Label>().Select(l => l.Text))))));
+            Bench.WaitUntil(() => list.DataSource.DisplayItems.Count == 3);
+            model = (DCXManagerViewModel)page.BindingContext;
+            return list;
+        }
+
+        static string[] Names(SfListView list) => Bench.OnMain(() => list.DataSource.DisplayItems.Cast<DataManagerFileInfo>().Select(f => f.FileName).ToArray());
+
+        [Fact]
+        public void TabletListsTheFolderSortsByEachColumnAndSelectsManyAfterALongPress()
+        {
+            var list = OpenList("tablet", out var model);
+            foreach (var r in Bench.Rows(list)) output.WriteLine(r);
+            // The folder's files, in the stored order; the file that was never parsed shows no header values.
+            Assert.Equal(new[] { "Container Id | Date | First Record | Last Record | File Name",
+                "MSKU7012345 | 03/06/2024 | 03/04/2024 | 03/05/2024 | " + Bench.File1,
+                "ABCU1234567 | 02/03/2024 | 02/01/2024 | 02/02/2024 | " + File2,
+                " | ---------- | ---------- | ---------- | BROKEN.dcx" }, Bench.Rows(list));
+
+            // Each column's header sorts by it, the direction turning at each tap.
+            var page = Bench.Shown<DCXManager>();
+            Bench.TapText(page, "Container Id");
+            Assert.Equal(new[] { Bench.File1, File2, "BROKEN.dcx" }, Names(list));
+            Bench.TapText(page, "Date");
+            Assert.Equal(new[] { "BROKEN.dcx", File2, Bench.File1 }, Names(list));
+            Bench.TapText(page, "First Record");
+            Assert.Equal(new[] { Bench.File1, File2, "BROKEN.dcx" }, Names(list));
+            Bench.TapText(page, "Last Record");
+            Assert.Equal(new[] { "BROKEN.dcx", File2, Bench.File1 }, Names(list));
+            Bench.TapText(page, "File Name");
+            Assert.Equal(new[] { Bench.File1, "BROKEN.dcx", File2 }, Names(list));
+
+            // A long press turns on multi-select: taps then mark several files, and only delete and share stay on.
+            Bench.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
+            Assert.Equal(SelectionMode.Multiple, Bench.OnMain(() => list.SelectionMode));
+            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[0]));
+            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[2]));
+            Assert.Equal(new[] { Bench.File1, File2 }, model.DataManagerFileInfoList.Where(f => f.Selected).Select(f => f.FileName));
+            Assert.True(model.DeleteButtonEnable && model.ShareButtonEnable);
+            Assert.False(model.DetailsButtonEnable || model.ViewDataButtonEnable);
+            // Another long press turns it off again.
+            Bench.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
+            Assert.Equal(SelectionMode.None, Bench.OnMain(() => list.SelectionMode));
+            Assert.DoesNotContain(model.DataManagerFileInfoList, f => f.Selected);
+        }
+
+        static void MarkBoth(SfListView list)
+        {
+            Bench.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
+            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[0]));
+            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[1]));
+        }
+
+        [Fact]
+        public void TabletDeletesTheMarkedFilesAfterTheConfirmationAndCancelKeepsThem()
+        {
+            var list = OpenList("tablet", out var model);
+            MarkBoth(list);
+            var page = Bench.Shown<DCXManager>();
+            Bench.Tap(Bench.View<Image>(page, "DM_DeleteActive"));
+            Bench.Answer("delete", "Cancel");
+            Assert.Equal(3, Directory.GetFiles(Bench.Folder).Length);
+            Assert.Equal(3, Names(list).Length);
+
+            Bench.Tap(Bench.View<Image>(page, "DM_DeleteActive"));
+            Bench.Answer("delete", "Yes");
+            Bench.WaitUntil(() => Names(list).Length == 1);
+            Assert.Equal(new[] { "BROKEN.dcx" }, Names(list));
+            Assert.Equal(new[] { "BROKEN.dcx" }, Directory.GetFiles(Bench.Folder).Select(Path.GetFileName));
+            var stored = (List<DataManagerFileInfo>)new DataManagerStorageHelper().ReadFileList().Result;
+            Assert.Equal(new[] { "BROKEN.dcx" }, stored.Select(f => f.FileName));
+        }
+
+        [Fact]
+        public void TabletSharesTheMarkedFilesByEMail()
+        {
+            var list = OpenList("tablet", out var model);
+            MarkBoth(list);
+            int sent = Xamarin.Essentials.HostOutbox.Items.Count;
+            Bench.Tap(Bench.View<Image>(Bench.Shown<DCXManager>(), "DM_ShareActive"));
+            var mail = Bench.WaitFor(() => Xamarin.Essentials.HostOutbox.Items.Skip(sent).FirstOrDefault());
+            output.WriteLine(mail);
+            Assert.Equal($"E-mail \"DCXFiles\" with {Path.Combine(Bench.Folder, Bench.File1)}, {Path.Combine(Bench.Folder, File2)}", mail);
         }
     }
 }

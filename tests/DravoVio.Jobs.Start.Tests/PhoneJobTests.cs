@@ -110,11 +110,11 @@ namespace DravoVio.Jobs.Start.Tests
             var settings = Open<SettingsPage>();
             Run.OnMain(() =>
             {
-                Run.View<Switch>(settings, "FahrenheitSwitch").IsToggled = true;
-                Run.View<Switch>(settings, "DDMMYYYYSwitch").IsToggled = true;
+                Run.ById<Switch>(settings, "FahrenheitSwitch").IsToggled = true;
+                Run.ById<Switch>(settings, "DDMMYYYYSwitch").IsToggled = true;
             });
             Run.WaitUntil(() => Run.Settings.Contains("<Temperature>Fahrenheit<") && Run.Settings.Contains("<DateFormat>DD/MM/YY<"));
-            Run.OnMain(() => Run.View<Switch>(settings, "DemoModeSwitch").IsToggled = true);
+            Run.OnMain(() => Run.ById<Switch>(settings, "DemoModeSwitch").IsToggled = true);
             Run.WaitUntil(() => ApplicationOptions.IsDemoMode && Indicator() == "Connected DEMO123456Z");
         }
 
@@ -124,9 +124,9 @@ namespace DravoVio.Jobs.Start.Tests
             Run.Start("phone");
             var about = Open<AboutPage>();
             var version = DependencyService.Get<IAppVersion>();
-            Assert.Equal(version.GetVersion(), Run.OnMain(() => Run.View<Label>(about, "VersionText").Text));
-            Assert.Equal(version.GetBuild(), Run.OnMain(() => Run.View<Label>(about, "BuildText").Text));
-            Run.OnMain(() => ((IButtonController)Run.View<Button>(about, "LicenseAgreementButton")).SendClicked());
+            Assert.Equal(version.GetVersion(), Run.OnMain(() => Run.ById<Label>(about, "VersionText").Text));
+            Assert.Equal(version.GetBuild(), Run.OnMain(() => Run.ById<Label>(about, "BuildText").Text));
+            Run.OnMain(() => ((IButtonController)Run.ById<Button>(about, "LicenseAgreementButton")).SendClicked());
             Run.Shown<EULA>();
         }
     }

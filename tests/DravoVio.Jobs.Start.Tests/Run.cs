@@ -82,12 +82,27 @@ namespace DravoVio.Jobs.Start.Tests
             return WaitFor(() => Application.Current != previous && Application.Current?.MainPage != null ? first(Application.Current.MainPage) : null);
         }
 
+        /// <summary>The app is closed; its pages go off screen (and stop their timers), as when Android ends the process.</summary>
         static void Quit()
         {
             foreach (var dialog in Screen.Dialogs)
                 dialog.Dismiss();
+            var app = Application.Current;
             if (Activities.Current != null)
                 Activities.Quit();
+            OnMain(() => Disappear(app?.MainPage));
+        }
+
+        static void Disappear(Page page)
+        {
+            if (page is FlyoutPage flyout)
+            {
+                Disappear(flyout.Flyout);
+                Disappear(flyout.Detail);
+            }
+            else if (page is IPageContainer<Page> container)
+                Disappear(container.CurrentPage);
+            page?.SendDisappearing();
         }
 
         static string Node(string name, string value) => $"<{name}>{value}</{name}>";
@@ -138,7 +153,7 @@ namespace DravoVio.Jobs.Start.Tests
             new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
 
         /// <summary>The view with this AutomationId (x:Name is FindByName's).</summary>
-        public static T View<T>(Page page, string automationId) where T : View =>
+        public static T ById<T>(Page page, string automationId) where T : Xamarin.Forms.View =>
             OnMain(() => Tree(page).OfType<T>().First(v => v.AutomationId == automationId));
 
         /// <summary>Taps a row of a list, as a finger does.</summary>
@@ -151,7 +166,7 @@ namespace DravoVio.Jobs.Start.Tests
         /// <summary>Taps the view whose tap gesture sends this parameter (a LaunchPad tile).</summary>
         public static void TapTile(Page page, string parameter) => OnMain(() =>
         {
-            var tap = Tree(page).OfType<View>().SelectMany(v => v.GestureRecognizers).OfType<TapGestureRecognizer>()
+            var tap = Tree(page).OfType<Xamarin.Forms.View>().SelectMany(v => v.GestureRecognizers).OfType<TapGestureRecognizer>()
                 .First(t => t.CommandParameter as string == parameter);
             tap.Command.Execute(tap.CommandParameter);
         });

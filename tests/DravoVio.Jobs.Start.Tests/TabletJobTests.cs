@@ -33,7 +33,7 @@ namespace DravoVio.Jobs.Start.Tests
             var list = settings.FindByName<ListView>("AccessPointList");
             Run.WaitFor(() => (list.ItemsSource as IEnumerable<WiFiModel>)?.FirstOrDefault(n => n.Ssid == Run.Container));
             Run.Tap(list, n => ((WiFiModel)n).Ssid == Run.Container);
-            Run.OnMain(() => Run.View<Entry>(settings, "PO_Password").Text = passcode);
+            Run.OnMain(() => Run.ById<Entry>(settings, "PO_Password").Text = passcode);
             Run.OnMain(() => ((IButtonController)settings.FindByName<Button>("btnConnect")).SendClicked());
         }
 
@@ -140,8 +140,8 @@ namespace DravoVio.Jobs.Start.Tests
             // Later pages show temperatures in the unit chosen (the status page, on demo data).
             Run.OnMain(() => settings.FindByName<SfCheckBox>("DemoMode").IsChecked = true);
             Run.Tap(Run.OnMain(() => MainPage.MasterPageview.ListView), i => ((MasterPageMenuItem)i).Title == "Status");
-            var status = (StatusPageViewModel)Run.Shown<StatusPage>().BindingContext;
-            Run.WaitUntil(() => status.Units == "°F" && status.SetPointTemperature == -0.4);
+            var status = Run.Shown<StatusPage>().BindingContext;
+            Run.WaitUntil(() => (string)Run.Get(status, "Units") == "°F" && (double?)Run.Get(status, "SetPointTemperature") == -0.4);
         }
 
         [Fact]
@@ -159,8 +159,9 @@ namespace DravoVio.Jobs.Start.Tests
                 Run.Tap(menu, i => ((MasterPageMenuItem)i).Title == title);
                 return Run.Shown<T>();
             }
-            var status = (StatusPageViewModel)Open<StatusPage>("Status").BindingContext;
-            Run.WaitUntil(() => status.SetPointTemperature == -18.0 && status.AlarmsList?.Any(a => a.AlarmID == "AL020") == true);
+            var status = Open<StatusPage>("Status").BindingContext;
+            Run.WaitUntil(() => (double?)Run.Get(status, "SetPointTemperature") == -18.0
+                && ((IEnumerable<AlarmModel>)Run.Get(status, "AlarmsList"))?.Any(a => a.AlarmID == "AL020") == true);
             var values = (MonitorViewModel)Open<Monitor>("System Values").BindingContext;
             Run.WaitUntil(() => values.AnalogInputs?.Any(s => s.DisplayText == "Ambient Temp") == true);
             var tools = Open<SystemTools>("System Configuration");
@@ -177,8 +178,8 @@ namespace DravoVio.Jobs.Start.Tests
             var about = Run.Shown<AboutPage>();
             var version = DependencyService.Get<IAppVersion>();
             Assert.False(string.IsNullOrEmpty(version.GetBuild()));
-            Assert.Equal(version.GetVersion(), Run.OnMain(() => Run.View<Label>(about, "AB_Version").Text));
-            Assert.Equal(version.GetBuild(), Run.OnMain(() => Run.View<Label>(about, "AB_Build").Text));
+            Assert.Equal(version.GetVersion(), Run.OnMain(() => Run.ById<Label>(about, "AB_Version").Text));
+            Assert.Equal(version.GetBuild(), Run.OnMain(() => Run.ById<Label>(about, "AB_Build").Text));
         }
     }
 }

@@ -29,6 +29,8 @@ namespace DravoVio.Start.Tests
                     Directory.Delete(folder, true);
                 Directory.CreateDirectory(Path.Combine(folder, "Documents"));
             }
+            // A network in range, so that the phone's first page ends its Wi-Fi scan.
+            File.WriteAllText(Path.Combine(DeviceRoot.Path, "wifi.txt"), "HOME;-60;[WPA2-PSK-CCMP][ESS];\n");
             var host = new AppHost();
             host.Start(idiom);
             Assert.Contains("== License Agreement ==", host.Screen());

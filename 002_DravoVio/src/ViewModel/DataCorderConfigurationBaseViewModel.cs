@@ -326,15 +326,20 @@ namespace DravoVio.ViewModel
         }
 
         /// <summary>
-        /// The recorder's sensors, those in activeSensors switched on; local ones are the recorder's
-        /// own inputs, the others come from the controller.
+        /// The recorder's sensors for the unit's system type (the catalogue lists them once per
+        /// type), those in activeSensors switched on; local ones are the recorder's own inputs, the
+        /// others come from the controller.
         /// </summary>
         void ShowCustomSensors(List<DataCoderSensor> activeSensors)
         {
             _configurationData.DCConfig.InitializeSensorInfo();
             CustomDataCorderSensors.Clear();
             CustomControllerSensors.Clear();
-            foreach (DataCoderSensor catalogueSensor in DataCoderConfiguration.DCSensors ?? new List<DataCoderSensor>())
+            var catalogue = DataCoderConfiguration.DCSensors ?? new List<DataCoderSensor>();
+            var sensors = catalogue.Where(item => item.SysType == CommonData.SysType).ToList();
+            if (sensors.Count == 0)
+                sensors = catalogue.GroupBy(item => item.SensorID).Select(group => group.First()).ToList();
+            foreach (DataCoderSensor catalogueSensor in sensors)
             {
                 DataCoderSensor sensor = catalogueSensor.DeepCopy();
                 DataCoderSensor active = activeSensors?.Find(item => item.SensorID == sensor.SensorID);

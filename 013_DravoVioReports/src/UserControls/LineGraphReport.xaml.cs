@@ -302,6 +302,16 @@ namespace DravoVio.Reports.UserControls
         }
 
         /// <summary>
+        /// Whether the legend under the chart is shown.
+        /// </summary>
+        public bool IsLegendAvailable { get; set; } = true;
+
+        /// <summary>
+        /// The vertical axis title, with the temperature unit of the graph last loaded.
+        /// </summary>
+        public string YAxisTitle => "Temperature" + units;
+
+        /// <summary>
         /// Gets or sets the header text.
         /// </summary>
         /// <value>
@@ -404,6 +414,7 @@ namespace DravoVio.Reports.UserControls
             units = ApplicationOptions.TemperatureUnit == TemperatureUnits.Celsius ? "(°C)" : "(°F)";
             this.HeaderText = string.Format("{0} {1} {2} {3}\n           {4} - {5}", "Container:", this._processResponse.Request.ReportHeaderFooterInfo.ContainerID, "Serial:", this._processResponse.Request.ReportHeaderFooterInfo.ContSerNum, this._processResponse.Request.Startrecord.ToString("MMM dd,yyyy"), this._processResponse.Request.Endrecord.ToString("MMM dd,yyyy"));
             this.yAxis.Title.Text = "Temperature" + units;
+            OnPropertyChanged(nameof(YAxisTitle));
             this.zoom = new ChartZoomPanBehavior();
             this.zoom.EnableDoubleTap = false;
             this.zoom.EnableDirectionalZooming = true;

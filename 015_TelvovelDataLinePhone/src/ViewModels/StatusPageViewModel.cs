@@ -933,6 +933,8 @@ namespace Telvovel.DataLinePhone.ViewModels
                         isInLoadData = false;
                         return;
                     }
+                    // A good read ends the run of failed attempts.
+                    reattemptCounter = 0;
                     // The order matters. The container info and the alarm attribute list are built
                     // only after a successful RefreshSystemType, because the attribute lookups
                     // read CommonData.DatacorderSoftwareRev and CommonData.SysType, which that

@@ -353,6 +353,8 @@ namespace Telvovel.DataLinePhone.ViewModels
                     }
                     return;
                 }
+                // A good read ends the run of failed attempts.
+                reattemptCounter = 0;
 
                 if (!isPageDisappeared)
                 {

@@ -252,7 +252,7 @@ namespace Host
                         field.Pick(index);
                     }
                     else if (field.Toggle != null)
-                        field.Toggle();
+                        return $"{target} is a switch or box: tap it.";
                     else
                         field.Type(value);
                     return "";
