@@ -727,8 +727,9 @@ namespace DravoVio.BaseViewModelCode
             ShowBusyIndicator = true;
 
             // A tablet with no connection gets a fixed system type and software revisions, so the
-            // sensor list can still be built without reading the controller.
-            if (Device.Idiom == TargetIdiom.Tablet && CommonData.ConnState != ConnectionState.Connected)
+            // sensor list can still be built without reading the controller; one connected to a
+            // controller reads its type first.
+            if (Device.Idiom == TargetIdiom.Tablet && CommonData.ConnState != ConnectionState.Connected && !ApplicationOptions.IsConnectedToController)
             {
                 CommonData.SysType = SystemType.BridgeSentinelWireless;
                 CommonData.DatacorderSoftwareRev = 5199;

@@ -648,6 +648,7 @@ namespace DravoVio.BaseViewModelCode
                     _containerInfo.DCDateTime = DateTime.Now;
 
                 DataCorderTime = GetDCTime();
+                DCDateTime = GetDcDateTime();
                 LastTripStartDate = await GetLastTripStartDateTimeString();
 
                 if (IsPageDisappeared)

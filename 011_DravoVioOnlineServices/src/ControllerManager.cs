@@ -210,8 +210,9 @@ namespace DravoVio.OnlineServices
                     return returnValue;
                 }
 
-                // Two attempts at the controller link; connectionStatus is false on entry here, so
-                // only a Success sets it.
+                // Two attempts at the controller link; connectionStatus is cleared first (the login
+                // left it true), so only a Success sets it.
+                connectionStatus = false;
                 int retry = 2;
 
                 for (int j = 0; j < retry; j++)
@@ -402,6 +403,7 @@ namespace DravoVio.OnlineServices
                     return returnValue;
                 }
 
+                connectionStatus = false;
                 int retry = 2;
 
                 for (int i = 0; i < retry; i++)

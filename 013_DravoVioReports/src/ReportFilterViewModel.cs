@@ -458,13 +458,15 @@ namespace DravoVio.Reports
 
         /// <summary>
         /// Rebuilds SensorsList from SensorsInput for a newly chosen report type. The list is
-        /// cleared first, so S2Report and any type not listed below leave it empty.
+        /// cleared first, so S2Report leaves it empty; the Data Manager's report types (sensor,
+        /// event, graph ...), which are not listed below, offer every input sensor.
         /// </summary>
         public void RefreshSensorList(ReportTypeTemplate ReportType, bool AcceptedByUser)
         {
             SensorsList.Clear();
             switch (ReportType)
             {
+                default:
                 case ReportTypeTemplate.Standard:
 
                 case ReportTypeTemplate.Event:

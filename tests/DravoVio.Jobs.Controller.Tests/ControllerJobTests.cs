@@ -1,19 +1,21 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using DravoVio.BaseViewModelCode;
+using System.Windows.Input;
 using DravoVio.Common;
 using DravoVio.Common.Resources;
 using DravoVio.OnlineServices;
+using DravoVio.ViewModel;
 using Xunit;
 
 namespace DravoVio.Jobs.Controller.Tests
 {
     /// <summary>
-    /// The jobs on a connected controller, each through its page's view model, against the
-    /// controller stand-in (an ML5 Scroll unit, revision 6301): what the page reads, and what the
-    /// stand-in holds after a send.
+    /// The jobs on a connected controller, each through the tablet page's own view model, against
+    /// the controller stand-in (an ML5 Scroll unit, revision 6301): what the page reads, and what
+    /// the stand-in holds after a send.
     /// </summary>
     public class ControllerJobTests : IDisposable
     {
@@ -24,10 +26,31 @@ namespace DravoVio.Jobs.Controller.Tests
         byte[] Block(int table, int block) => stand.Controller.ReadBlock(table, block);
 
         [Fact]
+        public async Task StatusShowsModeTemperaturesAndAlarms()
+        {
+            // The status page's view model is internal to the app; the page creates it and calls OnAppearing.
+            object page = Activator.CreateInstance(typeof(DravoVio.App).Assembly.GetType("DravoVio.ViewModel.StatusPageViewModel"), true);
+            object Get(string name) => page.GetType().GetProperty(name).GetValue(page);
+            page.GetType().GetMethod("OnAppearing").Invoke(page, null);
+            await Stand.Until(() => (string)Get("AlarmHeader") == "Alarms: 2");
+            Assert.Equal("Cooling", Get("ControlMode"));
+            Assert.Equal("In Range", Get("ControlModeInRange"));
+            Assert.Equal(new double?[] { -18.3, -16.9, -18 }, new[] { "SupplyTemperature", "ReturnTemperature", "SetPointTemperature" }.Select(p => (double?)Get(p)));
+            var alarms = ((IEnumerable<AlarmModel>)Get("AlarmsList")).ToList();
+            Assert.Equal(new[] { "AL028 Suction Pressure Low", "AL286 RTC Battery Low" }, alarms.Select(a => a.AlarmID + " " + a.AlarmDescription));
+            Assert.Equal("icon_alarm_red128.png", alarms[0].AlarmType);
+
+            // Tapping the second alarm.
+            var tap = new Syncfusion.ListView.XForms.ItemTappedEventArgs();
+            tap.GetType().GetProperty("ItemData").SetValue(tap, alarms[1]);
+            ((ICommand)Get("AlarmSelected")).Execute(tap);
+            Assert.Equal("Alarms: 2 of 2", Get("AlarmHeader"));
+        }
+
+        [Fact]
         public async Task SystemValuesListTheUnitsReadings()
         {
-            Assert.True(await MLControllerInfo.RefreshSystemType());
-            var page = new MonitorViewModelBase(stand.Messages, null);
+            var page = new MonitorViewModel(stand.Messages, null);
             await Stand.Until(() => page.AnalogInputs.Count > 0 && !page.ShowBusyIndicator);
             Assert.Equal("28.50", page.AnalogInputs.Single(s => s.Acronym == "Ambient Temp").DisplayText);
             Assert.Equal("-18.30", page.AnalogInputs.Single(s => s.Acronym == "STS").DisplayText);
@@ -44,7 +67,7 @@ namespace DravoVio.Jobs.Controller.Tests
         public async Task GeneralSendsSetpointSyncsClockAndStartsATrip()
         {
             // As the System Configuration page opens its General tab.
-            var page = new SystemToolsGeneralViewModelBase(stand.Messages);
+            var page = new SystemToolsGeneralViewModel(stand.Messages);
             Assert.True(await MLControllerInfo.RefreshSystemType());
             page.ContainerInformation.InitializeContainerInfo(false);
             await page.DoDataRefresh(false, false, true);
@@ -54,6 +77,7 @@ namespace DravoVio.Jobs.Controller.Tests
             Assert.Equal(12340, info.CompressorHourMeter);
             Assert.Equal("69NT40-561-001", info.ControllerName);
             Assert.Equal("6301", info.DataCorderSoftwareRevision);
+            Assert.StartsWith(DateTime.Now.ToString("MM/dd/yyyy"), page.DCDateTime);
 
             // The number pad's OK, then Send.
             info.Setpoint = -20.5f;
@@ -73,7 +97,7 @@ namespace DravoVio.Jobs.Controller.Tests
             Assert.Equal(new byte[] { (byte)DateTime.Now.Month, (byte)DateTime.Now.Day }, Block(5, 3).Take(2));
 
             // The next trip's command goes out alone, with no tail of the comment sent before it.
-            var frames = new System.Collections.Generic.List<string>();
+            var frames = new List<string>();
             stand.Controller.Log = frame => { lock (frames) frames.Add(frame); };
             await stand.Tap(page.StartNewTripCommand, MessageResource.TripEventSuccessMessage);
             await Stand.Holds("tcp: write 4/1 <- 0E-02-02", () => { lock (frames) return frames.LastOrDefault(f => f.StartsWith("tcp: write 4/1")); });
@@ -88,7 +112,7 @@ namespace DravoVio.Jobs.Controller.Tests
         [Fact]
         public async Task IsoTripHeaderIsReadEditedAndSent()
         {
-            var page = new ISOTripHeaderViewModelBase(stand.Messages);
+            var page = new ISOTripHeaderViewModel(stand.Messages);
             await page.LoadInitialData();
             Assert.Equal("ROTTERDAM", page.ISOTripHeader.Origin);
             Assert.Equal("BK4471200", page.ISOTripHeader.Booking);
@@ -97,17 +121,37 @@ namespace DravoVio.Jobs.Controller.Tests
             await stand.Tap(page.SendCommand, MessageResource.ISOHeaderSentSuccessMessage);
             await Stand.Holds(true, () => Encoding.Latin1.GetString(Block(5, 7)).Contains("\u00aaHAMBURG\u00aaFRESHFARM BV\u00aa"));
 
-            var again = new ISOTripHeaderViewModelBase(stand.Messages);
+            var again = new ISOTripHeaderViewModel(stand.Messages);
             await again.LoadInitialData();
             Assert.Equal("HAMBURG", again.ISOTripHeader.Origin);
+        }
+
+        [Fact]
+        public async Task DataCorderConfigurationIsReadSentAndSaved()
+        {
+            var page = new DataCorderConfigurationBaseViewModel(stand.Messages);
+            Assert.True(await page.LoadInitialData(true, false, true));
+            Assert.Equal(60, page.LoggingInterval);
+            Assert.Equal(new[] { "Supply", "Return", "USDA 1", "USDA 2", "USDA 3", "Cargo" },
+                page.CustomDataCorderSensors.Where(s => s.Enabled).Select(s => s.SensorName));
+
+            // Custom: the ambient temperature joins the recorded sensors.
+            var ambient = page.CustomControllerSensors.Single(s => s.SensorName == "Ambient Air Temp");
+            page.OnCustomDataCorderItemsChecked(new Xamarin.Forms.Switch { BindingContext = ambient, IsToggled = true });
+            await stand.Tap(page.SendCommand, MessageResource.ST_DCCfgSuccessMsg);
+            await Stand.Holds(true, () => Block(5, 2).Skip(12).Take(8).Contains((byte)ambient.SensorID));
+
+            page.ConfigurationName = "FISH AND AMBIENT";
+            await stand.Tap(page.SaveCommand, MessageResource.ST_CustomConfigSavedSuccessMessage);
+            Assert.Contains("FISH AND AMBIENT", page.CustomDataCorderConfigurations.Select(c => c.ConfigName));
         }
 
         [Fact]
         public async Task ControllerConfigurationSendsTheChosenModel()
         {
             // The page's tabs are built together; the General tab loads first.
-            var general = new SystemToolsGeneralViewModelBase(stand.Messages);
-            var page = new ControllerConfigurationViewModelBase(stand.Messages);
+            var general = new SystemToolsGeneralViewModel(stand.Messages);
+            var page = new ControllerConfigurationViewModel(stand.Messages);
             Assert.True(await MLControllerInfo.RefreshSystemType());
             general.ContainerInformation.InitializeContainerInfo(false);
             await page.LoadInitialData(false, true);
@@ -121,13 +165,17 @@ namespace DravoVio.Jobs.Controller.Tests
 
             await page.LoadInitialData(false, true);
             Assert.Equal("69NT40-561-002", page.ModelNumber);
+
+            page.CustomConfigName = "MY 561";
+            await stand.Tap(page.SaveCustomControllerConfigurationCommand, MessageResource.ST_CustomConfigSavedSuccessMessage);
+            Assert.Contains("MY 561", page.ControllerConfigurationModels.Select(m => m.ModelName));
         }
 
         [Fact]
         public async Task ControllerParametersAreListedAndSent()
         {
             Assert.True(await MLControllerInfo.RefreshSystemType());
-            var page = new ControllerParametersViewModelBase(stand.Messages);
+            var page = new ControllerParmsViewModel(stand.Messages);
             await page.LoadIntialData(false, true);
             var defrost = page.ControllerParametersList.Single(p => p.ParamName == "Defrost Interval");
             Assert.Equal("12 Hours", defrost.DisplayText);
@@ -141,16 +189,10 @@ namespace DravoVio.Jobs.Controller.Tests
             Assert.Equal("6 Hours", page.ControllerParametersList.Single(p => p.ParamName == "Defrost Interval").DisplayText);
         }
 
-        /// <summary>The tablet's probe calibration view model gives the page its refresh timer.</summary>
-        class ProbePage : ProbeCalibrationBaseViewModel
-        {
-            public ProbePage(Stand stand) : base(stand.Messages) => _timer = new TimerWrapper(30000, () => { });
-        }
-
         [Fact]
         public async Task ProbeCalibrationRunsAndIsCancelled()
         {
-            var page = new ProbePage(stand);
+            var page = new ProbeCalibrationViewModel(stand.Messages);
             await page.LoadData();
             Assert.Equal(new[] { "USDA1", "USDA2", "USDA3", "CARGO" }, page.ProbeDataCollection.Select(p => p.Name.ToUpperInvariant()));
             Assert.Equal(-18.1f, page.ProbeDataCollection[0].UnCalibrated);

@@ -18,11 +18,13 @@ namespace DravoVio.Jobs.Controller.Tests
     /// The tablet connected to the controller stand-in over the Android head's TCP socket: the
     /// stand-in runs in-process on 127.0.0.1 with its shipped data, the app's controller address
     /// settings point at it, and the socket is opened as ControllerManager opens it after login.
+    /// The Android head's socket and files are registered as its DependencyService attributes do.
     /// </summary>
     public sealed class Stand : IDisposable
     {
         public readonly ControllerStandIn Controller;
         public readonly MessageBoxes Messages = new MessageBoxes();
+        readonly string Home;
 
         public Stand()
         {
@@ -30,16 +32,24 @@ namespace DravoVio.Jobs.Controller.Tests
             Device.SetIdiom(TargetIdiom.Tablet);
             DependencyService.Register<ILogger, NullLogger>();
             DependencyService.Register<ITCPSocketConnection, TcpSocketConnection>();
+            DependencyService.Register<IFileOperations, FileOperations>();
             DependencyService.RegisterSingleton<IMessageBoxService>(Messages);
 
-            string data = Path.Combine(Path.GetTempPath(), "controller-" + Guid.NewGuid().ToString("N") + ".json");
+            // The app's own folder (its Personal folder, where custom configurations are kept) and
+            // the controller's data, fresh for each test.
+            Home = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "jobs-controller-" + Guid.NewGuid().ToString("N"))).FullName;
+            Environment.SetEnvironmentVariable("HOME", Home);
+            Directory.CreateDirectory(Path.Combine(Home, "Documents"));
+            string data = Path.Combine(Home, "controller.json");
             File.Copy(Path.Combine(AppContext.BaseDirectory, "controller.json"), data);
             Controller = new ControllerStandIn(data);
             Controller.Start();
 
             ApplicationOptions.IPToCommunicate = "127.0.0.1";
             ApplicationOptions.PortNumberToCommunicate = Controller.TcpPort;
+            // Connected as the Settings page leaves the app; nothing has read the unit's type yet.
             ApplicationOptions.IsConnectedToController = true;
+            CommonData.ConnState = ConnectionState.NotConnected;
             CommonData.CommType = CommunicationType.INTERNET;
             ConnectionManager.GetConnection.TryConnection().Wait();
             // Nothing cached from an earlier stand-in.
@@ -50,7 +60,7 @@ namespace DravoVio.Jobs.Controller.Tests
         public void Dispose()
         {
             Controller.Dispose();
-            File.Delete(Controller.DataFile);
+            Directory.Delete(Home, true);
         }
 
         /// <summary>Runs a command as a button tap does and waits for the message box it ends with.</summary>
@@ -59,7 +69,15 @@ namespace DravoVio.Jobs.Controller.Tests
             lock (Messages.Shown)
                 Messages.Shown.Clear();
             command.Execute(parameter);
-            await Until(() => { lock (Messages.Shown) return Messages.Shown.Contains(message); });
+            try
+            {
+                await Until(() => { lock (Messages.Shown) return Messages.Shown.Contains(message); });
+            }
+            catch (TimeoutException)
+            {
+                lock (Messages.Shown)
+                    throw new TimeoutException("Shown instead: " + string.Join(" | ", Messages.Shown));
+            }
         }
 
         /// <summary>

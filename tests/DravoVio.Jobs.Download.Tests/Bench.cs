@@ -60,6 +60,7 @@ namespace DravoVio.Jobs.Download.Tests
                     Directory.Delete(folder, true);
                 Directory.CreateDirectory(folder);
             }
+            Directory.CreateDirectory(Path.Combine(DeviceRoot.AppHome, "Documents"));
             File.WriteAllText(WiFi.FilePath, $"{Container};-42;[WPA2-PSK-CCMP][ESS];{ControllerData.Load(Controller.DataFile).Password}\n");
             string settings = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DataLINE", "DataLINE.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(settings));
@@ -67,7 +68,7 @@ namespace DravoVio.Jobs.Download.Tests
                 $"<ControllerIP>127.0.0.1</ControllerIP><ControllerTcpPort>{Controller.TcpPort}</ControllerTcpPort>" +
                 $"<ControllerHttpsPort>{Controller.HttpsPort}</ControllerHttpsPort></ProgramOptions>");
             // What a new process of the app starts with.
-            ApplicationOptions.IsConnectedToController = false;
+            ApplicationOptions.IsConnectedToController = ApplicationOptions.CancelDownloadOnSleep = false;
             ApplicationOptions.UserName = ApplicationOptions.Password = ApplicationOptions.TokenInput = ApplicationOptions.Token = string.Empty;
             DravoVio.MainPage.PreviouslySelectedPageType = null;
             DravoVio.App.IsUpgradePopupShownFirst = Telvovel.DataLinePhone.Views.App.IsUpgradePopupShownFirst = false;
@@ -136,7 +137,7 @@ namespace DravoVio.Jobs.Download.Tests
 
         public static void WaitUntil(Func<bool> condition, int seconds = 30) => WaitFor(() => condition() ? "" : null, seconds);
 
-        static IEnumerable<Element> Tree(Element element) =>
+        public static IEnumerable<Element> Tree(Element element) =>
             new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
 
         /// <summary>A member of a view model that the test cannot name (the phone's are internal).</summary>

@@ -16,16 +16,13 @@ using Xunit;
 namespace DravoVio.Jobs.Download.Tests
 {
     /// <summary>
-    /// T15 and P9 (../PLAN.md §5): the recorder's data downloaded from the controller stand-in into a
+    /// Tablet and phone Data Download: the recorder's data downloaded from the controller stand-in into a
     /// DCX file, from the Data Download page, through the file comment form, as a user runs it.
     /// </summary>
     public class DownloadJobTests
     {
         static T Find<T>(Element root, string automationId) where T : VisualElement => Bench.OnMain(() =>
-            Tree(root).OfType<T>().First(v => v.AutomationId == automationId));
-
-        static IEnumerable<Element> Tree(Element element) =>
-            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
+            Bench.Tree(root).OfType<T>().First(v => v.AutomationId == automationId));
 
         static void Press(Element root, string automationId)
         {
@@ -42,13 +39,12 @@ namespace DravoVio.Jobs.Download.Tests
             Assert.Equal((fileName, "MSKU7012345", "DC482913"), (stored.FileName, stored.ContainerId, stored.DCSerial));
             Assert.Equal((new DateTime(2024, 3, 6), new DateTime(2024, 3, 4), new DateTime(2024, 3, 5)),
                 (stored.DownloadDate, stored.FirstRecordDate, stored.LastRecordDate));
-            // The form's fields went to the controller as the 230 characters of the file comment.
-            string header;
+            // The form's fields went to the controller as the file comment, each padded to its width (the
+            // comment's trailing spaces, up to 230 characters, are dropped from an HTTP header value).
+            string comment = "Bill of Lading #: " + "BL-778".PadRight(20) + " Origin: " + "ROTTERDAM".PadRight(12) + "Origin Date: " + "".PadRight(10)
+                + " Destination: " + "".PadRight(4) + "Discharge Date: " + "".PadRight(10) + " Comment:";
             lock (Bench.Log)
-                header = Bench.Log.Last(l => l.StartsWith("https: download-header"));
-            Assert.Equal(230 + "https: download-header \"\"".Length, header.Length);
-            Assert.StartsWith("https: download-header \"Bill of Lading #: BL-778", header);
-            Assert.Contains("Origin: ROTTERDAM", header);
+                Assert.Equal($"https: download-header \"{comment}\"", Bench.Log.Last(l => l.StartsWith("https: download-header")));
         }
 
         [Fact]
@@ -78,7 +74,7 @@ namespace DravoVio.Jobs.Download.Tests
         }
 
         [Fact]
-        public void PhoneDownloadsAllDataIntoTheStoredList()
+        public void PhoneDownloadsAllDataIntoTheStoredListOrTellsItIsBusy()
         {
             Bench.Start("phone");
             var page = Bench.Open<DataDownloadPage>("Data Download");
@@ -94,11 +90,17 @@ namespace DravoVio.Jobs.Download.Tests
             string fileName = done.Message.Split(' ')[2];
             Bench.WaitUntil(() => (bool)Bench.Get(vm, "StartDownloadButtonEnabled") && !(bool)Bench.Get(vm, "IsIndicatorVisible"));
             AssertDownloaded(fileName);
+
+            // Another download runs on the controller: init answers 400 with download-status-code 9.
+            Bench.Download("\"busy\": true");
+            Press(page, "StartDownloadButton");
+            Press(Bench.Modal<FileCommentDialog>(), "AcceptButton");
+            Bench.Answer("Other download operation is in progress");
         }
 
         /// <summary>A download that cannot finish ends with its message, leaves no file and lets the user start again.</summary>
         [Fact]
-        public void BusyStoppedOrFailedDownloadEndsWithItsMessage()
+        public void TabletDownloadThatIsBusyStoppedOrFailsEndsWithItsMessage()
         {
             Bench.Start("tablet");
             var page = Bench.Open<Interrogator>("Data Download");
@@ -125,10 +127,13 @@ namespace DravoVio.Jobs.Download.Tests
             lock (Bench.Log)
                 Assert.Contains("https: GET /api/interrogator/recorder/tripdata/cancel", Bench.Log);
 
-            // The controller reports the download failed midway: it ends, not polled forever.
-            Bench.Download("\"inProgressPolls\": 2, \"fail\": true");
-            Start();
-            Bench.Answer("Failed to download the DCX file");
+            // The controller reports that the download failed, midway or at its first poll: it ends, not polled forever.
+            foreach (int polls in new[] { 2, 0 })
+            {
+                Bench.Download($"\"inProgressPolls\": {polls}, \"fail\": true");
+                Start();
+                Bench.Answer("Failed to download the DCX file");
+            }
 
             Bench.WaitUntil(() => vm.StartInterrogationButtonEnabled && !vm.IsDownloadInprogress);
             Assert.Empty(Directory.GetFiles(Bench.DownloadFolder, "*.dcx"));

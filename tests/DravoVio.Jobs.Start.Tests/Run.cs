@@ -30,7 +30,8 @@ namespace DravoVio.Jobs.Start.Tests
         static string SettingsFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DataLINE", "DataLINE.xml");
 
         /// <summary>A fresh device in the idiom given ("tablet" or "phone"), the app started on it and its licence accepted.</summary>
-        public static void Start(string idiom, bool internet = false)
+        /// <param name="tcpPort">the controller's TCP port the app is told (the stand-in's by default)</param>
+        public static void Start(string idiom, bool internet = false, int tcpPort = 0)
         {
             if (controller == null)
             {
@@ -53,7 +54,7 @@ namespace DravoVio.Jobs.Start.Tests
                 Node(MessageResource.PO_Temperature, MessageResource.PO_TemperatureCentigrade) +
                 Node(MessageResource.PO_Pressure, MessageResource.PO_PressurePsi) +
                 "<UserName/><Password/><Token/><LicenseAgreement/><VersionCode/>" + Node("ControllerIP", "127.0.0.1") +
-                Node("ControllerTcpPort", controller.TcpPort.ToString()) + Node("ControllerHttpsPort", controller.HttpsPort.ToString()) +
+                Node("ControllerTcpPort", (tcpPort == 0 ? controller.TcpPort : tcpPort).ToString()) + Node("ControllerHttpsPort", controller.HttpsPort.ToString()) +
                 "</ProgramOptions>");
             // What a new process of the app starts with.
             ApplicationOptions.IsConnectedToController = false;
@@ -88,9 +89,11 @@ namespace DravoVio.Jobs.Start.Tests
             foreach (var dialog in Screen.Dialogs)
                 dialog.Dismiss();
             var app = Application.Current;
-            if (Activities.Current != null)
-                Activities.Quit();
+            if (Activities.Current == null)
+                return;
+            Activities.Quit();
             OnMain(() => Disappear(app?.MainPage));
+            ((DravoVio.Droid.InterfaceImplementations.TcpSocketConnection)DependencyService.Get<DravoVio.CommonInterfaces.ITCPSocketConnection>()).DisconnectAsync().Wait();
         }
 
         static void Disappear(Page page)
@@ -105,11 +108,23 @@ namespace DravoVio.Jobs.Start.Tests
             page?.SendDisappearing();
         }
 
+        /// <summary>A port on which nothing listens.</summary>
+        public static int ClosedPort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
         static string Node(string name, string value) => $"<{name}>{value}</{name}>";
 
         /// <summary>The networks in range: the controller's (the one joined, if so) and another.</summary>
         public static void Wifi(bool controllerInRange = true, bool joined = false)
         {
+            // The connectivity stand-in looks at the network joined once a second: it must see each state.
+            Thread.Sleep(1500);
             var lines = new List<string> { $"{Other};-71;[WPA2-PSK-CCMP][ESS];OTHERKEY1" };
             if (controllerInRange)
                 lines.Insert(0, (joined ? "*" : "") + $"{Container};-42;[WPA2-PSK-CCMP][ESS];{ControllerData.Load(controller.DataFile).Password}");

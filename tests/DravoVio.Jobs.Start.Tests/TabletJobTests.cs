@@ -99,6 +99,16 @@ namespace DravoVio.Jobs.Start.Tests
         }
 
         [Fact]
+        public void NoSocketToTheControllerIsNoConnection()
+        {
+            Run.Start("tablet", tcpPort: Run.ClosedPort());
+            Connect(OpenSettings(), Run.Passcode);
+            Run.Answer("Unable to Establish Connection to the Controller");
+            Assert.False(ApplicationOptions.IsConnectedToController);
+            Assert.Equal("dataline_off.png", Icon(MainPage.ConnectionStatusTbItem));
+        }
+
+        [Fact]
         public void LosingTheNetworkDisconnectsAndRegainingItReconnects()
         {
             Run.Start("tablet");
@@ -163,7 +173,7 @@ namespace DravoVio.Jobs.Start.Tests
             Run.WaitUntil(() => (double?)Run.Get(status, "SetPointTemperature") == -18.0
                 && ((IEnumerable<AlarmModel>)Run.Get(status, "AlarmsList"))?.Any(a => a.AlarmID == "AL020") == true);
             var values = (MonitorViewModel)Open<Monitor>("System Values").BindingContext;
-            Run.WaitUntil(() => values.AnalogInputs?.Any(s => s.DisplayText == "Ambient Temp") == true);
+            Run.WaitUntil(() => values.AnalogInputs?.Any(s => s.Acronym == "Ambient Temp") == true);
             var tools = Open<SystemTools>("System Configuration");
             Run.WaitUntil(() => (tools.CurrentPage?.BindingContext as SystemToolsGeneralViewModel)?.ContainerInformation?.ContainerId == "DEMO123456Z");
             var download = (InterrogatorViewModel)Open<Interrogator>("Data Download").BindingContext;

@@ -125,6 +125,7 @@ namespace DravoVio.Services
                 // Exception rised to cancel the DCX download, empty file will delete
                 fileOperations.DeleteFile(dcxFilePathUTC);
                 string error = "Error: " + ex.HResult.ToString("X") + " Message: " + ex.Message;
+                httpResponse.StatusCode = HttpStatusCode.ServiceUnavailable;
             }
 
             LogHelper.WriteLog(LogType.Debug, $"End of {nameof(DownloadOperation)} method ");
@@ -229,8 +230,11 @@ namespace DravoVio.Services
                                     break;
                                 }
                             }
+                            // Any other status (failed, out of memory, error) ends the download.
+                            if (DownloadStatusCode != ((int)DCXDownloadStatus.DCX_DOWNLOAD_IN_PROGRESS).ToString() && DownloadStatusCode != ((int)DCXDownloadStatus.DCX_DOWNLOAD_COMPLETE).ToString())
+                                outputResp.StatusCode = HttpStatusCode.InternalServerError;
                         }
-                        else
+                        if (outputResp.StatusCode != HttpStatusCode.OK)
                         {
                             downloadInterrupted = true;
                             if (cancelDownloadOperation || cancellationToken.IsCancellationRequested)
@@ -266,6 +270,8 @@ namespace DravoVio.Services
                 else
                 {
                     LogDownloadStatuscode(httpResponse);
+                    if (httpResponse.StatusCode == HttpStatusCode.OK)
+                        httpResponse.StatusCode = HttpStatusCode.InternalServerError;
                 }
 
             }

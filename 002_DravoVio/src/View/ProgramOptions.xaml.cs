@@ -76,6 +76,7 @@ namespace DravoVio.View
 		protected override async void OnAppearing()
 		{
 			base.OnAppearing();
+			ApplicationOptions.IsSettingPageActive = true;
 			if (ApplicationOptions.IsDemoMode)
 			{
 				return;
@@ -146,6 +147,7 @@ namespace DravoVio.View
 		protected override void OnDisappearing()
 		{
 			base.OnDisappearing();
+			ApplicationOptions.IsSettingPageActive = false;
 			if (ApplicationOptions.IsDemoMode)
 			{
 				return;

@@ -244,6 +244,11 @@ namespace DravoVio.View
 
                     }
                 }
+                else
+                {
+                    // A good refresh ends the run of failed ones.
+                    reattemptCounter = 0;
+                }
 
                 // The page may have been left while RefreshSystemType was awaited; stop here so a
                 // hidden tab does not load data.

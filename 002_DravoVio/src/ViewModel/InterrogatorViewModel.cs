@@ -780,6 +780,13 @@ namespace DravoVio.ViewModel
                                 await messageBoxServiceInstance.Show("Download Operation", "Failed to download the DCX file ", IconType.Information);
                             }
                         }
+                        else if (responseMessage != null && responseMessage.StatusCode == HttpStatusCode.PreconditionFailed) // 412: the initiate answered busy
+                        {
+                            this.ShowBusyIndicator = false;
+                            this.StartInterrogationButtonEnabled = true;
+                            this.StopInterrogationButtonEnabled = false;
+                            await messageBoxServiceInstance.Show("Download Operation", "Failed to download the DCX file, Other download operation is in progress", IconType.Information);
+                        }
                         else if (responseMessage != null && responseMessage.StatusCode == HttpStatusCode.BadRequest)
                         {
                             this.ShowBusyIndicator = false;

@@ -974,7 +974,10 @@ namespace DravoVio.ViewModel
                                 // by later scans.
                                 _refreshTimer = new TimerWrapper(30 * 1000, _refreshTimer_Tick);
                             }
-                            _refreshTimer.Start();
+                            // Not once the page has gone while the scan ran: its ticks would go on
+                            // clearing the connected flag.
+                            if (ApplicationOptions.IsSettingPageActive)
+                                _refreshTimer.Start();
                         }
                     }
                 }

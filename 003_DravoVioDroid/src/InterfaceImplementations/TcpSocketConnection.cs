@@ -451,7 +451,8 @@ namespace DravoVio.Droid.InterfaceImplementations
             }
 
             LogHelper.WriteLog(LogType.FunctionEntry, "End of TCPSocket TryConnection method", "C:\\workspace\\SB_Rel\\DataLINEConnect\\DravoVio\\DravoVio.Android\\InterfaceImplementations\\TcpSocketConnection.cs");
-            return StatusCodes.Success;
+            // ConnectAsync reports a failed connect through DeviceConnected, not by throwing.
+            return DeviceConnected ? StatusCodes.Success : StatusCodes.NetConnectionError;
         }
 
         public async Task<StatusCodes> WriteData(byte DestAddr, byte TableNum, byte BlockNum, byte[] MsgBuffer, byte BufferSize)

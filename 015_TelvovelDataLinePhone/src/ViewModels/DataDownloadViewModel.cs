@@ -508,6 +508,12 @@ namespace Telvovel.DataLinePhone.ViewModels
                         await _messageService.Show("Download Operation", "Failed to download the DCX file ", IconType.NONE);
                     }
                 }
+                else if (response != null && response.StatusCode == HttpStatusCode.PreconditionFailed) // 412: the initiate answered busy
+                {
+                    IsIndicatorVisible = false;
+                    IsLoading = false;
+                    await _messageService.Show("Download Operation", "Failed to download the DCX file, Other download operation is in progress", IconType.NONE);
+                }
                 else if (response != null && response.StatusCode == HttpStatusCode.BadRequest)
                 {
                     IsIndicatorVisible = false;

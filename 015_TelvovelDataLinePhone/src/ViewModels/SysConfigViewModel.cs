@@ -3,6 +3,7 @@ using DravoVio.CommonInterfaces;
 using DravoVio.OnlineServices;
 using Telvovel.DataLinePhone.Views;
 using System;
+using System.Linq;
 using System.Threading;
 using Xamarin.Forms;
 
@@ -404,7 +405,9 @@ namespace Telvovel.DataLinePhone.ViewModels
             if (!string.IsNullOrWhiteSpace(ContainerID))
             {
                 ControllerDateTime = DravoVio.Utilities.DateTimeHelper.GetDateTimeString(containerInfo.DCDateTime);
-                SystemType = ApplicationOptions.IsDemoMode ? "ML5Scroll" : CommonData.SysType.ToString();
+                // The family's own name, declared before the names other parts give the same value.
+                SystemType = ApplicationOptions.IsDemoMode ? "ML5Scroll" : typeof(DravoVio.Common.SystemType).GetFields()
+                    .First(f => f.IsLiteral && Equals(f.GetValue(null), CommonData.SysType)).Name;
                 ControllerVersion = ApplicationOptions.ControllerVersion.ToString();
                 Configuration = containerInfo.ContainerConfiguration;
             }
