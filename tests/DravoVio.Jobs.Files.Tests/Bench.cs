@@ -36,12 +36,16 @@ namespace DravoVio.Jobs.Files.Tests
                 dialog.Dismiss();
             if (Activities.Current != null)
                 Activities.Quit();
+            // What the app was still writing (the stored file list after a report or details) lands before the device is wiped.
+            Thread.Sleep(500);
             foreach (var folder in new[] { DeviceRoot.AppHome, DeviceRoot.ExternalStorage })
             {
                 if (Directory.Exists(folder))
                     Directory.Delete(folder, true);
                 Directory.CreateDirectory(folder);
             }
+            // The app's Personal folder (its documents, where the settings and the stored file list lie) exists on a device.
+            Directory.CreateDirectory(Path.Combine(DeviceRoot.AppHome, "Documents"));
             Directory.CreateDirectory(Folder);
             foreach (var (name, bytes) in files.DefaultIfEmpty((File1, null)))
                 File.WriteAllBytes(Path.Combine(Folder, name), bytes ?? File.ReadAllBytes(Sample));
@@ -52,6 +56,7 @@ namespace DravoVio.Jobs.Files.Tests
             // What a new process of the app starts with: no Data Manager page or report settings yet.
             DravoVio.MainPage.PreviouslySelectedPageType = null;
             DravoVio.Reports.ViewModel.DCXManagerViewModel.SelectedFile = null;
+            DravoVio.OfflineServicesBase.DCXParser.ResetInstance();
             foreach (var type in new[] { typeof(DravoVio.Reports.View.DCXManager), typeof(DravoVio.Reports.View.Phone.Phone_DCXManager),
                 typeof(DravoVio.Reports.ViewModel.DCXManagerViewModel), typeof(DravoVio.Reports.ViewModel.TextReportSettingsViewModel),
                 typeof(DravoVio.Reports.ViewModel.GraphReportSettingsViewModel) })
@@ -114,7 +119,8 @@ namespace DravoVio.Jobs.Files.Tests
 
         /// <summary>The view of this type with this AutomationId or x:Name.</summary>
         public static T View<T>(Element root, string name) where T : Element =>
-            OnMain(() => Tree(root).OfType<T>().FirstOrDefault(v => v.AutomationId == name) ?? root.FindByName<T>(name));
+            OnMain(() => Tree(root).OfType<T>().Where(v => v.AutomationId == name).OrderBy(v => v is VisualElement visual && !visual.IsVisible).FirstOrDefault()
+                ?? root.FindByName<T>(name));
 
         /// <summary>Taps a view as a finger does: its tap gestures, or its click if it is a button.</summary>
         public static void Tap(Xamarin.Forms.View view) => OnMain(() =>
@@ -138,6 +144,21 @@ namespace DravoVio.Jobs.Files.Tests
         /// <summary>The texts of the rows a list shows (the header's first), a row's labels joined by " | ".</summary>
         public static List<string> Rows(Syncfusion.ListView.XForms.SfListView list) => OnMain(() =>
             list.Children.Select(c => string.Join(" | ", Tree(c).OfType<Label>().Select(l => l.Text))).ToList());
+
+        /// <summary>The app's stored file list, once it is as the test expects (read off the main thread, as the app reads it).</summary>
+        public static List<DravoVio.BaseViewModelCode.DataManager.DataManagerFileInfo> Stored(Func<List<DravoVio.BaseViewModelCode.DataManager.DataManagerFileInfo>, bool> done)
+        {
+            for (var end = DateTime.Now.AddSeconds(30); ; Thread.Sleep(100))
+            {
+                var list = System.Threading.Tasks.Task.Run(async () =>
+                {
+                    try { return (List<DravoVio.BaseViewModelCode.DataManager.DataManagerFileInfo>)await new DravoVio.BaseViewModelCode.DataManager.DataManagerStorageHelper().ReadFileList(); }
+                    catch (Exception) { return null; }
+                }).Result;
+                if (list != null && done(list) || DateTime.Now > end)
+                    return list;
+            }
+        }
 
         /// <summary>A member that the test cannot name (internal ones).</summary>
         public static object Get(object model, string property) =>

@@ -8,17 +8,13 @@ using DravoVio.Reports.ViewModel;
 using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using Xunit;
-using Xunit.Abstractions;
 using SelectionMode = Syncfusion.ListView.XForms.SelectionMode;
 
 namespace DravoVio.Jobs.Files.Tests
 {
-    /// <summary>T16, T22 / P10 (../PLAN.md §5): the Data Manager's list, its sorting, multi-select and delete.</summary>
+    /// <summary>T16, T21 and T22 (../PLAN.md §5): the tablet Data Manager's list, its sorting, multi-select, share and delete.</summary>
     public class DataManagerJobTests
     {
-        readonly ITestOutputHelper output;
-        public DataManagerJobTests(ITestOutputHelper output) { this.output = output; }
-
         const string File2 = "ABCU1234567_20240201093000.dcx";
 
         static DataManagerFileInfo Stored(string container, string name, int month, int day) => new DataManagerFileInfo
@@ -28,9 +24,9 @@ namespace DravoVio.Jobs.Files.Tests
         };
 
         /// <summary>Two downloaded files in the stored list, as the download left them, and a third file only in the folder, whose header does not parse.</summary>
-        static SfListView OpenList(string idiom, out DCXManagerViewModel model)
+        static SfListView OpenList(out DCXManagerViewModel model)
         {
-            Bench.Start(idiom, (Bench.File1, null), (File2, null), ("BROKEN.dcx", new byte[] { 1, 2, 3 }));
+            Bench.Start("tablet", (Bench.File1, null), (File2, null), ("BROKEN.dcx", new byte[] { 1, 2, 3 }));
             new DataManagerStorageHelper().SaveFileList(new List<DataManagerFileInfo> { Stored("MSKU7012345", Bench.File1, 3, 6), Stored("ABCU1234567", File2, 2, 3) }).Wait();
             var page = Bench.Open<DCXManager>("Data Manager");
             var list = Bench.View<SfListView>(page, "listView");
@@ -44,8 +40,7 @@ namespace DravoVio.Jobs.Files.Tests
         [Fact]
         public void TabletListsTheFolderSortsByEachColumnAndSelectsManyAfterALongPress()
         {
-            var list = OpenList("tablet", out var model);
-            foreach (var r in Bench.Rows(list)) output.WriteLine(r);
+            var list = OpenList(out var model);
             // The folder's files, in the stored order; the file that was never parsed shows no header values.
             Assert.Equal(new[] { "Container Id | Date | First Record | Last Record | File Name",
                 "MSKU7012345 | 03/06/2024 | 03/04/2024 | 03/05/2024 | " + Bench.File1,
@@ -89,7 +84,7 @@ namespace DravoVio.Jobs.Files.Tests
         [Fact]
         public void TabletDeletesTheMarkedFilesAfterTheConfirmationAndCancelKeepsThem()
         {
-            var list = OpenList("tablet", out var model);
+            var list = OpenList(out var model);
             MarkBoth(list);
             var page = Bench.Shown<DCXManager>();
             Bench.Tap(Bench.View<Image>(page, "DM_DeleteActive"));
@@ -102,19 +97,17 @@ namespace DravoVio.Jobs.Files.Tests
             Bench.WaitUntil(() => Names(list).Length == 1);
             Assert.Equal(new[] { "BROKEN.dcx" }, Names(list));
             Assert.Equal(new[] { "BROKEN.dcx" }, Directory.GetFiles(Bench.Folder).Select(Path.GetFileName));
-            var stored = (List<DataManagerFileInfo>)new DataManagerStorageHelper().ReadFileList().Result;
-            Assert.Equal(new[] { "BROKEN.dcx" }, stored.Select(f => f.FileName));
+            Assert.Equal(new[] { "BROKEN.dcx" }, Bench.Stored(l => l.Count == 1).Select(f => f.FileName));
         }
 
         [Fact]
         public void TabletSharesTheMarkedFilesByEMail()
         {
-            var list = OpenList("tablet", out var model);
+            var list = OpenList(out var model);
             MarkBoth(list);
             int sent = Xamarin.Essentials.HostOutbox.Items.Count;
             Bench.Tap(Bench.View<Image>(Bench.Shown<DCXManager>(), "DM_ShareActive"));
             var mail = Bench.WaitFor(() => Xamarin.Essentials.HostOutbox.Items.Skip(sent).FirstOrDefault());
-            output.WriteLine(mail);
             Assert.Equal($"E-mail \"DCXFiles\" with {Path.Combine(Bench.Folder, Bench.File1)}, {Path.Combine(Bench.Folder, File2)}", mail);
         }
     }

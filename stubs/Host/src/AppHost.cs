@@ -1,8 +1,8 @@
 // The host example's engine (not part of the product): it starts the app as Android does, through the
 // Android stand-in's DeviceHost (MainApplication, SplashActivity, then MainActivity), reads the screen as
-// text (page title, toolbar, labels, fields, buttons, switches, pickers, list rows from their templates,
-// tabs, the master menu, a popup, an open alert and the toasts) and carries out one command at a time on
-// the app's main thread. Program.cs and the start tests drive it.
+// text (page title, toolbar, labels, fields, buttons, tapped images, switches, pickers, list rows from
+// their templates, tabs, the master menu, a popup, an open alert and the toasts) and carries out one
+// command at a time on the app's main thread. Program.cs and the start tests drive it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -32,7 +32,7 @@ namespace Host
     public class AppHost
     {
         public const string Help = "Commands: tap TEXT | tap #N (a switch or box) | type FIELD = TEXT | pick ROW | pick FIELD = ITEM"
-            + " | answer BUTTON | back | wait SECONDS | share FILE | quit   (FIELD: #N or its name)";
+            + " | hold ROW | swipe ROW | answer BUTTON | back | wait SECONDS | share FILE | quit   (FIELD: #N or its name)";
 
         static readonly Assembly head = typeof(DravoVio.Droid.MainActivity).Assembly;
         int notesFrom;
@@ -103,6 +103,8 @@ namespace Host
                     case "tap":
                     case "type":
                     case "pick":
+                    case "hold":
+                    case "swipe":
                         result = MainLoop.Invoke(() => new Walk(this).Do(verb, arg));
                         break;
                     default:
@@ -185,7 +187,7 @@ namespace Host
             readonly AppHost host;
             readonly StringBuilder text = new StringBuilder();
             readonly List<(string text, Func<Action> tap)> taps = new List<(string, Func<Action>)>();
-            readonly List<(string text, Action pick, bool menu)> rows = new List<(string, Action, bool)>();
+            readonly List<(string text, Action pick, Action hold, Action swipe, bool menu)> rows = new List<(string, Action, Action, Action, bool)>();
             readonly List<Field> fields = new List<Field>();
             readonly List<ToolbarItem> tools = new List<ToolbarItem>();
             string lastLabel;
@@ -232,7 +234,7 @@ namespace Host
             {
                 string target = arg, value = null;
                 int eq = arg.IndexOf('=');
-                if (eq >= 0 && verb != "tap")
+                if (eq >= 0 && (verb == "type" || verb == "pick"))
                 {
                     target = arg.Substring(0, eq).Trim();
                     value = arg.Substring(eq + 1).Trim();
@@ -281,12 +283,13 @@ namespace Host
                             }
                         }
                     var row = rows.Where(r => fits(r.text)).OrderBy(r => r.menu).FirstOrDefault();
-                    if (row.pick != null)
+                    var act = verb == "hold" ? row.hold : verb == "swipe" ? row.swipe : row.pick;
+                    if (act != null)
                     {
-                        row.pick();
+                        act();
                         return "";
                     }
-                    foreach (var field in fields.Where(f => f.Items != null))
+                    foreach (var field in fields.Where(f => f.Items != null && (verb == "tap" || verb == "pick")))
                     {
                         int index = field.Items.FindIndex(i => fits(i));
                         if (index >= 0)
@@ -352,7 +355,7 @@ namespace Host
                     case ContentPage content:
                         Line("== " + content.Title + " ==" + (content.Navigation.NavigationStack.Count > 1 ? "  (back)" : ""));
                         if (tools.Count > 0)
-                            Line("Toolbar: " + string.Join(" ", tools.Select(t => "[" + t.Text + "]")));
+                            Line("Toolbar: " + string.Join(" ", tools.Select(t => "[" + t.Text + ((t.IconImageSource as FileImageSource)?.File is string icon ? " " + icon : "") + "]")));
                         foreach (var tool in tools)
                         {
                             var item = tool;
@@ -394,6 +397,16 @@ namespace Host
                         {
                             Line("[" + button.Text + "]" + (button.IsEnabled ? "" : " (disabled)"));
                             taps.Add((button.Text, () => TapOn(button)));
+                        }
+                        return;
+                    case Image image:
+                        // An image that is tapped and has no caption beside it shows by its file name (or AutomationId).
+                        var imageTap = TapOn(image) ?? TapOn(image.Parent);
+                        string imageName = (image.Source as FileImageSource)?.File ?? image.AutomationId;
+                        if (imageTap != null && imageName != null && !(image.Parent is Layout<View> around && around.Children.Any(c => c is Label && c.IsVisible)))
+                        {
+                            Line("[" + imageName + "]" + (image.IsEnabled ? "" : " (disabled)"));
+                            taps.Add((imageName, () => image.IsEnabled ? imageTap : null));
                         }
                         return;
                     case Entry entry:
@@ -485,10 +498,10 @@ namespace Host
                     + (selected >= 0 && selected < items.Count ? items[selected] : "") + "  {" + string.Join(" | ", items) + "}");
             }
 
-            void Row(string rowText, bool selected, Action pick)
+            void Row(string rowText, bool selected, Action pick, Action hold = null, Action swipe = null)
             {
                 Line("- " + (selected ? "*" : "") + rowText);
-                rows.Add((rowText, pick, inMenu));
+                rows.Add((rowText, pick, hold, swipe, inMenu));
             }
 
             void List(ListView list)
@@ -522,7 +535,7 @@ namespace Host
                         continue;
                     }
                     bool selected = list.SelectedItems.Contains(item) || (item != null && Equals(item, list.SelectedItem));
-                    Row(string.Join(" | ", Texts(child)), selected, () => list.TapItem(item));
+                    Row(string.Join(" | ", Texts(child)), selected, () => list.TapItem(item), () => list.HoldItem(item), () => list.SwipeItem(item, SwipeDirection.Right));
                     Tappables(child);
                 }
             }
@@ -531,10 +544,12 @@ namespace Host
             {
                 Line("| " + string.Join(" | ", grid.Columns.Select(c => c.HeaderText ?? c.MappingName)) + " |");
                 var gridRows = grid.Rows;
-                foreach (var row in gridRows.Take(20))
-                    Line("| " + string.Join(" | ", grid.Columns.Select(c => Shown(row.RowData, c.MappingName))) + " |");
-                if (gridRows.Count > 20)
-                    Line($"... {gridRows.Count - 20} more rows");
+                // Twenty rows from the one scrolled to; "*" marks the selected row.
+                int from = Math.Max(0, Math.Min(grid.ScrolledRowIndex, gridRows.Count - 20));
+                foreach (var row in gridRows.Skip(from).Take(20))
+                    Line("| " + (row.RowIndex == grid.SelectedIndex ? "*" : "") + string.Join(" | ", grid.Columns.Select(c => Shown(row.RowData, c.MappingName))) + " |");
+                if (gridRows.Count > from + 20)
+                    Line($"... {gridRows.Count - from - 20} more rows");
             }
 
             /// <summary>The buttons inside a row can be tapped too.</summary>
