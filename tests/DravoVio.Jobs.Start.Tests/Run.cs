@@ -68,10 +68,10 @@ namespace DravoVio.Jobs.Start.Tests
         }
 
         /// <summary>The app is closed and started again on the same device.</summary>
-        public static MasterDetailPage Restart(string idiom)
+        public static void Restart(string idiom)
         {
             Quit();
-            return (MasterDetailPage)Launch(idiom, page => page as MasterDetailPage);
+            Launch(idiom, page => page as MasterDetailPage);
         }
 
         static Page Launch(string idiom, Func<Page, Page> first)
@@ -83,7 +83,8 @@ namespace DravoVio.Jobs.Start.Tests
             return WaitFor(() => Application.Current != previous && Application.Current?.MainPage != null ? first(Application.Current.MainPage) : null);
         }
 
-        /// <summary>The app is closed; its pages go off screen (and stop their timers), as when Android ends the process.</summary>
+        /// <summary>The app is closed as when Android ends its process: its pages go off screen (and stop their
+        /// timers) and its socket to the controller closes.</summary>
         static void Quit()
         {
             foreach (var dialog in Screen.Dialogs)

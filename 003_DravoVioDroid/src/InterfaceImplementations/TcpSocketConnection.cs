@@ -71,13 +71,13 @@ namespace DravoVio.Droid.InterfaceImplementations
                 {
                     DeviceConnected = false;
                 }
-                LogHelper.WriteLog(LogType.Error, string.Format(@"Socket Exception occured at ConnectAsync {0}" + socketException.Message), "C:\\workspace\\SB_Rel\\DataLINEConnect\\DravoVio\\DravoVio.Android\\InterfaceImplementations\\TcpSocketConnection.cs");
+                LogHelper.WriteLog(LogType.Error, string.Format(@"Socket Exception occured at ConnectAsync {0}", socketException.Message), "C:\\workspace\\SB_Rel\\DataLINEConnect\\DravoVio\\DravoVio.Android\\InterfaceImplementations\\TcpSocketConnection.cs");
 
             }
             catch (Exception ex)
             {
                 DeviceConnected = false;
-                LogHelper.WriteLog(LogType.Error, string.Format(@"Exception occured at ConnectAsync {0}" + ex.Message), "C:\\workspace\\SB_Rel\\DataLINEConnect\\DravoVio\\DravoVio.Android\\InterfaceImplementations\\TcpSocketConnection.cs");
+                LogHelper.WriteLog(LogType.Error, string.Format(@"Exception occured at ConnectAsync {0}", ex.Message), "C:\\workspace\\SB_Rel\\DataLINEConnect\\DravoVio\\DravoVio.Android\\InterfaceImplementations\\TcpSocketConnection.cs");
             }
             LogHelper.WriteLog(LogType.FunctionEntry, "End of ConnectAsync method", "C:\\workspace\\SB_Rel\\DataLINEConnect\\DravoVio\\DravoVio.Android\\InterfaceImplementations\\TcpSocketConnection.cs");
         }

@@ -1,13 +1,4 @@
-using Autofac;
 using DravoVio.BaseViewModelCode;
-using DravoVio.BaseViewModelCode.Converter;
-using DravoVio.CommonInterfaces.AppTheme;
-using DravoVio.CommonInterfaces.Interface;
-using DravoVio.OfflineServicesBase.WebService;
-using DravoVio.Reports.ModelT;
-using DravoVio.ReportingEngine.Constant;
-using DravoVio.ReportingEngine.Model;
-using MelleLin.DataLINEApps.Reports.View;
 using Syncfusion.SfGridConverter.XForms;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,13 +1,4 @@
 using DravoVio.BaseViewModelCode;
-using DravoVio.BaseViewModelCode.Converter;
-using DravoVio.CommonInterfaces.AppTheme;
-using DravoVio.CommonInterfaces.Interface;
-using DravoVio.EventParser.EventBroker;
-using DravoVio.OfflineServicesBase.WebService;
-using DravoVio.Reports.ModelT;
-using DravoVio.ReportingEngine.Constant;
-using DravoVio.ReportingEngine.Interface;
-using DravoVio.ReportingEngine.Model;
 using Syncfusion.Pdf;
 using Syncfusion.SfDataGrid.XForms;
 using Syncfusion.SfGridConverter.XForms;

@@ -1,10 +1,4 @@
 using DravoVio.BaseViewModelCode;
-using DravoVio.BaseViewModelCode.Converter;
-using DravoVio.CommonInterfaces.AppTheme;
-using DravoVio.CommonInterfaces.Interface;
-using DravoVio.Reports.ModelT;
-using DravoVio.ReportingEngine.Constant;
-using DravoVio.ReportingEngine.Model;
 using Syncfusion.SfGridConverter.XForms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
