@@ -14,6 +14,10 @@ namespace Host
                 Console.Error.WriteLine("usage: Host tablet|phone");
                 return 2;
             }
+            // This machine's controller is the stand-in on its default ports: the settings file that the app
+            // writes on its first start points there (a later start reads what the file holds).
+            DravoVio.Common.ApplicationOptions.IPToCommunicate = "127.0.0.1";
+            DravoVio.Common.ApplicationOptions.HttpsPortToCommunicate = 8443;
             var host = new AppHost();
             host.Start(idiom);
             Console.WriteLine(host.Screen());
