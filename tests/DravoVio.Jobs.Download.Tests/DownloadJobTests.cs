@@ -21,14 +21,14 @@ namespace DravoVio.Jobs.Download.Tests
     /// </summary>
     public class DownloadJobTests
     {
-        static T Find<T>(Element root, string automationId) where T : VisualElement => Bench.OnMain(() =>
-            Bench.Tree(root).OfType<T>().First(v => v.AutomationId == automationId));
+        static T Find<T>(Element root, string automationId) where T : VisualElement => AppTestHost.OnMain(() =>
+            AppTestHost.Tree(root).OfType<T>().First(v => v.AutomationId == automationId));
 
         static void Press(Element root, string automationId)
         {
             var button = Find<Button>(root, automationId);
-            Bench.WaitUntil(() => button.IsEnabled);
-            Bench.OnMain(() => ((IButtonController)button).SendClicked());
+            AppTestHost.WaitUntil(() => button.IsEnabled);
+            AppTestHost.OnMain(() => ((IButtonController)button).SendClicked());
         }
 
         /// <summary>The file is the served one, byte for byte, in the download folder, and the stored list holds its header.</summary>
@@ -51,24 +51,24 @@ namespace DravoVio.Jobs.Download.Tests
         public void TabletDownloadsAllDataAndOpensItInDataManager()
         {
             Bench.Start("tablet");
-            var page = Bench.Open<Interrogator>("Data Download");
+            var page = AppTestHost.Open<Interrogator>("Data Download");
             var vm = (InterrogatorViewModel)page.BindingContext;
-            Bench.WaitUntil(() => vm.ContainerId == Bench.Container && vm.StartInterrogationButtonEnabled);
+            AppTestHost.WaitUntil(() => vm.ContainerId == Bench.Container && vm.StartInterrogationButtonEnabled);
             Assert.Equal(("CTL00012345", "6301", 1440, -18.0), (vm.RecorderSerialNo, vm.SoftwareRevision, vm.NumberOfRecords, vm.Setpoint));
 
             var types = Find<ListView>(page, "IN_InterrogationType");
-            Bench.OnMain(() => types.NotifyRowTapped(vm.InterrogationTypeCollection.ToList().FindIndex(t => t.Code == "all"), null));
-            Bench.OnMain(() => Find<CheckBox>(page, "IN_ViewDataCheck").IsChecked = true);
+            AppTestHost.OnMain(() => types.NotifyRowTapped(vm.InterrogationTypeCollection.ToList().FindIndex(t => t.Code == "all"), null));
+            AppTestHost.OnMain(() => Find<CheckBox>(page, "IN_ViewDataCheck").IsChecked = true);
             Press(page, "IN_Start");
             var form = Bench.Modal<DCXFileComment>();
             var comment = (DCXFileCommentViewModel)form.BindingContext;
-            Bench.OnMain(() => { comment.BillOfLading = "BL-778"; comment.Origin = "ROTTERDAM"; });
+            AppTestHost.OnMain(() => { comment.BillOfLading = "BL-778"; comment.Origin = "ROTTERDAM"; });
             Press(form, "DCXFileComment_Ok");
 
-            Bench.Answer("is downloaded successfully");
-            var manager = Bench.WaitFor(() => (Bench.Main.Detail as NavigationPage)?.CurrentPage as DCXManager);
-            var files = Bench.OnMain(() => manager.FindByName<SfListView>("listView"));
-            var chosen = Bench.WaitFor(() => files.SelectedItem as DataManagerFileInfo);
+            AppTestHost.Answer("is downloaded successfully");
+            var manager = AppTestHost.WaitFor(() => (AppTestHost.Main.Detail as NavigationPage)?.CurrentPage as DCXManager);
+            var files = AppTestHost.OnMain(() => manager.FindByName<SfListView>("listView"));
+            var chosen = AppTestHost.WaitFor(() => files.SelectedItem as DataManagerFileInfo);
             Assert.StartsWith(Bench.Container + "_", chosen.FileName);
             AssertDownloaded(chosen.FileName);
         }
@@ -77,25 +77,25 @@ namespace DravoVio.Jobs.Download.Tests
         public void PhoneDownloadsAllDataIntoTheStoredListOrTellsItIsBusy()
         {
             Bench.Start("phone");
-            var page = Bench.Open<DataDownloadPage>("Data Download");
+            var page = AppTestHost.Open<DataDownloadPage>("Data Download");
             var vm = page.BindingContext;
             var types = Find<SfListView>(page, "InterrogationTypeList");
-            Bench.OnMain(() => types.TapItem(((IEnumerable)types.ItemsSource).Cast<InterrogationType>().First(t => t.Code == "all")));
+            AppTestHost.OnMain(() => types.TapItem(((IEnumerable)types.ItemsSource).Cast<InterrogationType>().First(t => t.Code == "all")));
             Press(page, "StartDownloadButton");
             var form = Bench.Modal<FileCommentDialog>();
-            Bench.OnMain(() => { Bench.Set(form.BindingContext, "BillOfLading", "BL-778"); Bench.Set(form.BindingContext, "Origin", "ROTTERDAM"); });
+            AppTestHost.OnMain(() => { Bench.Set(form.BindingContext, "BillOfLading", "BL-778"); Bench.Set(form.BindingContext, "Origin", "ROTTERDAM"); });
             Press(form, "AcceptButton");
 
-            var done = Bench.Answer("is downloaded successfully");
+            var done = AppTestHost.Answer("is downloaded successfully");
             string fileName = done.Message.Split(' ')[2];
-            Bench.WaitUntil(() => (bool)Bench.Get(vm, "StartDownloadButtonEnabled") && !(bool)Bench.Get(vm, "IsIndicatorVisible"));
+            AppTestHost.WaitUntil(() => (bool)AppTestHost.Get(vm, "StartDownloadButtonEnabled") && !(bool)AppTestHost.Get(vm, "IsIndicatorVisible"));
             AssertDownloaded(fileName);
 
             // Another download runs on the controller: init answers 400 with download-status-code 9.
             Bench.Download("\"busy\": true");
             Press(page, "StartDownloadButton");
             Press(Bench.Modal<FileCommentDialog>(), "AcceptButton");
-            Bench.Answer("Other download operation is in progress");
+            AppTestHost.Answer("Other download operation is in progress");
         }
 
         /// <summary>A download that cannot finish ends with its message, leaves no file and lets the user start again.</summary>
@@ -103,9 +103,9 @@ namespace DravoVio.Jobs.Download.Tests
         public void TabletDownloadThatIsBusyStoppedOrFailsEndsWithItsMessage()
         {
             Bench.Start("tablet");
-            var page = Bench.Open<Interrogator>("Data Download");
+            var page = AppTestHost.Open<Interrogator>("Data Download");
             var vm = (InterrogatorViewModel)page.BindingContext;
-            Bench.WaitUntil(() => vm.StartInterrogationButtonEnabled);
+            AppTestHost.WaitUntil(() => vm.StartInterrogationButtonEnabled);
 
             void Start()
             {
@@ -116,14 +116,14 @@ namespace DravoVio.Jobs.Download.Tests
             // Another download runs on the controller: init answers 400 with download-status-code 9.
             Bench.Download("\"busy\": true");
             Start();
-            Bench.Answer("Other download operation is in progress");
+            AppTestHost.Answer("Other download operation is in progress");
 
             // Stop while the controller is still collecting: the cancel reaches the controller.
             Bench.Download("\"inProgressPolls\": 1000");
             Start();
-            Bench.WaitUntil(() => vm.IsDownloadInprogress);
+            AppTestHost.WaitUntil(() => vm.IsDownloadInprogress);
             Press(page, "IN_Stop");
-            Bench.Answer("Cancel operation is successful");
+            AppTestHost.Answer("Cancel operation is successful");
             lock (Bench.Log)
                 Assert.Contains("https: GET /api/interrogator/recorder/tripdata/cancel", Bench.Log);
 
@@ -132,10 +132,10 @@ namespace DravoVio.Jobs.Download.Tests
             {
                 Bench.Download($"\"inProgressPolls\": {polls}, \"fail\": true");
                 Start();
-                Bench.Answer("Failed to download the DCX file");
+                AppTestHost.Answer("Failed to download the DCX file");
             }
 
-            Bench.WaitUntil(() => vm.StartInterrogationButtonEnabled && !vm.IsDownloadInprogress);
+            AppTestHost.WaitUntil(() => vm.StartInterrogationButtonEnabled && !vm.IsDownloadInprogress);
             Assert.Empty(Directory.GetFiles(Bench.DownloadFolder, "*.dcx"));
         }
     }

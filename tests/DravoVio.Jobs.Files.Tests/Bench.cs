@@ -4,7 +4,6 @@
 // and the app started as Android starts it with its licence accepted through the licence page's Accept
 // button. Everything the app shows is read and touched on its main thread.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -12,6 +11,7 @@ using System.Reflection;
 using System.Threading;
 using DeviceHost;
 using Xamarin.Forms;
+using static DravoVio.Jobs.AppTestHost;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -38,20 +38,13 @@ namespace DravoVio.Jobs.Files.Tests
                 Activities.Quit();
             // What the app was still writing (the stored file list after a report or details) lands before the device is wiped.
             Thread.Sleep(500);
-            foreach (var folder in new[] { DeviceRoot.AppHome, DeviceRoot.ExternalStorage })
-            {
-                if (Directory.Exists(folder))
-                    Directory.Delete(folder, true);
-                Directory.CreateDirectory(folder);
-            }
+            WipeDevice();
             // The app's Personal folder (its documents, where the settings and the stored file list lie) exists on a device.
             Directory.CreateDirectory(Path.Combine(DeviceRoot.AppHome, "Documents"));
             Directory.CreateDirectory(Folder);
             foreach (var (name, bytes) in files.DefaultIfEmpty((File1, null)))
                 File.WriteAllBytes(Path.Combine(Folder, name), bytes ?? File.ReadAllBytes(Sample));
-            string settings = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DataLINE", "DataLINE.xml");
-            Directory.CreateDirectory(Path.GetDirectoryName(settings));
-            File.WriteAllText(settings, "<ProgramOptions><UserName/><Password/><Token/><LicenseAgreement/><VersionCode/>" +
+            WriteSettings("<ProgramOptions><UserName/><Password/><Token/><LicenseAgreement/><VersionCode/>" +
                 "<ControllerIP>127.0.0.1</ControllerIP><ControllerTcpPort>9</ControllerTcpPort><ControllerHttpsPort>9</ControllerHttpsPort></ProgramOptions>");
             // What a new process of the app starts with: no Data Manager page or report settings yet.
             DravoVio.MainPage.PreviouslySelectedPageType = null;
@@ -63,59 +56,8 @@ namespace DravoVio.Jobs.Files.Tests
                 foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType == type))
                     field.SetValue(null, null);
 
-            var previous = Application.Current;
-            Display.Use(idiom);
-            Xamarin.Forms.Device.SetIdiom(idiom == "phone" ? TargetIdiom.Phone : TargetIdiom.Tablet);
-            Activities.Launch(typeof(DravoVio.Droid.MainActivity).Assembly);
-            var eula = WaitFor(() => Application.Current != previous && Application.Current?.MainPage?.GetType().Name == "EULA" ? Application.Current.MainPage : null);
-            OnMain(() => ((IButtonController)eula.FindByName<Button>("btnAccept")).SendClicked());
-            WaitFor(() => Main);
+            LaunchAccepted(idiom);
         }
-
-        public static MasterDetailPage Main => Application.Current?.MainPage as MasterDetailPage;
-
-        /// <summary>The page on top of the detail's navigation stack, once it is a T.</summary>
-        public static T Shown<T>() where T : Page => WaitFor(() => (Main?.Detail as NavigationPage)?.CurrentPage as T);
-
-        /// <summary>Opens a page from the master menu, as a tap on its row does, and returns it once shown.</summary>
-        public static T Open<T>(string title) where T : Page
-        {
-            OnMain(() =>
-            {
-                var menu = Tree(Main.Master).OfType<ListView>().First();
-                var items = ((IEnumerable)menu.ItemsSource).Cast<object>().ToList();
-                menu.NotifyRowTapped(items.FindIndex(i => (string)Get(i, "Title") == title), null);
-            });
-            return Shown<T>();
-        }
-
-        /// <summary>Waits for a dialog that shows the text, and taps the button named.</summary>
-        public static void Answer(string text, string button)
-        {
-            var dialog = WaitFor(() => Screen.Dialogs.FirstOrDefault(d => $"{d.Title} {d.Message}".Contains(text)));
-            dialog.Answer(dialog.Buttons.First(b => b == button));
-        }
-
-        public static T OnMain<T>(Func<T> function) => MainLoop.Invoke(function);
-
-        public static void OnMain(Action action) => MainLoop.Invoke(action);
-
-        public static T WaitFor<T>(Func<T> probe, int seconds = 30) where T : class
-        {
-            for (var end = DateTime.Now.AddSeconds(seconds); ; Thread.Sleep(100))
-            {
-                T value = MainLoop.Invoke(probe);
-                if (value != null)
-                    return value;
-                if (DateTime.Now > end)
-                    throw new TimeoutException($"Nothing came in {seconds} s; dialogs open: " + string.Join(" | ", Screen.Dialogs));
-            }
-        }
-
-        public static void WaitUntil(Func<bool> condition, int seconds = 30) => WaitFor(() => condition() ? "" : null, seconds);
-
-        public static IEnumerable<Element> Tree(Element element) =>
-            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
 
         /// <summary>The view of this type with this AutomationId or x:Name.</summary>
         public static T View<T>(Element root, string name) where T : Element =>
@@ -159,9 +101,5 @@ namespace DravoVio.Jobs.Files.Tests
                     return list;
             }
         }
-
-        /// <summary>A member that the test cannot name (internal ones).</summary>
-        public static object Get(object model, string property) =>
-            model.GetType().GetProperty(property, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(model);
     }
 }

@@ -28,14 +28,14 @@ namespace DravoVio.Jobs.Files.Tests
         {
             Bench.Start("tablet", (Bench.File1, null), (File2, null), ("BROKEN.dcx", new byte[] { 1, 2, 3 }));
             new DataManagerStorageHelper().SaveFileList(new List<DataManagerFileInfo> { Stored("MSKU7012345", Bench.File1, 3, 6), Stored("ABCU1234567", File2, 2, 3) }).Wait();
-            var page = Bench.Open<DCXManager>("Data Manager");
+            var page = AppTestHost.Open<DCXManager>("Data Manager");
             var list = Bench.View<SfListView>(page, "listView");
-            Bench.WaitUntil(() => list.DataSource.DisplayItems.Count == 3);
+            AppTestHost.WaitUntil(() => list.DataSource.DisplayItems.Count == 3);
             model = (DCXManagerViewModel)page.BindingContext;
             return list;
         }
 
-        static string[] Names(SfListView list) => Bench.OnMain(() => list.DataSource.DisplayItems.Cast<DataManagerFileInfo>().Select(f => f.FileName).ToArray());
+        static string[] Names(SfListView list) => AppTestHost.OnMain(() => list.DataSource.DisplayItems.Cast<DataManagerFileInfo>().Select(f => f.FileName).ToArray());
 
         [Fact]
         public void TabletListsTheFolderSortsByEachColumnAndSelectsManyAfterALongPress()
@@ -48,7 +48,7 @@ namespace DravoVio.Jobs.Files.Tests
                 " | ---------- | ---------- | ---------- | BROKEN.dcx" }, Bench.Rows(list));
 
             // Each column's header sorts by it, the direction turning at each tap.
-            var page = Bench.Shown<DCXManager>();
+            var page = AppTestHost.Shown<DCXManager>();
             Bench.TapText(page, "Container Id");
             Assert.Equal(new[] { Bench.File1, File2, "BROKEN.dcx" }, Names(list));
             Bench.TapText(page, "Date");
@@ -61,24 +61,24 @@ namespace DravoVio.Jobs.Files.Tests
             Assert.Equal(new[] { Bench.File1, "BROKEN.dcx", File2 }, Names(list));
 
             // A long press turns on multi-select: taps then mark several files, and only delete and share stay on.
-            Bench.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
-            Assert.Equal(SelectionMode.Multiple, Bench.OnMain(() => list.SelectionMode));
-            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[0]));
-            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[2]));
+            AppTestHost.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
+            Assert.Equal(SelectionMode.Multiple, AppTestHost.OnMain(() => list.SelectionMode));
+            AppTestHost.OnMain(() => list.TapItem(list.DataSource.DisplayItems[0]));
+            AppTestHost.OnMain(() => list.TapItem(list.DataSource.DisplayItems[2]));
             Assert.Equal(new[] { Bench.File1, File2 }, model.DataManagerFileInfoList.Where(f => f.Selected).Select(f => f.FileName));
             Assert.True(model.DeleteButtonEnable && model.ShareButtonEnable);
             Assert.False(model.DetailsButtonEnable || model.ViewDataButtonEnable);
             // Another long press turns it off again.
-            Bench.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
-            Assert.Equal(SelectionMode.None, Bench.OnMain(() => list.SelectionMode));
+            AppTestHost.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
+            Assert.Equal(SelectionMode.None, AppTestHost.OnMain(() => list.SelectionMode));
             Assert.DoesNotContain(model.DataManagerFileInfoList, f => f.Selected);
         }
 
         static void MarkBoth(SfListView list)
         {
-            Bench.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
-            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[0]));
-            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[1]));
+            AppTestHost.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
+            AppTestHost.OnMain(() => list.TapItem(list.DataSource.DisplayItems[0]));
+            AppTestHost.OnMain(() => list.TapItem(list.DataSource.DisplayItems[1]));
         }
 
         [Fact]
@@ -86,15 +86,15 @@ namespace DravoVio.Jobs.Files.Tests
         {
             var list = OpenList(out var model);
             MarkBoth(list);
-            var page = Bench.Shown<DCXManager>();
+            var page = AppTestHost.Shown<DCXManager>();
             Bench.Tap(Bench.View<Image>(page, "DM_DeleteActive"));
-            Bench.Answer("delete", "Cancel");
+            AppTestHost.Answer("delete", "Cancel");
             Assert.Equal(3, Directory.GetFiles(Bench.Folder).Length);
             Assert.Equal(3, Names(list).Length);
 
             Bench.Tap(Bench.View<Image>(page, "DM_DeleteActive"));
-            Bench.Answer("delete", "Yes");
-            Bench.WaitUntil(() => Names(list).Length == 1);
+            AppTestHost.Answer("delete", "Yes");
+            AppTestHost.WaitUntil(() => Names(list).Length == 1);
             Assert.Equal(new[] { "BROKEN.dcx" }, Names(list));
             Assert.Equal(new[] { "BROKEN.dcx" }, Directory.GetFiles(Bench.Folder).Select(Path.GetFileName));
             Assert.Equal(new[] { "BROKEN.dcx" }, Bench.Stored(l => l.Count == 1).Select(f => f.FileName));
@@ -106,8 +106,8 @@ namespace DravoVio.Jobs.Files.Tests
             var list = OpenList(out var model);
             MarkBoth(list);
             int sent = Xamarin.Essentials.HostOutbox.Items.Count;
-            Bench.Tap(Bench.View<Image>(Bench.Shown<DCXManager>(), "DM_ShareActive"));
-            var mail = Bench.WaitFor(() => Xamarin.Essentials.HostOutbox.Items.Skip(sent).FirstOrDefault());
+            Bench.Tap(Bench.View<Image>(AppTestHost.Shown<DCXManager>(), "DM_ShareActive"));
+            var mail = AppTestHost.WaitFor(() => Xamarin.Essentials.HostOutbox.Items.Skip(sent).FirstOrDefault());
             Assert.Equal($"E-mail \"DCXFiles\" with {Path.Combine(Bench.Folder, Bench.File1)}, {Path.Combine(Bench.Folder, File2)}", mail);
         }
     }

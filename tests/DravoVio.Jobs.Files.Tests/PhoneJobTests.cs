@@ -21,14 +21,14 @@ namespace DravoVio.Jobs.Files.Tests
         static Phone_DCXManager Open(params (string, byte[])[] files)
         {
             Bench.Start("phone", files);
-            var page = Bench.Open<Phone_DCXManager>("Data Manager");
-            Bench.WaitUntil(() => List(page).DataSource.DisplayItems.Count == System.Math.Max(files.Length, 1));
+            var page = AppTestHost.Open<Phone_DCXManager>("Data Manager");
+            AppTestHost.WaitUntil(() => List(page).DataSource.DisplayItems.Count == System.Math.Max(files.Length, 1));
             return page;
         }
 
-        static SfListView List(Page page) => Bench.OnMain(() => Bench.Tree(page).OfType<SfListView>().First());
+        static SfListView List(Page page) => AppTestHost.OnMain(() => AppTestHost.Tree(page).OfType<SfListView>().First());
 
-        static string[] Names(SfListView list) => Bench.OnMain(() => list.DataSource.DisplayItems.Cast<DataManagerFileInfo>().Select(f => f.FileName).ToArray());
+        static string[] Names(SfListView list) => AppTestHost.OnMain(() => list.DataSource.DisplayItems.Cast<DataManagerFileInfo>().Select(f => f.FileName).ToArray());
 
         [Fact]
         public void PhoneListsSortsSharesAndDeletesTheMarkedFiles()
@@ -42,24 +42,24 @@ namespace DravoVio.Jobs.Files.Tests
             Assert.Equal(new[] { File2, Bench.File1 }, Names(list));
 
             // A long press turns on multi-select; share mails the marked files, delete removes them after the confirmation.
-            Bench.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
-            Assert.Equal(SelectionMode.Multiple, Bench.OnMain(() => list.SelectionMode));
-            Bench.OnMain(() => list.TapItem(list.DataSource.DisplayItems[1]));
+            AppTestHost.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
+            Assert.Equal(SelectionMode.Multiple, AppTestHost.OnMain(() => list.SelectionMode));
+            AppTestHost.OnMain(() => list.TapItem(list.DataSource.DisplayItems[1]));
             int sent = Xamarin.Essentials.HostOutbox.Items.Count;
             Bench.Tap(Bench.View<Image>(page, "DM_ShareActive"));
-            Assert.Equal($"E-mail \"DCXFiles\" with {Path.Combine(Bench.Folder, Bench.File1)}", Bench.WaitFor(() => Xamarin.Essentials.HostOutbox.Items.Skip(sent).FirstOrDefault()));
+            Assert.Equal($"E-mail \"DCXFiles\" with {Path.Combine(Bench.Folder, Bench.File1)}", AppTestHost.WaitFor(() => Xamarin.Essentials.HostOutbox.Items.Skip(sent).FirstOrDefault()));
 
             Bench.Tap(Bench.View<Image>(page, "DM_DeleteActive"));
-            Bench.Answer("delete", "Cancel");
+            AppTestHost.Answer("delete", "Cancel");
             Assert.Equal(2, Names(list).Length);
             Bench.Tap(Bench.View<Image>(page, "DM_DeleteActive"));
-            Bench.Answer("delete", "Yes");
-            Bench.WaitUntil(() => Names(list).Length == 1);
+            AppTestHost.Answer("delete", "Yes");
+            AppTestHost.WaitUntil(() => Names(list).Length == 1);
             Assert.Equal(new[] { File2 }, Names(list));
             Assert.Equal(new[] { File2 }, Directory.GetFiles(Bench.Folder).Select(Path.GetFileName));
         }
 
-        static List<string> Lines(TextViewReportPhone report) => Bench.OnMain(() =>
+        static List<string> Lines(TextViewReportPhone report) => AppTestHost.OnMain(() =>
             ((IEnumerable<DravoVio.ReportingEngine.ReportTextViewObjects>)Bench.View<SfDataGrid>(report, "textGrid").ItemsSource).Select(o => o.StringData?.TrimEnd()).ToList());
 
         [Fact]
@@ -67,51 +67,51 @@ namespace DravoVio.Jobs.Files.Tests
         {
             var page = Open();
             Bench.Tap(Bench.View<Image>(page, "DM_FileDetailsActive"));
-            var details = (FileDetailsViewModelBase)Bench.WaitFor(() => (Bench.Main.Detail as NavigationPage)?.CurrentPage as DCXFileDetailsPhone).BindingContext;
-            Bench.WaitUntil(() => details.ContainerID == "MSKU7012345");
+            var details = (FileDetailsViewModelBase)AppTestHost.WaitFor(() => (AppTestHost.Main.Detail as NavigationPage)?.CurrentPage as DCXFileDetailsPhone).BindingContext;
+            AppTestHost.WaitUntil(() => details.ContainerID == "MSKU7012345");
             Assert.Equal(("DC482913", "CS104522", "5150", "03/04/2024", "03/05/2024", "Reefer trip Rotterdam-Santos"), (details.DataCorderSereialNumber,
                 details.ControllerSereialNumber, details.ControllerVersion, details.FirstRecordDate, details.LastRecordDate, details.InterrogationComment));
 
-            page = Bench.Open<Phone_DCXManager>("Data Manager");
+            page = AppTestHost.Open<Phone_DCXManager>("Data Manager");
             Bench.Tap(Bench.View<Image>(page, "DM_ViewDataActive"));
-            var report = Bench.Shown<TextViewReportPhone>();
+            var report = AppTestHost.Shown<TextViewReportPhone>();
             var picker = Bench.View<Picker>(report, "reportTypePicker");
-            Bench.OnMain(() => picker.SelectedItem = "Event");
-            Bench.WaitUntil(() => Lines(report).Contains("09:10 Defrost Initiated By Timer"));
-            Bench.OnMain(() => picker.SelectedItem = "Sensor");
-            Bench.WaitUntil(() => Lines(report).Contains("01:00\t  2.48    3.90"));
+            AppTestHost.OnMain(() => picker.SelectedItem = "Event");
+            AppTestHost.WaitUntil(() => Lines(report).Contains("09:10 Defrost Initiated By Timer"));
+            AppTestHost.OnMain(() => picker.SelectedItem = "Sensor");
+            AppTestHost.WaitUntil(() => Lines(report).Contains("01:00\t  2.48    3.90"));
 
-            Bench.OnMain(() => Bench.View<Entry>(report, "searchText").Text = "setpoint");
+            AppTestHost.OnMain(() => Bench.View<Entry>(report, "searchText").Text = "setpoint");
             var grid = Bench.View<SfDataGrid>(report, "textGrid");
             Bench.Tap(Bench.View<Image>(report, "nxtButton"));
-            int first = Bench.OnMain(() => grid.SelectedIndex);
+            int first = AppTestHost.OnMain(() => grid.SelectedIndex);
             Bench.Tap(Bench.View<Image>(report, "nxtButton"));
-            int second = Bench.OnMain(() => grid.SelectedIndex);
+            int second = AppTestHost.OnMain(() => grid.SelectedIndex);
             Bench.Tap(Bench.View<Image>(report, "prevButton"));
-            Assert.True(first < second && Bench.OnMain(() => grid.SelectedIndex) == first);
+            Assert.True(first < second && AppTestHost.OnMain(() => grid.SelectedIndex) == first);
             Assert.All(new[] { first, second }, i => Assert.StartsWith("Setpoint:2.50", Lines(report)[i - 1]));
 
             Bench.Tap(Bench.View<Image>(report, "imgSettings"));
             var popup = Bench.View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(report, "settingsPopup");
-            Bench.WaitUntil(() => popup.IsOpen);
-            Bench.OnMain(() =>
+            AppTestHost.WaitUntil(() => popup.IsOpen);
+            AppTestHost.OnMain(() =>
             {
-                Bench.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
-                Bench.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
-                Bench.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
-                Bench.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Supply").IsChecked = false;
-                Bench.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
+                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
+                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Supply").IsChecked = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
             });
-            Bench.WaitUntil(() => Lines(report).Contains("06:00\t  3.10"));
+            AppTestHost.WaitUntil(() => Lines(report).Contains("06:00\t  3.10"));
             Assert.DoesNotContain("01:00\t  3.90", Lines(report));
 
             Bench.Tap(Bench.View<Image>(report, "imgExcel"));
             Bench.Tap(Bench.View<Image>(report, "imgPDF"));
-            string xlsx = Bench.WaitFor(() => Directory.GetFiles(Bench.Folder, "MSKU7012345-TextReport-*.xlsx").FirstOrDefault());
-            string pdf = Bench.WaitFor(() => Directory.GetFiles(Bench.Folder, "MSKU7012345-TextReport-*.pdf").FirstOrDefault());
+            string xlsx = AppTestHost.WaitFor(() => Directory.GetFiles(Bench.Folder, "MSKU7012345-TextReport-*.xlsx").FirstOrDefault());
+            string pdf = AppTestHost.WaitFor(() => Directory.GetFiles(Bench.Folder, "MSKU7012345-TextReport-*.pdf").FirstOrDefault());
             using (var zip = System.IO.Compression.ZipFile.OpenRead(xlsx))
                 Assert.Contains("06:00\t  3.10", new StreamReader(zip.GetEntry("xl/sharedStrings.xml").Open()).ReadToEnd());
-            Bench.WaitUntil(() => new FileInfo(pdf).Length > 0);
+            AppTestHost.WaitUntil(() => new FileInfo(pdf).Length > 0);
             Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
         }
 
@@ -120,25 +120,25 @@ namespace DravoVio.Jobs.Files.Tests
         {
             var page = Open();
             Bench.Tap(Bench.View<Image>(page, "DM_GraphReportActive"));
-            var graph = Bench.Shown<GraphViewReportPhone>();
-            var chart = Bench.WaitFor(() => Bench.Tree(graph).OfType<Syncfusion.SfChart.XForms.SfChart>().FirstOrDefault());
-            Bench.WaitUntil(() => chart.Series.Count > 0);
+            var graph = AppTestHost.Shown<GraphViewReportPhone>();
+            var chart = AppTestHost.WaitFor(() => AppTestHost.Tree(graph).OfType<Syncfusion.SfChart.XForms.SfChart>().FirstOrDefault());
+            AppTestHost.WaitUntil(() => chart.Series.Count > 0);
             Assert.Equal(new[] {
                 "SupAir 04 01:00=2.48 04 02:15=2.52 04 13:30=2.61 05 06:00=2.55 05 18:45=2.49",
                 "RetAir 04 01:00=3.90 04 02:15=3.71 04 13:30=-0.35 05 06:00=3.10 05 18:45=2.98" }, ReportJobTests.Series(chart));
-            Bench.OnMain(() => chart.Children.OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => ((Syncfusion.SfChart.XForms.ChartLegendItem)c.BindingContext).Label == "SupAir").IsChecked = false);
+            AppTestHost.OnMain(() => chart.Children.OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => ((Syncfusion.SfChart.XForms.ChartLegendItem)c.BindingContext).Label == "SupAir").IsChecked = false);
             Assert.Equal(new[] { "RetAir 04 01:00=3.90 04 02:15=3.71 04 13:30=-0.35 05 06:00=3.10 05 18:45=2.98" }, ReportJobTests.Series(chart));
 
             Bench.Tap(Bench.View<Image>(graph, "imgSettings"));
             var popup = Bench.View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(graph, "settingsPopup");
-            Bench.WaitUntil(() => popup.IsOpen);
-            Bench.OnMain(() =>
+            AppTestHost.WaitUntil(() => popup.IsOpen);
+            AppTestHost.OnMain(() =>
             {
-                Bench.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
-                Bench.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
-                Bench.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
+                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
+                AppTestHost.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
             });
-            Bench.WaitUntil(() => ReportJobTests.Series(chart).Count == 2 && ReportJobTests.Series(chart)[0] == "SupAir 05 06:00=2.55 05 18:45=2.49");
+            AppTestHost.WaitUntil(() => ReportJobTests.Series(chart).Count == 2 && ReportJobTests.Series(chart)[0] == "SupAir 05 06:00=2.55 05 18:45=2.49");
             Assert.Equal("RetAir 05 06:00=3.10 05 18:45=2.98", ReportJobTests.Series(chart)[1]);
         }
 
@@ -151,9 +151,9 @@ namespace DravoVio.Jobs.Files.Tests
             File.Copy(Bench.Sample, shared, true);
             ReportJobTests.ShareIn(shared, "../" + name);
             ReportJobTests.ShareIn(shared, name);
-            var report = Bench.WaitFor(() => (Bench.Main.Detail as NavigationPage)?.CurrentPage as TextViewReportPhone);
+            var report = AppTestHost.WaitFor(() => (AppTestHost.Main.Detail as NavigationPage)?.CurrentPage as TextViewReportPhone);
             Assert.Equal(name, report.Title);
-            Bench.WaitUntil(() => Lines(report).Contains("18:45\t  2.49    2.98"));
+            AppTestHost.WaitUntil(() => Lines(report).Contains("18:45\t  2.49    2.98"));
             Assert.Equal(File.ReadAllBytes(Bench.Sample), File.ReadAllBytes(Path.Combine(Bench.Folder, name)));
             Assert.False(File.Exists(Path.Combine(Bench.Folder, "..", name)));
         }

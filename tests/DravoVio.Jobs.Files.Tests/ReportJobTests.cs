@@ -20,9 +20,9 @@ namespace DravoVio.Jobs.Files.Tests
         static DCXManager OpenTablet(params (string, byte[])[] files)
         {
             Bench.Start("tablet", files);
-            var page = Bench.Open<DCXManager>("Data Manager");
+            var page = AppTestHost.Open<DCXManager>("Data Manager");
             var list = Bench.View<SfListView>(page, "listView");
-            Bench.WaitUntil(() => list.DataSource.DisplayItems.Count == Math.Max(files.Length, 1));
+            AppTestHost.WaitUntil(() => list.DataSource.DisplayItems.Count == Math.Max(files.Length, 1));
             return page;
         }
 
@@ -31,32 +31,32 @@ namespace DravoVio.Jobs.Files.Tests
         {
             var page = OpenTablet((Bench.File1, null), ("BROKEN.dcx", new byte[] { 1, 2, 3 }));
             var list = Bench.View<SfListView>(page, "listView");
-            void Pick(string name) => Bench.OnMain(() => list.SwipeItem(list.DataSource.DisplayItems.First(f => ((DataManagerFileInfo)f).FileName == name), SwipeDirection.Right));
+            void Pick(string name) => AppTestHost.OnMain(() => list.SwipeItem(list.DataSource.DisplayItems.First(f => ((DataManagerFileInfo)f).FileName == name), SwipeDirection.Right));
             Pick("BROKEN.dcx");
             Bench.Tap(Bench.View<Image>(page, "DM_FileDetailsActive"));
-            Bench.Answer("Unable to load DCX file because it is corrupted.", "Ok");
+            AppTestHost.Answer("Unable to load DCX file because it is corrupted.", "Ok");
 
             Pick(Bench.File1);
             Bench.Tap(Bench.View<Image>(page, "DM_FileDetailsActive"));
-            var details = (FileDetailsViewModelBase)Bench.Shown<DCXManagerFileDetails>().BindingContext;
-            Bench.WaitUntil(() => details.ContainerID == "MSKU7012345");
+            var details = (FileDetailsViewModelBase)AppTestHost.Shown<DCXManagerFileDetails>().BindingContext;
+            AppTestHost.WaitUntil(() => details.ContainerID == "MSKU7012345");
             Assert.Equal(("DC482913", "CS104522", "5150", "5150", "03/04/2024", "03/05/2024", "03/06/2024", "Reefer trip Rotterdam-Santos"),
                 (details.DataCorderSereialNumber, details.ControllerSereialNumber, details.ControllerVersion, details.DataCorderVersion,
                 details.FirstRecordDate, details.LastRecordDate, details.DownLoadDate, details.InterrogationComment));
             // Back in the list, the file's row shows the header just read, and the stored list holds it.
-            Bench.OnMain(() => Bench.Main.Detail.Navigation.PopAsync());
-            Bench.WaitUntil(() => Bench.Rows(list).Contains("MSKU7012345 | 03/06/2024 | 03/04/2024 | 03/05/2024 | " + Bench.File1));
+            AppTestHost.OnMain(() => AppTestHost.Main.Detail.Navigation.PopAsync());
+            AppTestHost.WaitUntil(() => Bench.Rows(list).Contains("MSKU7012345 | 03/06/2024 | 03/04/2024 | 03/05/2024 | " + Bench.File1));
             Assert.Contains(Bench.Stored(l => l.Any(f => f.ContainerId == "MSKU7012345")), f => f.ContainerId == "MSKU7012345");
         }
 
         static TextViewReport OpenText(DCXManager page)
         {
             Bench.Tap(Bench.View<Image>(page, "DM_ViewDataActive"));
-            var shown = Bench.Shown<ReportPage>();
-            return Bench.WaitFor(() => Bench.Tree(shown).OfType<TextViewReport>().FirstOrDefault());
+            var shown = AppTestHost.Shown<ReportPage>();
+            return AppTestHost.WaitFor(() => AppTestHost.Tree(shown).OfType<TextViewReport>().FirstOrDefault());
         }
 
-        static List<string> Lines(TextViewReport report) => Bench.OnMain(() => report.DataObjects.Select(o => o.StringData?.TrimEnd()).ToList());
+        static List<string> Lines(TextViewReport report) => AppTestHost.OnMain(() => report.DataObjects.Select(o => o.StringData?.TrimEnd()).ToList());
 
         [Fact]
         public void TabletTextReportShowsEachTypeAndItsSettingsAndSearchChangeIt()
@@ -72,21 +72,21 @@ namespace DravoVio.Jobs.Files.Tests
                 ["Controller Pretrips"] = "No pretrip data available.", ["Alarm Summary"] = "No Alarms Reported",
                 ["Raw Data"] = "00:05 Initial Trip Start Entered",
             };
-            Assert.Equal(lines.Keys, Bench.OnMain(() => picker.Items.ToList()));
+            Assert.Equal(lines.Keys, AppTestHost.OnMain(() => picker.Items.ToList()));
             foreach (var type in lines)
             {
-                Bench.OnMain(() => picker.SelectedItem = type.Key);
-                Bench.WaitUntil(() => Lines(report).Contains(type.Value));
+                AppTestHost.OnMain(() => picker.SelectedItem = type.Key);
+                AppTestHost.WaitUntil(() => Lines(report).Contains(type.Value));
                 Assert.Contains(type.Key + " Report for MSKU7012345", Lines(report)[0]);
             }
 
             // Search (in the sensor report): next finds each match in turn, previous goes back.
-            Bench.OnMain(() => picker.SelectedItem = "Sensor");
-            Bench.WaitUntil(() => Lines(report).Contains("01:00\t  2.48    3.90"));
+            AppTestHost.OnMain(() => picker.SelectedItem = "Sensor");
+            AppTestHost.WaitUntil(() => Lines(report).Contains("01:00\t  2.48    3.90"));
 
             var grid = Bench.View<SfDataGrid>(report, "textGrid");
-            Bench.OnMain(() => Bench.View<Entry>(report, "searchText").Text = "setpoint");
-            int Found() => Bench.OnMain(() => grid.SelectedIndex - 1);
+            AppTestHost.OnMain(() => Bench.View<Entry>(report, "searchText").Text = "setpoint");
+            int Found() => AppTestHost.OnMain(() => grid.SelectedIndex - 1);
             Bench.Tap(Bench.View<Image>(report, "nxtButton"));
             int first = Found();
             Bench.Tap(Bench.View<Image>(report, "nxtButton"));
@@ -98,22 +98,22 @@ namespace DravoVio.Jobs.Files.Tests
             // The settings: the last day only, and the supply sensor only.
             Bench.Tap(Bench.View<Image>(report, "imgSettings"));
             var popup = Bench.View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(report, "settingsPopup");
-            Bench.WaitUntil(() => popup.IsOpen);
-            Bench.OnMain(() =>
+            AppTestHost.WaitUntil(() => popup.IsOpen);
+            AppTestHost.OnMain(() =>
             {
-                Bench.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
-                Bench.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
-                Bench.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
-                Bench.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Return").IsChecked = false;
-                Bench.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
+                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
+                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Return").IsChecked = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
             });
-            Bench.WaitUntil(() => Lines(report).Contains("06:00\t  2.55"));
+            AppTestHost.WaitUntil(() => Lines(report).Contains("06:00\t  2.55"));
             Assert.Equal(new[] { "03/05/2024 to 03/05/2024", "Time    SupAir", "06:00\t  2.55", "18:45\t  2.49" },
                 Lines(report).Where(l => l != null && (l.Contains(" to ") || l.StartsWith("Time") || l.Contains(":") && l.Contains("\t"))).Select(l => l.Trim()));
         }
 
         /// <summary>The lines a chart holds: each visible series' label and its readings (the gaps left out), first day first.</summary>
-        internal static List<string> Series(Syncfusion.SfChart.XForms.SfChart chart) => Bench.OnMain(() => chart.Series
+        internal static List<string> Series(Syncfusion.SfChart.XForms.SfChart chart) => AppTestHost.OnMain(() => chart.Series
             .Where(x => x.IsVisible && x.IsVisibleOnLegend)
             .Select(x => x.Label + " " + string.Join(" ", ((IEnumerable<GraphSensorData>)x.ItemsSource).Where(p => p.SensorValue != null)
                 .Select(p => $"{p.SensorDateTime:dd HH:mm}={p.SensorValue:0.00}"))).ToList());
@@ -123,31 +123,31 @@ namespace DravoVio.Jobs.Files.Tests
         {
             var page = OpenTablet();
             Bench.Tap(Bench.View<Image>(page, "DM_GraphReportActive"));
-            var shown = Bench.Shown<ReportPage>();
-            var graph = Bench.WaitFor(() => Bench.Tree(shown).OfType<LineGraphReport>().FirstOrDefault());
+            var shown = AppTestHost.Shown<ReportPage>();
+            var graph = AppTestHost.WaitFor(() => AppTestHost.Tree(shown).OfType<LineGraphReport>().FirstOrDefault());
             var chart = Bench.View<Syncfusion.SfChart.XForms.SfChart>(graph, "lineChart");
-            Bench.WaitUntil(() => chart.Series.Count > 0);
+            AppTestHost.WaitUntil(() => chart.Series.Count > 0);
             Assert.Equal(new[] {
                 "SupAir 04 01:00=2.48 04 02:15=2.52 04 13:30=2.61 05 06:00=2.55 05 18:45=2.49",
                 "RetAir 04 01:00=3.90 04 02:15=3.71 04 13:30=-0.35 05 06:00=3.10 05 18:45=2.98" }, Series(chart));
 
             // The legend's check box of a sensor hides its line.
-            Bench.OnMain(() => chart.Children.OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => ((Syncfusion.SfChart.XForms.ChartLegendItem)c.BindingContext).Label == "RetAir").IsChecked = false);
+            AppTestHost.OnMain(() => chart.Children.OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => ((Syncfusion.SfChart.XForms.ChartLegendItem)c.BindingContext).Label == "RetAir").IsChecked = false);
             Assert.Equal(new[] { "SupAir 04 01:00=2.48 04 02:15=2.52 04 13:30=2.61 05 06:00=2.55 05 18:45=2.49" }, Series(chart));
 
             // The settings: the last day only, and the return sensor only.
             Bench.Tap(Bench.View<Image>(graph, "imgSettings"));
             var popup = Bench.View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(graph, "popupLayout");
-            Bench.WaitUntil(() => popup.IsOpen);
-            Bench.OnMain(() =>
+            AppTestHost.WaitUntil(() => popup.IsOpen);
+            AppTestHost.OnMain(() =>
             {
-                Bench.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
-                Bench.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
-                Bench.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
-                Bench.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Supply").IsChecked = false;
-                Bench.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
+                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
+                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Supply").IsChecked = false;
+                AppTestHost.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
             });
-            Bench.WaitUntil(() => Series(chart).Count == 1 && Series(chart)[0].StartsWith("RetAir"));
+            AppTestHost.WaitUntil(() => Series(chart).Count == 1 && Series(chart)[0].StartsWith("RetAir"));
             Assert.Equal(new[] { "RetAir 05 06:00=3.10 05 18:45=2.98" }, Series(chart));
         }
 
@@ -166,7 +166,7 @@ namespace DravoVio.Jobs.Files.Tests
             0x64, 0x00, 0x14, 0x13, 0x05, 0xA4, 0xF8, 0x00, 0xA4, 0x86, 0x01, 0xA4, 0xFC, 0x00, 0xA4, 0x06, 0x01, 0xA4, 0x10, 0x01,
         }).ToArray();
 
-        static string Exported(string extension) => Bench.WaitFor(() => Directory.GetFiles(Bench.Folder, "MSKU7012345-*" + extension).FirstOrDefault());
+        static string Exported(string extension) => AppTestHost.WaitFor(() => Directory.GetFiles(Bench.Folder, "MSKU7012345-*" + extension).FirstOrDefault());
 
         [Fact]
         public void TabletExportsTheTextReportToExcelPdfAndXml()
@@ -174,18 +174,18 @@ namespace DravoVio.Jobs.Files.Tests
             const string usda = "MSKU7012345_20240307080000.dcx";
             var page = OpenTablet((Bench.File1, null), (usda, WithUsdaProbes()));
             var list = Bench.View<SfListView>(page, "listView");
-            Bench.OnMain(() => list.SwipeItem(list.DataSource.DisplayItems.First(f => ((DataManagerFileInfo)f).FileName == Bench.File1), SwipeDirection.Right));
+            AppTestHost.OnMain(() => list.SwipeItem(list.DataSource.DisplayItems.First(f => ((DataManagerFileInfo)f).FileName == Bench.File1), SwipeDirection.Right));
             var report = OpenText(page);
             // A file without the USDA probes has no lines for the USDA temperature log: nothing is written.
             Bench.Tap(Bench.View<Image>(report, "XmlButton"));
-            Bench.Answer("Unable to export the data into Xml file", "Ok");
+            AppTestHost.Answer("Unable to export the data into Xml file", "Ok");
             Assert.Empty(Directory.GetFiles(Bench.Folder, "*.xml"));
 
-            Bench.OnMain(() => Bench.Main.Detail.Navigation.PopAsync());
-            Bench.OnMain(() => list.SwipeItem(list.DataSource.DisplayItems.First(f => ((DataManagerFileInfo)f).FileName == usda), SwipeDirection.Right));
-            report = OpenText(Bench.Shown<DCXManager>());
+            AppTestHost.OnMain(() => AppTestHost.Main.Detail.Navigation.PopAsync());
+            AppTestHost.OnMain(() => list.SwipeItem(list.DataSource.DisplayItems.First(f => ((DataManagerFileInfo)f).FileName == usda), SwipeDirection.Right));
+            report = OpenText(AppTestHost.Shown<DCXManager>());
             Bench.Tap(Bench.View<Image>(report, "excelButton"));
-            Bench.Answer("Exporting the data into Excel file is completed", "Ok");
+            AppTestHost.Answer("Exporting the data into Excel file is completed", "Ok");
             using (var xlsx = System.IO.Compression.ZipFile.OpenRead(Exported(".xlsx")))
             {
                 Assert.NotNull(xlsx.GetEntry("xl/worksheets/sheet1.xml"));
@@ -195,11 +195,11 @@ namespace DravoVio.Jobs.Files.Tests
             }
             Bench.Tap(Bench.View<Image>(report, "pdfButton"));
             string pdf = Exported(".pdf");
-            Bench.WaitUntil(() => new FileInfo(pdf).Length > 0);
+            AppTestHost.WaitUntil(() => new FileInfo(pdf).Length > 0);
             Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
 
             Bench.Tap(Bench.View<Image>(report, "XmlButton"));
-            Bench.Answer("Exporting the data into Xml file is completed", "Ok");
+            AppTestHost.Answer("Exporting the data into Xml file is completed", "Ok");
             var xml = System.Xml.Linq.XDocument.Load(Exported(".xml"));
             Assert.Equal("MSKU7012345", xml.Root.Element("header").Element("containerNum").Value);
             Assert.Equal(new[] { "2024-03-06 08:00:00 2.50 2.44 4.00 2.502.602.70", "2024-03-06 20:00:00 2.50 2.48 3.90 2.522.622.72" },
@@ -229,13 +229,13 @@ namespace DravoVio.Jobs.Files.Tests
             // A name that would land outside the download folder is refused.
             ShareIn(shared, "../" + name);
             ShareIn(shared, name);
-            var page = Bench.WaitFor(() => (Bench.Main.Detail as NavigationPage)?.CurrentPage as ReportPage);
-            var report = Bench.WaitFor(() => Bench.Tree(page).OfType<TextViewReport>().FirstOrDefault());
+            var page = AppTestHost.WaitFor(() => (AppTestHost.Main.Detail as NavigationPage)?.CurrentPage as ReportPage);
+            var report = AppTestHost.WaitFor(() => AppTestHost.Tree(page).OfType<TextViewReport>().FirstOrDefault());
             Assert.Equal(name, page.Title);
             Assert.Contains("18:45\t  2.49    2.98", Lines(report));
             Assert.Equal(File.ReadAllBytes(Bench.Sample), File.ReadAllBytes(Path.Combine(Bench.Folder, name)));
             Assert.False(File.Exists(Path.Combine(Bench.Folder, "..", name)));
-            Assert.Contains(name, Bench.OnMain(() => ((DCXManagerViewModel)((NavigationPage)Bench.Main.Detail).RootPage.BindingContext).DataManagerFileInfoList.Select(f => f.FileName).ToList()));
+            Assert.Contains(name, AppTestHost.OnMain(() => ((DCXManagerViewModel)((NavigationPage)AppTestHost.Main.Detail).RootPage.BindingContext).DataManagerFileInfoList.Select(f => f.FileName).ToList()));
         }
     }
 }

@@ -19,43 +19,43 @@ namespace DravoVio.Jobs.Start.Tests
     /// <summary>The phone's jobs P2 to P5, P16 and P17 (../PLAN.md §5), as a user runs them from the start.</summary>
     public class PhoneJobTests
     {
-        static Telvovel.DataLinePhone.Views.MainPage Main => (Telvovel.DataLinePhone.Views.MainPage)Run.Main;
+        static Telvovel.DataLinePhone.Views.MainPage Main => (Telvovel.DataLinePhone.Views.MainPage)AppTestHost.Main;
 
-        static string Indicator() => Run.OnMain(() => Main.ConnectionStatusTbItem.Text + " " + Main.ContainerInfoItem.Text);
+        static string Indicator() => AppTestHost.OnMain(() => Main.ConnectionStatusTbItem.Text + " " + Main.ContainerInfoItem.Text);
 
-        static ListView Menu => Run.OnMain(() => Run.Main.Master.FindByName<ListView>("masterListMenuItems"));
+        static ListView Menu => AppTestHost.OnMain(() => AppTestHost.Main.Master.FindByName<ListView>("masterListMenuItems"));
 
         static T Open<T>() where T : Page
         {
-            Run.Tap(Menu, item => (Type)Run.Get(item, "TargetType") == typeof(T));
-            return Run.Shown<T>();
+            Run.Tap(Menu, item => (Type)AppTestHost.Get(item, "TargetType") == typeof(T));
+            return AppTestHost.Shown<T>();
         }
 
         /// <summary>Taps the controller's network in the Wi-Fi list, which opens Login for it.</summary>
         static LoginPage OpenLogin()
         {
-            var list = Run.Shown<WifiSettingsPage>().FindByName<ListView>("listAccessPoints");
-            Run.WaitFor(() => (list.ItemsSource as IEnumerable<WiFiModel>)?.FirstOrDefault(n => n.Ssid == Run.Container));
+            var list = AppTestHost.Shown<WifiSettingsPage>().FindByName<ListView>("listAccessPoints");
+            AppTestHost.WaitFor(() => (list.ItemsSource as IEnumerable<WiFiModel>)?.FirstOrDefault(n => n.Ssid == Run.Container));
             Run.Tap(list, n => ((WiFiModel)n).Ssid == Run.Container);
-            return Run.Shown<LoginPage>();
+            return AppTestHost.Shown<LoginPage>();
         }
 
         static void Login(LoginPage login, string passcode)
         {
-            Run.OnMain(() => login.FindByName<Entry>("txtToken").Text = passcode);
-            Run.OnMain(() => ((IButtonController)login.FindByName<Button>("btnLogin")).SendClicked());
+            AppTestHost.OnMain(() => login.FindByName<Entry>("txtToken").Text = passcode);
+            AppTestHost.OnMain(() => ((IButtonController)login.FindByName<Button>("btnLogin")).SendClicked());
         }
 
         [Fact]
         public void MenuItemsOpenTheirPages()
         {
             Run.Start("phone");
-            var items = Run.OnMain(() => ((IEnumerable)Menu.ItemsSource).Cast<object>().ToList());
+            var items = AppTestHost.OnMain(() => ((IEnumerable)Menu.ItemsSource).Cast<object>().ToList());
             Assert.Equal(8, items.Count);
             foreach (var item in items.Skip(1).Append(items[0]))
             {
                 Run.Tap(Menu, i => i == item);
-                Run.WaitUntil(() => (Run.Main.Detail as NavigationPage)?.CurrentPage.GetType() == (Type)Run.Get(item, "TargetType"));
+                AppTestHost.WaitUntil(() => (AppTestHost.Main.Detail as NavigationPage)?.CurrentPage.GetType() == (Type)AppTestHost.Get(item, "TargetType"));
             }
         }
 
@@ -64,17 +64,17 @@ namespace DravoVio.Jobs.Start.Tests
         {
             Run.Start("phone");
             var login = OpenLogin();
-            Assert.Equal(Run.Container, Run.OnMain(() => login.FindByName<Entry>("txtContainerID").Text));
+            Assert.Equal(Run.Container, AppTestHost.OnMain(() => login.FindByName<Entry>("txtContainerID").Text));
             Login(login, "54321");
-            Run.Answer("Unable to Connect");
+            AppTestHost.Answer("Unable to Connect");
             Assert.Equal("Disconnected Not Connected", Indicator());
 
             Login(login, Run.Passcode);
-            Run.Answer(MessageResource.CP_Connected);
-            Run.Shown<StatusPage>();
+            AppTestHost.Answer(MessageResource.CP_Connected);
+            AppTestHost.Shown<StatusPage>();
             Assert.Equal(Run.Container, WiFi.Joined);
             Assert.True(ConnectionManager.GetConnection.DeviceConnected);
-            Run.WaitUntil(() => Indicator() == "Connected " + Run.Container);
+            AppTestHost.WaitUntil(() => Indicator() == "Connected " + Run.Container);
         }
 
         [Fact]
@@ -82,13 +82,13 @@ namespace DravoVio.Jobs.Start.Tests
         {
             Run.Start("phone");
             Login(OpenLogin(), Run.Passcode);
-            Run.Answer(MessageResource.CP_Connected);
-            Run.Shown<StatusPage>();
+            AppTestHost.Answer(MessageResource.CP_Connected);
+            AppTestHost.Shown<StatusPage>();
 
             Run.Wifi(controllerInRange: false);
-            Run.WaitUntil(() => Indicator() == "Disconnected Not Connected");
+            AppTestHost.WaitUntil(() => Indicator() == "Disconnected Not Connected");
             Run.Wifi(joined: true);
-            Run.WaitUntil(() => Indicator() == "Connected " + Run.Container && ApplicationOptions.IsConnectedToController);
+            AppTestHost.WaitUntil(() => Indicator() == "Connected " + Run.Container && ApplicationOptions.IsConnectedToController);
         }
 
         [Fact]
@@ -96,11 +96,11 @@ namespace DravoVio.Jobs.Start.Tests
         {
             Run.Start("phone", internet: true);
             var model = OpenLogin().BindingContext;
-            Assert.True((bool)Run.OnMain(() => Run.Get(model, "PopUpStatusVisible")));
-            Run.OnMain(() => ((ICommand)Run.Get(model, "InstallNowCommand")).Execute(null));
-            Run.WaitUntil(() => HostOutbox.Items.Any(i => i.Contains("https://play.google.com/store/apps/details")));
-            Run.OnMain(() => ((ICommand)Run.Get(model, "NotNowCommand")).Execute(null));
-            Assert.False((bool)Run.OnMain(() => Run.Get(model, "PopUpStatusVisible")));
+            Assert.True((bool)AppTestHost.OnMain(() => AppTestHost.Get(model, "PopUpStatusVisible")));
+            AppTestHost.OnMain(() => ((ICommand)AppTestHost.Get(model, "InstallNowCommand")).Execute(null));
+            AppTestHost.WaitUntil(() => HostOutbox.Items.Any(i => i.Contains("https://play.google.com/store/apps/details")));
+            AppTestHost.OnMain(() => ((ICommand)AppTestHost.Get(model, "NotNowCommand")).Execute(null));
+            Assert.False((bool)AppTestHost.OnMain(() => AppTestHost.Get(model, "PopUpStatusVisible")));
         }
 
         [Fact]
@@ -108,14 +108,14 @@ namespace DravoVio.Jobs.Start.Tests
         {
             Run.Start("phone");
             var settings = Open<SettingsPage>();
-            Run.OnMain(() =>
+            AppTestHost.OnMain(() =>
             {
                 Run.ById<Switch>(settings, "FahrenheitSwitch").IsToggled = true;
                 Run.ById<Switch>(settings, "DDMMYYYYSwitch").IsToggled = true;
             });
-            Run.WaitUntil(() => Run.Settings.Contains("<Temperature>Fahrenheit<") && Run.Settings.Contains("<DateFormat>DD/MM/YY<"));
-            Run.OnMain(() => Run.ById<Switch>(settings, "DemoModeSwitch").IsToggled = true);
-            Run.WaitUntil(() => ApplicationOptions.IsDemoMode && Indicator() == "Connected DEMO123456Z");
+            AppTestHost.WaitUntil(() => Run.Settings.Contains("<Temperature>Fahrenheit<") && Run.Settings.Contains("<DateFormat>DD/MM/YY<"));
+            AppTestHost.OnMain(() => Run.ById<Switch>(settings, "DemoModeSwitch").IsToggled = true);
+            AppTestHost.WaitUntil(() => ApplicationOptions.IsDemoMode && Indicator() == "Connected DEMO123456Z");
         }
 
         [Fact]
@@ -124,10 +124,10 @@ namespace DravoVio.Jobs.Start.Tests
             Run.Start("phone");
             var about = Open<AboutPage>();
             var version = DependencyService.Get<IAppVersion>();
-            Assert.Equal(version.GetVersion(), Run.OnMain(() => Run.ById<Label>(about, "VersionText").Text));
-            Assert.Equal(version.GetBuild(), Run.OnMain(() => Run.ById<Label>(about, "BuildText").Text));
-            Run.OnMain(() => ((IButtonController)Run.ById<Button>(about, "LicenseAgreementButton")).SendClicked());
-            Run.Shown<EULA>();
+            Assert.Equal(version.GetVersion(), AppTestHost.OnMain(() => Run.ById<Label>(about, "VersionText").Text));
+            Assert.Equal(version.GetBuild(), AppTestHost.OnMain(() => Run.ById<Label>(about, "BuildText").Text));
+            AppTestHost.OnMain(() => ((IButtonController)Run.ById<Button>(about, "LicenseAgreementButton")).SendClicked());
+            AppTestHost.Shown<EULA>();
         }
     }
 }

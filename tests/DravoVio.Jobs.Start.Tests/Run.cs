@@ -8,13 +8,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using ControllerStub;
 using DeviceHost;
 using DravoVio.Common;
 using DravoVio.Common.Resources;
 using Xamarin.Forms;
+using static DravoVio.Jobs.AppTestHost;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -26,8 +26,6 @@ namespace DravoVio.Jobs.Start.Tests
         public const string Container = "ABCU1234567", Passcode = "12345", Other = "TRLU7654321";
 
         static ControllerStandIn controller;
-
-        static string SettingsFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DataLINE", "DataLINE.xml");
 
         /// <summary>A fresh device in the idiom given ("tablet" or "phone"), the app started on it and its licence accepted.</summary>
         /// <param name="tcpPort">the controller's TCP port the app is told (the stand-in's by default)</param>
@@ -41,15 +39,9 @@ namespace DravoVio.Jobs.Start.Tests
             }
             Environment.SetEnvironmentVariable("DRAVOVIO_INTERNET", internet ? "1" : "0");
             Quit();
-            foreach (var folder in new[] { DeviceRoot.AppHome, DeviceRoot.ExternalStorage })
-            {
-                if (Directory.Exists(folder))
-                    Directory.Delete(folder, true);
-                Directory.CreateDirectory(folder);
-            }
+            WipeDevice();
             Wifi();
-            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
-            File.WriteAllText(SettingsFile, "<ProgramOptions>" +
+            WriteSettings("<ProgramOptions>" +
                 Node(MessageResource.PO_DateFormat, MessageResource.PO_DateFormatMMDDYY) +
                 Node(MessageResource.PO_Temperature, MessageResource.PO_TemperatureCentigrade) +
                 Node(MessageResource.PO_Pressure, MessageResource.PO_PressurePsi) +
@@ -62,9 +54,7 @@ namespace DravoVio.Jobs.Start.Tests
             DravoVio.MainPage.PreviouslySelectedPageType = null;
             DravoVio.App.IsUpgradePopupShownFirst = Telvovel.DataLinePhone.Views.App.IsUpgradePopupShownFirst = false;
 
-            var eula = Launch(idiom, page => page.GetType().Name == "EULA" ? page : null);
-            OnMain(() => ((IButtonController)eula.FindByName<Button>("btnAccept")).SendClicked());
-            WaitFor(() => Main);
+            LaunchAccepted(idiom);
         }
 
         /// <summary>The app is closed and started again on the same device.</summary>
@@ -72,15 +62,6 @@ namespace DravoVio.Jobs.Start.Tests
         {
             Quit();
             Launch(idiom, page => page as MasterDetailPage);
-        }
-
-        static Page Launch(string idiom, Func<Page, Page> first)
-        {
-            var previous = Application.Current;
-            Display.Use(idiom);
-            Device.SetIdiom(idiom == "phone" ? TargetIdiom.Phone : TargetIdiom.Tablet);
-            Activities.Launch(typeof(DravoVio.Droid.MainActivity).Assembly);
-            return WaitFor(() => Application.Current != previous && Application.Current?.MainPage != null ? first(Application.Current.MainPage) : null);
         }
 
         /// <summary>The app is closed as when Android ends its process: its pages go off screen (and stop their
@@ -134,40 +115,6 @@ namespace DravoVio.Jobs.Start.Tests
 
         public static string Settings => File.ReadAllText(SettingsFile);
 
-        public static MasterDetailPage Main => Application.Current?.MainPage as MasterDetailPage;
-
-        /// <summary>The page on top of the detail's navigation stack, once it is a T.</summary>
-        public static T Shown<T>() where T : Page => WaitFor(() => (Main?.Detail as NavigationPage)?.CurrentPage as T);
-
-        public static T OnMain<T>(Func<T> function) => MainLoop.Invoke(function);
-
-        public static void OnMain(Action action) => MainLoop.Invoke(action);
-
-        public static T WaitFor<T>(Func<T> probe, int seconds = 30) where T : class
-        {
-            for (var end = DateTime.Now.AddSeconds(seconds); ; Thread.Sleep(100))
-            {
-                T value = MainLoop.Invoke(probe);
-                if (value != null)
-                    return value;
-                if (DateTime.Now > end)
-                    throw new TimeoutException($"Nothing came in {seconds} s; dialogs open: " + string.Join(" | ", Screen.Dialogs));
-            }
-        }
-
-        public static void WaitUntil(Func<bool> condition, int seconds = 30) => WaitFor(() => condition() ? "" : null, seconds);
-
-        /// <summary>Waits for a dialog that shows the text, and taps its first button.</summary>
-        public static Dialog Answer(string text)
-        {
-            var dialog = WaitFor(() => Screen.Dialogs.FirstOrDefault(d => $"{d.Title} {d.Message}".Contains(text)));
-            dialog.Answer(dialog.Buttons.FirstOrDefault());
-            return dialog;
-        }
-
-        static IEnumerable<Element> Tree(Element element) =>
-            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Tree));
-
         /// <summary>The view with this AutomationId (x:Name is FindByName's).</summary>
         public static T ById<T>(Page page, string automationId) where T : Xamarin.Forms.View =>
             OnMain(() => Tree(page).OfType<T>().First(v => v.AutomationId == automationId));
@@ -186,9 +133,5 @@ namespace DravoVio.Jobs.Start.Tests
                 .First(t => t.CommandParameter as string == parameter);
             tap.Command.Execute(tap.CommandParameter);
         });
-
-        /// <summary>A property of a view model that the test cannot name (the phone's are internal).</summary>
-        public static object Get(object model, string property) =>
-            model.GetType().GetProperty(property, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(model);
     }
 }
