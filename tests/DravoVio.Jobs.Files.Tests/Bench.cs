@@ -59,6 +59,25 @@ namespace DravoVio.Jobs.Files.Tests
             LaunchAccepted(idiom);
         }
 
+        /// <summary>Opens a report's settings popup and accepts the last day only, with the sensor named (if any) unchecked.</summary>
+        public static void LastDayOnly(Element report, string popupName, string uncheck = null)
+        {
+            Tap(View<Image>(report, "imgSettings"));
+            var popup = View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(report, popupName);
+            WaitUntil(() => popup.IsOpen);
+            OnMain(() =>
+            {
+                Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
+                Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
+                if (uncheck != null)
+                {
+                    Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
+                    Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == uncheck).IsChecked = false;
+                }
+                Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
+            });
+        }
+
         /// <summary>The view of this type with this AutomationId or x:Name.</summary>
         public static T View<T>(Element root, string name) where T : Element =>
             OnMain(() => Tree(root).OfType<T>().Where(v => v.AutomationId == name).OrderBy(v => v is VisualElement visual && !visual.IsVisible).FirstOrDefault()

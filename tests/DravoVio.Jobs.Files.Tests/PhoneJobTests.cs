@@ -91,17 +91,7 @@ namespace DravoVio.Jobs.Files.Tests
             Assert.True(first < second && AppTestHost.OnMain(() => grid.SelectedIndex) == first);
             Assert.All(new[] { first, second }, i => Assert.StartsWith("Setpoint:2.50", Lines(report)[i - 1]));
 
-            Bench.Tap(Bench.View<Image>(report, "imgSettings"));
-            var popup = Bench.View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(report, "settingsPopup");
-            AppTestHost.WaitUntil(() => popup.IsOpen);
-            AppTestHost.OnMain(() =>
-            {
-                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
-                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Supply").IsChecked = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
-            });
+            Bench.LastDayOnly(report, "settingsPopup", "Supply");
             AppTestHost.WaitUntil(() => Lines(report).Contains("06:00\t  3.10"));
             Assert.DoesNotContain("01:00\t  3.90", Lines(report));
 
@@ -129,15 +119,7 @@ namespace DravoVio.Jobs.Files.Tests
             AppTestHost.OnMain(() => chart.Children.OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => ((Syncfusion.SfChart.XForms.ChartLegendItem)c.BindingContext).Label == "SupAir").IsChecked = false);
             Assert.Equal(new[] { "RetAir 04 01:00=3.90 04 02:15=3.71 04 13:30=-0.35 05 06:00=3.10 05 18:45=2.98" }, ReportJobTests.Series(chart));
 
-            Bench.Tap(Bench.View<Image>(graph, "imgSettings"));
-            var popup = Bench.View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(graph, "settingsPopup");
-            AppTestHost.WaitUntil(() => popup.IsOpen);
-            AppTestHost.OnMain(() =>
-            {
-                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
-                AppTestHost.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
-            });
+            Bench.LastDayOnly(graph, "settingsPopup");
             AppTestHost.WaitUntil(() => ReportJobTests.Series(chart).Count == 2 && ReportJobTests.Series(chart)[0] == "SupAir 05 06:00=2.55 05 18:45=2.49");
             Assert.Equal("RetAir 05 06:00=3.10 05 18:45=2.98", ReportJobTests.Series(chart)[1]);
         }

@@ -96,17 +96,7 @@ namespace DravoVio.Jobs.Files.Tests
             Assert.All(new[] { first, second }, i => Assert.StartsWith("Setpoint:2.50", Lines(report)[i]));
 
             // The settings: the last day only, and the supply sensor only.
-            Bench.Tap(Bench.View<Image>(report, "imgSettings"));
-            var popup = Bench.View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(report, "settingsPopup");
-            AppTestHost.WaitUntil(() => popup.IsOpen);
-            AppTestHost.OnMain(() =>
-            {
-                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
-                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Return").IsChecked = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
-            });
+            Bench.LastDayOnly(report, "settingsPopup", "Return");
             AppTestHost.WaitUntil(() => Lines(report).Contains("06:00\t  2.55"));
             Assert.Equal(new[] { "03/05/2024 to 03/05/2024", "Time    SupAir", "06:00\t  2.55", "18:45\t  2.49" },
                 Lines(report).Where(l => l != null && (l.Contains(" to ") || l.StartsWith("Time") || l.Contains(":") && l.Contains("\t"))).Select(l => l.Trim()));
@@ -136,17 +126,7 @@ namespace DravoVio.Jobs.Files.Tests
             Assert.Equal(new[] { "SupAir 04 01:00=2.48 04 02:15=2.52 04 13:30=2.61 05 06:00=2.55 05 18:45=2.49" }, Series(chart));
 
             // The settings: the last day only, and the return sensor only.
-            Bench.Tap(Bench.View<Image>(graph, "imgSettings"));
-            var popup = Bench.View<Syncfusion.XForms.PopupLayout.SfPopupLayout>(graph, "popupLayout");
-            AppTestHost.WaitUntil(() => popup.IsOpen);
-            AppTestHost.OnMain(() =>
-            {
-                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "switchViewAllData").IsToggled = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfSegmentedControl>().First().SelectedIndex = 0;
-                AppTestHost.Tree(popup.PopupView).OfType<Switch>().First(s => s.AutomationId == "SwitchAllSensors").IsToggled = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Syncfusion.XForms.Buttons.SfCheckBox>().First(c => c.Text == "Supply").IsChecked = false;
-                AppTestHost.Tree(popup.PopupView).OfType<Button>().First(b => b.Text == "ACCEPT").Command.Execute(null);
-            });
+            Bench.LastDayOnly(graph, "popupLayout", "Supply");
             AppTestHost.WaitUntil(() => Series(chart).Count == 1 && Series(chart)[0].StartsWith("RetAir"));
             Assert.Equal(new[] { "RetAir 05 06:00=3.10 05 18:45=2.98" }, Series(chart));
         }
