@@ -58,9 +58,9 @@ namespace DravoVio.View
 
         void UpdateConnectionStatus()
         {
-            // Only the Connecting and CheckingInternet states count as in progress; every other
-            // state clears the shared indicator.
-            if (CommonData.ConnState == ConnectionState.Connecting || CommonData.ConnState == ConnectionState.CheckingInternet)
+            // A connected unit, or one still connecting or checking the internet, keeps the shared
+            // indicator on; every other state clears it.
+            if (CommonData.ConnState == ConnectionState.Connected || CommonData.ConnState == ConnectionState.Connecting || CommonData.ConnState == ConnectionState.CheckingInternet)
             {
                 MainPage.UpdateConnectionStatus(true);
             }

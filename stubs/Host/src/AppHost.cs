@@ -393,10 +393,12 @@ namespace Host
                         }
                         return;
                     case XButton button:
-                        if (!string.IsNullOrEmpty(button.Text))
+                        // A button with no text shows by its image file, as a tapped image does.
+                        string caption = string.IsNullOrEmpty(button.Text) ? (button.ImageSource as FileImageSource)?.File : button.Text;
+                        if (!string.IsNullOrEmpty(caption))
                         {
-                            Line("[" + button.Text + "]" + (button.IsEnabled ? "" : " (disabled)"));
-                            taps.Add((button.Text, () => TapOn(button)));
+                            Line("[" + caption + "]" + (button.IsEnabled ? "" : " (disabled)"));
+                            taps.Add((caption, () => TapOn(button)));
                         }
                         return;
                     case Image image:
@@ -571,7 +573,8 @@ namespace Host
                     : e is XButton button ? (string.IsNullOrEmpty(button.Text) ? null : "[" + button.Text + "]")
                     : e is Entry entry ? entry.Text
                     : e is SfCheckBox check ? (check.IsChecked == true ? "[x]" : "[ ]") + check.Text
-                    : e is CheckBox box ? (box.IsChecked ? "[x]" : "[ ]") : null;
+                    : e is CheckBox box ? (box.IsChecked ? "[x]" : "[ ]")
+                    : e is SfComboBox combo ? (combo.SelectedItem != null ? Shown(combo.SelectedItem, combo.DisplayMemberPath) : combo.Text) : null;
                 if (!string.IsNullOrWhiteSpace(own))
                     yield return Norm2(own);
                 foreach (var child in ((IElementController)e).LogicalChildren.ToList())

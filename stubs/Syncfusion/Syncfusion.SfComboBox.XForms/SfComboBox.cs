@@ -38,8 +38,12 @@ namespace Syncfusion.XForms.ComboBox
 
         private void OnSelectedItemChanged()
         {
-            SelectedValue = Member(SelectedItem, SelectedValuePath);
-            Text = Member(SelectedItem, DisplayMemberPath)?.ToString();
+            // A selection cleared (as when a row's binding context goes away) leaves the value and text bound to the row as they are.
+            if (SelectedItem != null)
+            {
+                SelectedValue = Member(SelectedItem, SelectedValuePath);
+                Text = Member(SelectedItem, DisplayMemberPath)?.ToString();
+            }
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
 

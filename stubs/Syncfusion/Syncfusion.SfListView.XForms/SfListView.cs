@@ -69,6 +69,8 @@ namespace Syncfusion.ListView.XForms
 
         private readonly List<object> selectionShown = new List<object>();
         private bool syncingSelection;
+        // Set while a touch (tap, hold, swipe) is handled: only then are selection changes raised, as on the device.
+        private bool touched;
         private View swipeView;
 
         public SfListView()
@@ -127,7 +129,7 @@ namespace Syncfusion.ListView.XForms
         }
 
         /// <summary>A tap on an item: ItemTapped, then selection by SelectionMode.</summary>
-        public void TapItem(object item)
+        public void TapItem(object item) => Touch(() =>
         {
             ItemTapped?.Invoke(this, new ItemTappedEventArgs { ItemData = item, ItemType = ItemType.Record });
             bool selected = SelectedItems.Contains(item);
@@ -146,12 +148,12 @@ namespace Syncfusion.ListView.XForms
                         SelectedItems.Add(item);
                     break;
             }
-        }
+        });
 
-        public void HoldItem(object item) => ItemHolding?.Invoke(this, new ItemHoldingEventArgs { ItemData = item });
+        public void HoldItem(object item) => Touch(() => ItemHolding?.Invoke(this, new ItemHoldingEventArgs { ItemData = item }));
 
         /// <summary>A swipe on an item: opens the swipe template on the side it uncovers (LeftSwipeTemplate for a swipe to the right).</summary>
-        public void SwipeItem(object item, SwipeDirection direction)
+        public void SwipeItem(object item, SwipeDirection direction) => Touch(() =>
         {
             if (!AllowSwiping)
                 return;
@@ -166,6 +168,14 @@ namespace Syncfusion.ListView.XForms
                 Children.Insert(Children.IndexOf(itemView) + 1, swipeView);
             }
             SwipeEnded?.Invoke(this, new SwipeEndedEventArgs { ItemData = item });
+        });
+
+        private void Touch(Action handle)
+        {
+            bool outer = !touched;
+            touched = true;
+            try { handle(); }
+            finally { if (outer) touched = false; }
         }
 
         private View CreateView(DataTemplate template, object item)
@@ -193,7 +203,7 @@ namespace Syncfusion.ListView.XForms
             OnSelectedItemsChanged();
         }
 
-        // Raises SelectionChanged with what was added and removed since the last change, and keeps SelectedItem in step.
+        // Raises SelectionChanged (on a touch only) with what was added and removed since the last change, and keeps SelectedItem in step.
         private void OnSelectedItemsChanged()
         {
             if (syncingSelection)
@@ -208,7 +218,8 @@ namespace Syncfusion.ListView.XForms
             if (SelectedItem == null || !SelectedItems.Contains(SelectedItem))
                 SelectedItem = SelectedItems.LastOrDefault();
             syncingSelection = false;
-            SelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs { AddedItems = added, RemovedItems = removed });
+            if (touched)
+                SelectionChanged?.Invoke(this, new ItemSelectionChangedEventArgs { AddedItems = added, RemovedItems = removed });
         }
     }
 }
