@@ -6,6 +6,7 @@ using ControllerStub;
 using DravoVio.CommEngine;
 using DravoVio.Common;
 using DravoVio.CommonInterfaces;
+using DravoVio.Tests;
 using DravoVio.DomainObjects;
 using DravoVio.Droid.InterfaceImplementations;
 using Xamarin.Forms;
@@ -115,13 +116,4 @@ namespace DravoVio.Jobs.Controller.Tests
         }
     }
 
-    class NullLogger : ILogger
-    {
-        public Task Debug(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Error(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Fatal(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Info(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Trace(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Warn(string text, string callerFilePath = "") => Task.CompletedTask;
-    }
 }

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using DravoVio.Common;
 using DravoVio.Common.ReportClass;
 using DravoVio.CommonInterfaces;
+using DravoVio.Tests;
 using Xamarin.Forms;
 
 namespace DravoVio.ViewModels.Tests
@@ -27,15 +28,6 @@ namespace DravoVio.ViewModels.Tests
         public static void Init() { }
     }
 
-    internal class NullLogger : ILogger
-    {
-        public Task Debug(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Error(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Fatal(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Info(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Trace(string text, string callerFilePath = "") => Task.CompletedTask;
-        public Task Warn(string text, string callerFilePath = "") => Task.CompletedTask;
-    }
 
     internal class MessageBoxes : IMessageBoxService
     {
