@@ -48,10 +48,10 @@ namespace DravoVio.View
             UpdateConnectionStatus();
         }
 
-        private void RefreshItem_Clicked(object sender, EventArgs e)
+        private async void RefreshItem_Clicked(object sender, EventArgs e)
         {
             MessageLogger.LogMessage("ISO_Trip_RefreshItem_Clicked");
-            _isoTripHeaderViewModel.ISOTripHeaderViewWindowRefresh();
+            await _isoTripHeaderViewModel.ISOTripHeaderViewWindowRefresh();
             UpdateConnectionStatus();
 
         }
