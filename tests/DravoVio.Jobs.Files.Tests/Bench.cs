@@ -22,6 +22,9 @@ namespace DravoVio.Jobs.Files.Tests
         /// <summary>The name a downloaded copy of the sample file gets (container ID and time, as the app names it).</summary>
         public const string File1 = "MSKU7012345_20240306101500.dcx";
 
+        /// <summary>A second file name, of another container, that the list tests place beside the first.</summary>
+        public const string File2 = "ABCU1234567_20240201093000.dcx";
+
         public static readonly string Sample = Path.Combine(AppContext.BaseDirectory, "sample.dcx");
 
         public static string Folder => Path.Combine(DeviceRoot.ExternalStorage, "Download", "DataLINE");

@@ -15,8 +15,6 @@ namespace DravoVio.Jobs.Files.Tests
     /// <summary>T16, T21 and T22 (../PLAN.md §5): the tablet Data Manager's list, its sorting, multi-select, share and delete.</summary>
     public class DataManagerJobTests
     {
-        const string File2 = "ABCU1234567_20240201093000.dcx";
-
         static DataManagerFileInfo Stored(string container, string name, int month, int day) => new DataManagerFileInfo
         {
             ContainerId = container, FileName = name, FilePath = Bench.Folder, DCSerial = "DC482913",
@@ -26,8 +24,8 @@ namespace DravoVio.Jobs.Files.Tests
         /// <summary>Two downloaded files in the stored list, as the download left them, and a third file only in the folder, whose header does not parse.</summary>
         static SfListView OpenList(out DCXManagerViewModel model)
         {
-            Bench.Start("tablet", (Bench.File1, null), (File2, null), ("BROKEN.dcx", new byte[] { 1, 2, 3 }));
-            new DataManagerStorageHelper().SaveFileList(new List<DataManagerFileInfo> { Stored("MSKU7012345", Bench.File1, 3, 6), Stored("ABCU1234567", File2, 2, 3) }).Wait();
+            Bench.Start("tablet", (Bench.File1, null), (Bench.File2, null), ("BROKEN.dcx", new byte[] { 1, 2, 3 }));
+            new DataManagerStorageHelper().SaveFileList(new List<DataManagerFileInfo> { Stored("MSKU7012345", Bench.File1, 3, 6), Stored("ABCU1234567", Bench.File2, 2, 3) }).Wait();
             var page = AppTestHost.Open<DCXManager>("Data Manager");
             var list = Bench.View<SfListView>(page, "listView");
             AppTestHost.WaitUntil(() => list.DataSource.DisplayItems.Count == 3);
@@ -44,28 +42,28 @@ namespace DravoVio.Jobs.Files.Tests
             // The folder's files, in the stored order; the file that was never parsed shows no header values.
             Assert.Equal(new[] { "Container Id | Date | First Record | Last Record | File Name",
                 "MSKU7012345 | 03/06/2024 | 03/04/2024 | 03/05/2024 | " + Bench.File1,
-                "ABCU1234567 | 02/03/2024 | 02/01/2024 | 02/02/2024 | " + File2,
+                "ABCU1234567 | 02/03/2024 | 02/01/2024 | 02/02/2024 | " + Bench.File2,
                 " | ---------- | ---------- | ---------- | BROKEN.dcx" }, Bench.Rows(list));
 
             // Each column's header sorts by it, the direction turning at each tap.
             var page = AppTestHost.Shown<DCXManager>();
             Bench.TapText(page, "Container Id");
-            Assert.Equal(new[] { Bench.File1, File2, "BROKEN.dcx" }, Names(list));
+            Assert.Equal(new[] { Bench.File1, Bench.File2, "BROKEN.dcx" }, Names(list));
             Bench.TapText(page, "Date");
-            Assert.Equal(new[] { "BROKEN.dcx", File2, Bench.File1 }, Names(list));
+            Assert.Equal(new[] { "BROKEN.dcx", Bench.File2, Bench.File1 }, Names(list));
             Bench.TapText(page, "First Record");
-            Assert.Equal(new[] { Bench.File1, File2, "BROKEN.dcx" }, Names(list));
+            Assert.Equal(new[] { Bench.File1, Bench.File2, "BROKEN.dcx" }, Names(list));
             Bench.TapText(page, "Last Record");
-            Assert.Equal(new[] { "BROKEN.dcx", File2, Bench.File1 }, Names(list));
+            Assert.Equal(new[] { "BROKEN.dcx", Bench.File2, Bench.File1 }, Names(list));
             Bench.TapText(page, "File Name");
-            Assert.Equal(new[] { Bench.File1, "BROKEN.dcx", File2 }, Names(list));
+            Assert.Equal(new[] { Bench.File1, "BROKEN.dcx", Bench.File2 }, Names(list));
 
             // A long press turns on multi-select: taps then mark several files, and only delete and share stay on.
             AppTestHost.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
             Assert.Equal(SelectionMode.Multiple, AppTestHost.OnMain(() => list.SelectionMode));
             AppTestHost.OnMain(() => list.TapItem(list.DataSource.DisplayItems[0]));
             AppTestHost.OnMain(() => list.TapItem(list.DataSource.DisplayItems[2]));
-            Assert.Equal(new[] { Bench.File1, File2 }, model.DataManagerFileInfoList.Where(f => f.Selected).Select(f => f.FileName));
+            Assert.Equal(new[] { Bench.File1, Bench.File2 }, model.DataManagerFileInfoList.Where(f => f.Selected).Select(f => f.FileName));
             Assert.True(model.DeleteButtonEnable && model.ShareButtonEnable);
             Assert.False(model.DetailsButtonEnable || model.ViewDataButtonEnable);
             // Another long press turns it off again.
@@ -108,7 +106,7 @@ namespace DravoVio.Jobs.Files.Tests
             int sent = Xamarin.Essentials.HostOutbox.Items.Count;
             Bench.Tap(Bench.View<Image>(AppTestHost.Shown<DCXManager>(), "DM_ShareActive"));
             var mail = AppTestHost.WaitFor(() => Xamarin.Essentials.HostOutbox.Items.Skip(sent).FirstOrDefault());
-            Assert.Equal($"E-mail \"DCXFiles\" with {Path.Combine(Bench.Folder, Bench.File1)}, {Path.Combine(Bench.Folder, File2)}", mail);
+            Assert.Equal($"E-mail \"DCXFiles\" with {Path.Combine(Bench.Folder, Bench.File1)}, {Path.Combine(Bench.Folder, Bench.File2)}", mail);
         }
     }
 }

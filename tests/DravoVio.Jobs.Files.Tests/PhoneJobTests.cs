@@ -16,8 +16,6 @@ namespace DravoVio.Jobs.Files.Tests
     /// <summary>P10 to P15 (../PLAN.md §5): the phone's Data Manager and its report pages.</summary>
     public class PhoneJobTests
     {
-        const string File2 = "ABCU1234567_20240201093000.dcx";
-
         static Phone_DCXManager Open(params (string, byte[])[] files)
         {
             Bench.Start("phone", files);
@@ -33,13 +31,13 @@ namespace DravoVio.Jobs.Files.Tests
         [Fact]
         public void PhoneListsSortsSharesAndDeletesTheMarkedFiles()
         {
-            var page = Open((Bench.File1, null), (File2, null));
+            var page = Open((Bench.File1, null), (Bench.File2, null));
             var list = List(page);
-            Assert.Equal(new[] { "File Name | Date", Bench.File1 + " | ----------", File2 + " | ----------" }.OrderBy(r => r), Bench.Rows(list).OrderBy(r => r));
+            Assert.Equal(new[] { "File Name | Date", Bench.File1 + " | ----------", Bench.File2 + " | ----------" }.OrderBy(r => r), Bench.Rows(list).OrderBy(r => r));
             Bench.TapText(page, "File Name");
-            Assert.Equal(new[] { Bench.File1, File2 }, Names(list));
+            Assert.Equal(new[] { Bench.File1, Bench.File2 }, Names(list));
             Bench.TapText(page, "File Name");
-            Assert.Equal(new[] { File2, Bench.File1 }, Names(list));
+            Assert.Equal(new[] { Bench.File2, Bench.File1 }, Names(list));
 
             // A long press turns on multi-select; share mails the marked files, delete removes them after the confirmation.
             AppTestHost.OnMain(() => list.HoldItem(list.DataSource.DisplayItems[0]));
@@ -55,8 +53,8 @@ namespace DravoVio.Jobs.Files.Tests
             Bench.Tap(Bench.View<Image>(page, "DM_DeleteActive"));
             AppTestHost.Answer("delete", "Yes");
             AppTestHost.WaitUntil(() => Names(list).Length == 1);
-            Assert.Equal(new[] { File2 }, Names(list));
-            Assert.Equal(new[] { File2 }, Directory.GetFiles(Bench.Folder).Select(Path.GetFileName));
+            Assert.Equal(new[] { Bench.File2 }, Names(list));
+            Assert.Equal(new[] { Bench.File2 }, Directory.GetFiles(Bench.Folder).Select(Path.GetFileName));
         }
 
         static List<string> Lines(TextViewReportPhone report) => AppTestHost.OnMain(() =>
