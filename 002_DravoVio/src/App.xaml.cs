@@ -48,6 +48,7 @@ namespace DravoVio
                 messageBoxService = DependencyService.Get<IMessageBoxService>();
                 appVersion = DependencyService.Get<IAppVersion>();
                 _locationService = DependencyService.Get<ILocationService>();
+                _scanService = DependencyService.Get<IScanWifi>();
                 DataPlugin.ConfigData.Instance.InitializeConfiguration();
                 // OnSleep removes this handler and OnResume adds it back, so connectivity events
                 // are not handled while the app is asleep.
@@ -113,8 +114,7 @@ namespace DravoVio
                 }
                 Tuple<bool, string, IconType> result = null;
                 // Strips quotes and upper-cases, for example "\"ctrl01\"" becomes "CTRL01".
-                // UserName is compared unchanged below, so it matches only if stored in upper
-                // case.
+                // UserName is compared below in upper case as well.
                 ssid = ssid.Replace("\"", string.Empty).Trim().ToUpper();
                 // Android reports this text when the SSID cannot be read. Clearing it lets the
                 // connect below run without an SSID match.
@@ -124,7 +124,7 @@ namespace DravoVio
                 }
                 // Already connected on this controller's network, so the connected state is
                 // announced again without reconnecting.
-                if (ApplicationOptions.IsConnectedToController && ssid == ApplicationOptions.UserName)
+                if (ApplicationOptions.IsConnectedToController && ssid == ApplicationOptions.UserName.ToUpper())
                 {
                     MessagingCenter.Send<App, string>(this, "Connection", "TRUE");
                     DravoVio.MainPage.UpdateConnectionStatus(true);
@@ -134,7 +134,7 @@ namespace DravoVio
                 // UserName. Otherwise result stays null and the status is set to disconnected.
                 if(!string.IsNullOrWhiteSpace(ApplicationOptions.Password))
                 {
-                    if(string.IsNullOrWhiteSpace(ssid) || ssid==ApplicationOptions.UserName)
+                    if(string.IsNullOrWhiteSpace(ssid) || ssid==ApplicationOptions.UserName.ToUpper())
                         result = await ControllerManager.Instance.ConnectToController(ApplicationOptions.UserName, ApplicationOptions.Password);
                 }
                 if(result==null || result?.Item1==false)
@@ -383,7 +383,7 @@ namespace DravoVio
         #endregion
         #region Connection Handler
         /// <summary>
-        /// Skipped while a connect is running or before Initialize has set _scanService.
+        /// Skipped while a connect is running or when no _scanService is available.
         /// </summary>
         async private void HandleConnectionStatus()
         {
