@@ -237,7 +237,12 @@ namespace DravoVio
             }
 
             // If page creation threw, or no branch matched the target type, page is still null
-            // here and the next line throws outside the try.
+            // here and the current detail is kept.
+            if (page == null)
+            {
+                MasterPage.ListView.SelectedItem = null;
+                return;
+            }
             if (item.Title == "Home")
                 page.Title = "DataLINE Connect™";
             else
