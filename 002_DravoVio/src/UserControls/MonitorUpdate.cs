@@ -61,7 +61,7 @@ namespace DravoVio.UserControls
             BindableProperty.Create("UpdatedValue",
                 typeof(int),
                 typeof(MonitorUpdate),
-                10,BindingMode.OneWay);
+                10,BindingMode.TwoWay);
 
         //Buttons commands
         public static readonly BindableProperty PlayButtonCommandProperty =
@@ -120,13 +120,12 @@ BindableProperty.Create("PauseButtonCommand",
                     try
                     {
                         NumberControlResponse numberControlRespose = await ShowNumberControl();
-                        await Navigation.PushAsync(numberControl);
                         // The counter is only written when OK was pressed and the value actually
                         // differs, so Cancel leaves it untouched.
                         if (numberControlRespose.IsOkClicked && (UpdatedValue != numberControlRespose.Value))
                         {
-                            // Writing from inside the control replaces any value the host set,
-                            // because the property binds OneWay from the host.
+                            // Writing from inside the control passes the value back to the host,
+                            // because the property binds TwoWay by default.
                             UpdatedValue = Convert.ToInt32(numberControlRespose.Value);
                         }
                     }
@@ -159,7 +158,7 @@ BindableProperty.Create("PauseButtonCommand",
             // the same value.
             numberControlViewModel.ControlValue = this.UpdatedValue.ToString();
             await Navigation.PushModalAsync(numberControl);
-            return taskStatus.Task.Result;
+            return await taskStatus.Task;
         }
     }
 }
