@@ -15,12 +15,34 @@ namespace DravoVio.UserControls
         public StatusUserControl()
         {
             InitializeComponent();
-            // Handlers hook static CommonData events and are never unhooked, so each instance
-            // stays referenced by CommonData for as long as it lives.
-            CommonData.ControllerConnectionStateChanged += CommonData_ControllerConnectionStateChanged;
-            CommonData.CommunicationMessageChanged += CommonData_CommunicationMessageChanged;
+            // Handlers hook static CommonData events through a weak reference, so CommonData does not
+            // keep the instance alive; each handler unhooks itself once the instance has been collected.
+            var self = new WeakReference<StatusUserControl>(this);
+            void OnConnectionStateChanged(object sender, ControllerConnectionStateEventArgs e)
+            {
+                if (self.TryGetTarget(out var target))
+                    target.CommonData_ControllerConnectionStateChanged(sender, e);
+                else
+                    CommonData.ControllerConnectionStateChanged -= OnConnectionStateChanged;
+            }
+            void OnCommunicationMessageChanged(object sender, Common.CommunicationMessageChangeEventArgs e)
+            {
+                if (self.TryGetTarget(out var target))
+                    target.CommonData_CommunicationMessageChanged(sender, e);
+                else
+                    CommonData.CommunicationMessageChanged -= OnCommunicationMessageChanged;
+            }
+            void OnSofwareVersionChanged(object sender, Common.ControllerSofwareVersionChangeEventArgs e)
+            {
+                if (self.TryGetTarget(out var target))
+                    target.CommonData_ControllerSofwareVersionChanged(sender, e);
+                else
+                    CommonData.ControllerSofwareVersionChanged -= OnSofwareVersionChanged;
+            }
+            CommonData.ControllerConnectionStateChanged += OnConnectionStateChanged;
+            CommonData.CommunicationMessageChanged += OnCommunicationMessageChanged;
 
-            CommonData.ControllerSofwareVersionChanged += CommonData_ControllerSofwareVersionChanged;
+            CommonData.ControllerSofwareVersionChanged += OnSofwareVersionChanged;
         }
 
         public string ContSoftwareRevision
