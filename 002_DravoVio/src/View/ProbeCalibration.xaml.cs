@@ -41,7 +41,11 @@ namespace DravoVio.View
         /// <param name="args">Arguments.</param>
         void OnAppearing(object sender, EventArgs args)
         {
-            base.OnAppearing();
+            // Drop this page's registrations so the full appear path below adds them once again.
+            App app = Xamarin.Forms.Application.Current as App;
+            app.OnSleepHandler = (EventHandler)System.Delegate.Remove(app.OnSleepHandler, new EventHandler(OnDisappearing));
+            app.OnResumeHandler = (EventHandler)System.Delegate.Remove(app.OnResumeHandler, new EventHandler(OnAppearing));
+            OnAppearing();
         }
 
         /// <summary>
@@ -51,7 +55,8 @@ namespace DravoVio.View
         /// <param name="args">Arguments.</param>
         void OnDisappearing(object sender, EventArgs args)
         {
-            base.OnDisappearing();
+            // The app handlers stay registered so resume can reload the page.
+            probeCalibrationViewModel.OnPageDisappear();
         }
         /// <summary>
         /// OnAppearing this instance.
@@ -63,7 +68,7 @@ namespace DravoVio.View
             // runs the same teardown as leaving the page, and returning runs the same load again.
             App tempvar = Xamarin.Forms.Application.Current as App;
             // Delegate.Combine appends; each appearance adds one more entry, and only the matching
-            // Remove in OnDisappearing keeps the list from growing.
+            // Remove in OnDisappearing, or in the resume overload above, keeps the list from growing.
             tempvar.OnSleepHandler = (EventHandler)System.Delegate.Combine(tempvar.OnSleepHandler, new EventHandler(OnDisappearing));
 
             App tempvar2 = Xamarin.Forms.Application.Current as App;
@@ -89,8 +94,8 @@ namespace DravoVio.View
         }
 
         /// <summary>
-        /// Any exception from GetCalibData is swallowed, and then the busy indicator stays shown
-        /// and the page stays disabled, because the reset lines are skipped.
+        /// Any exception from GetCalibData is swallowed; the busy indicator is hidden
+        /// and the page is enabled again.
         /// </summary>
         private async void RefreshItem_Clicked(object sender, EventArgs e)
         {
@@ -108,6 +113,8 @@ namespace DravoVio.View
             }
             catch (Exception)
             {
+                probeCalibrationViewModel.ShowBusyIndicator = false;
+                probeCalibrationViewModel.EnablePage = true;
             }
         }
 
