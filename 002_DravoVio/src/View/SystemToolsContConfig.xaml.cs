@@ -78,15 +78,16 @@ namespace DravoVio.View
 				if (row != null)
 				{
 					viewModel.ShowBusyIndicator = true;
-					// If the call throws, the catch skips the reset below and the busy indicator
-					// stays visible.
+					// If the call throws, the catch below hides the busy indicator.
 					await viewModel
 						.ConfigModelDoubleTapped(row);
 					viewModel.ShowBusyIndicator = false;
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				viewModel.ShowBusyIndicator = false;
+				LogHelper.WriteLog(LogType.Crash, ex.ToString());
 			}
 		}
 
