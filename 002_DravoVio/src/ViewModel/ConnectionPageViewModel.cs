@@ -321,8 +321,9 @@ namespace DravoVio.ViewModel
                 wifiInstance = DependencyService.Get<IScanWifi>();
                 wifiInstance.Changed += WifiInstance_Changed;
                 WifiNetworks = await wifiInstance.ScanWifiNetworks();
-                // Each scan creates a new 10-second timer without stopping the previous one, so
-                // only the most recent timer is reachable through _refreshTimer.
+                // Each scan stops the previous timer and creates a new 10-second one, so only
+                // the most recent timer runs and is reachable through _refreshTimer.
+                _refreshTimer?.Stop();
                 _refreshTimer = new TimerWrapper(10000, new Action(_refreshTimer_Tick));
                 _refreshTimer.Start();
             }
@@ -354,11 +355,21 @@ namespace DravoVio.ViewModel
 
         private async void _refreshTimer_Tick()
         {
-            IsLoading = true;
-            // The scan result is not used here; new results are expected to arrive through the
-            // Changed event.
-            await wifiInstance.ScanWifiNetworks();
-            IsLoading = false;
+            try
+            {
+                IsLoading = true;
+                // The scan result is not used here; new results are expected to arrive through the
+                // Changed event.
+                await wifiInstance.ScanWifiNetworks();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(LogType.Error, ex.Message);
+            }
+            finally
+            {
+                IsLoading = false;
+            }
         }
         #endregion
     }
