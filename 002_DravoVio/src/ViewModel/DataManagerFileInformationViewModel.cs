@@ -278,10 +278,11 @@ namespace DravoVio.ViewModel
             {
                 MessageLogger.LogMessage(exception.ToString());
             }
-            // Search and sort need at least two entries. Only these two button states are set
-            // here, and the selection-based buttons keep their previous values.
+            // Search and sort need at least two entries. The selection-based buttons are
+            // refreshed as well, since the reload clears every selection.
             this.SearchButtonEnable = this.DataManagerFileInfoList.Count() > 1;
             this.CustomSortButtonEnable = SearchButtonEnable;
+            PopulateButtons();
             return false;
         }
 
