@@ -1,6 +1,7 @@
 using DravoVio.Common;
 using DravoVio.Utilities;
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Input;
 
@@ -153,15 +154,15 @@ namespace DravoVio.ViewModel
                     }
                     else
                     {
-                        // Throws when the entry is still null, since the first branch only handles
+                        // A null entry becomes just the sign, since the first branch only handles
                         // a non-null value.
-                        ControlValue = ControlValue.Insert(0, "-");
+                        ControlValue = "-" + ControlValue;
                     }
                     break;
                 case "OK":
-                    // Parses without a culture, so the entry is read with the device's decimal
+                    // Parses with the invariant culture, so the keypad point is the decimal
                     // separator; OK is enabled only after a successful TryParse within range.
-                    TskCompletionSource.SetResult(new NumberControlResponse { IsOkClicked = true, Value = float.Parse(ControlValue) });
+                    TskCompletionSource.SetResult(new NumberControlResponse { IsOkClicked = true, Value = float.Parse(ControlValue, NumberStyles.Float, CultureInfo.InvariantCulture) });
                     return;
                 case "Cancel":
                     TskCompletionSource.SetResult(new NumberControlResponse { IsOkClicked = false, Value = null });
@@ -177,7 +178,7 @@ namespace DravoVio.ViewModel
                 }
             }
 
-            if (!String.IsNullOrEmpty(ControlValue) && (float.TryParse(ControlValue, out float modeAbsolute)))
+            if (!String.IsNullOrEmpty(ControlValue) && (float.TryParse(ControlValue, NumberStyles.Float, CultureInfo.InvariantCulture, out float modeAbsolute)))
             {
                 // Both bounds are inclusive, so exactly -30 or 30 enables OK.
                 if (modeAbsolute >= _minValue && modeAbsolute <= _maxValue)
