@@ -28,8 +28,8 @@ namespace DravoVio.ViewModel
                     return TextBlockDataTemplate;
                 }
             }
-            // Items that are not parameters fall back to the base selection.
-            return base.SelectTemplate(item, container);
+            // Items that are not parameters get a text block.
+            return TextBlockDataTemplate;
         }
     }
 }
