@@ -198,7 +198,7 @@ namespace DravoVio.ViewModel
         }
 
         /// <summary>
-        /// Every assignment, including false, runs InitializeDemoMode.
+        /// Only an assignment of true runs InitializeDemoMode.
         /// </summary>
         bool _isDemoMode;
         public bool IsDemoMode
@@ -207,7 +207,10 @@ namespace DravoVio.ViewModel
             set
             {
                 _isDemoMode = value;
-                InitializeDemoMode();
+                if (_isDemoMode)
+                {
+                    InitializeDemoMode();
+                }
                 this.NotifyPropertyChanged("IsDemoMode");
             }
         }
@@ -767,9 +770,13 @@ namespace DravoVio.ViewModel
             try
             {
                 // The list is cleared first so stale entries disappear during the scan. The result
-                // then replaces the collection instance.
+                // then replaces the collection instance when it is not null.
                 WifiNetworks.Clear();                
-                WifiNetworks = await ScanWifiAsync();
+                var networks = await ScanWifiAsync();
+                if (networks != null)
+                {
+                    WifiNetworks = networks;
+                }
                 ShowWifiImgBasedOnSignalStrength();
             }
             catch (Exception ex)
@@ -1013,8 +1020,10 @@ namespace DravoVio.ViewModel
                             this._refreshTimer?.Start();
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        LogHelper.WriteLog(LogType.Error, ex.Message);
+                        IsLoading = false;
                     }
                 }
             }
@@ -1071,9 +1080,19 @@ namespace DravoVio.ViewModel
             {
                 if (this.wifiSwitchOnOff == true)
                 {
-                    IsLoading = true;
-                    await wifiInstance.ScanWifiNetworks();
-                    IsLoading = false;
+                    try
+                    {
+                        IsLoading = true;
+                        await wifiInstance.ScanWifiNetworks();
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog(LogType.Error, ex.Message);
+                    }
+                    finally
+                    {
+                        IsLoading = false;
+                    }
                 }
                 else
                 {
@@ -1095,21 +1114,28 @@ namespace DravoVio.ViewModel
                     wifiNetworks?.Clear();
                     Device.BeginInvokeOnMainThread(async () =>
                     {
-                        var networks = await restServiceInstance.GetWifiScanList();
-                        foreach (WifiAccessInformation item in networks)
+                        try
                         {
-                            wifiNetworks.Add(new WiFiModel()
+                            var networks = await restServiceInstance.GetWifiScanList();
+                            foreach (WifiAccessInformation item in networks)
                             {
-                                SignalStrength = item.SingalStrength,
-                                Ssid = item.Ssid,
-                                Capabilities = item.Flag
-                            });
-                        }
+                                wifiNetworks.Add(new WiFiModel()
+                                {
+                                    SignalStrength = item.SingalStrength,
+                                    Ssid = item.Ssid,
+                                    Capabilities = item.Flag
+                                });
+                            }
 
-                        ShowWifiImgBasedOnSignalStrength();
-                        if (this.WifiNetworks.Count > 0)
+                            ShowWifiImgBasedOnSignalStrength();
+                            if (this.WifiNetworks.Count > 0)
+                            {
+                                IsAPListVisible = true;
+                            }
+                        }
+                        catch (Exception ex)
                         {
-                            IsAPListVisible = true;
+                            LogHelper.WriteLog(LogType.Error, ex.Message);
                         }
                     });
                     IsLoading = false;
