@@ -1233,9 +1233,8 @@ namespace DravoVio.ViewModel
             controlMode = _containerInfo?.ControlMode;
             SetControlModeImageSource();
             // "In Range" is not shown while idle, because the idle mode icon already uses the
-            // in-range image. The call throws on a null control mode; the outer try in LoadData
-            // catches and logs it.
-            if (_containerInfo.IsInRange && controlMode.ToUpperInvariant() != "IDLE")
+            // in-range image. A null control mode is treated as not idle.
+            if (_containerInfo.IsInRange && controlMode?.ToUpperInvariant() != "IDLE")
             {
                 ControlModeInRangeImageSource = "icon_idle_in_range_64.png";
                 ControlModeInRange = "In Range";
