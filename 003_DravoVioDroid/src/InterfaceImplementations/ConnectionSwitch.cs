@@ -12,6 +12,7 @@ namespace DravoVio.Droid.InterfaceImplementations
     {
         public static Context _context = global::Android.App.Application.Context;
         public ConnectivityManager connectivityManager;
+        private static ConnectivityManager.NetworkCallback _activeCallback;
 
         public ConnectionSwitch()
         { }
@@ -25,7 +26,10 @@ namespace DravoVio.Droid.InterfaceImplementations
             ConnectivityManager connection_manager = (ConnectivityManager)_context.GetSystemService(Context.ConnectivityService);
             NetworkRequest.Builder request = new NetworkRequest.Builder();
             request.AddTransportType(TransportType.Wifi);
-            connection_manager.RegisterNetworkCallback(request.Build(), new CustomNetworkAvailableCallBack());
+            if (_activeCallback != null)
+                connection_manager.UnregisterNetworkCallback(_activeCallback);
+            _activeCallback = new CustomNetworkAvailableCallBack();
+            connection_manager.RegisterNetworkCallback(request.Build(), _activeCallback);
         }
 
         public void ForceCellularOverWifi()
@@ -39,7 +43,10 @@ namespace DravoVio.Droid.InterfaceImplementations
             NetworkRequest.Builder request = new NetworkRequest.Builder();
             request.AddTransportType(TransportType.Cellular);
             request.AddCapability(NetCapability.Internet);
-            connection_manager.RegisterNetworkCallback(request.Build(), new CustomNetworkAvailableCallBack());
+            if (_activeCallback != null)
+                connection_manager.UnregisterNetworkCallback(_activeCallback);
+            _activeCallback = new CustomNetworkAvailableCallBack();
+            connection_manager.RegisterNetworkCallback(request.Build(), _activeCallback);
         }
     }
 

@@ -136,6 +136,12 @@ namespace Android.Net
                 MainLoop.Post(() => networkCallback.OnAvailable(new Network(joined)));
         }
 
+        public void UnregisterNetworkCallback(NetworkCallback networkCallback)
+        {
+            lock (callbacks)
+                callbacks.RemoveAll(c => c.callback == networkCallback);
+        }
+
         public void RequestNetwork(NetworkRequest request, NetworkCallback networkCallback)
         {
             if (request.Specifier is WifiNetworkSpecifier wifi)
