@@ -198,9 +198,9 @@ namespace DravoVio.Droid.InterfaceImplementations
 						wifi.SetWifiEnabled(true);
 					}
 
-					// Every configured network is removed before the new one is added. This means
+					// Any configured network with the same SSID is removed before the new one is added. This means
 					// the lookup below only finds a match if a removal failed.
-					foreach (WifiConfiguration item in wifi.ConfiguredNetworks)
+					foreach (WifiConfiguration item in wifi.ConfiguredNetworks.Where(cn => cn.Ssid == wifiConfig.Ssid).ToList())
 					{
 						wifi.RemoveNetwork(item.NetworkId);
 					}
