@@ -12,6 +12,7 @@ using DravoVio.ReportingEngine;
 using DravoVio.Utilities;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -476,15 +477,15 @@ namespace DravoVio.Droid.InterfaceImplementations
 
                 XmlElement usda1 = xmlDoc.CreateElement("usda1");
                 // Correction factors are written with one decimal and data values with two.
-                // Formatting uses the current culture, while the schema's xs:decimal accepts only
+                // Formatting uses the invariant culture, because the schema's xs:decimal accepts only
                 // a period as the separator.
-                usda1.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.0}", generateReportRequest.ReportHeaderFooterInfo.USDA1Reading)));
+                usda1.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.0}", generateReportRequest.ReportHeaderFooterInfo.USDA1Reading)));
 
                 XmlElement usda2 = xmlDoc.CreateElement("usda2");
-                usda2.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.0}", generateReportRequest.ReportHeaderFooterInfo.USDA2Reading)));
+                usda2.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.0}", generateReportRequest.ReportHeaderFooterInfo.USDA2Reading)));
 
                 XmlElement usda3 = xmlDoc.CreateElement("usda3");
-                usda3.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.0}", generateReportRequest.ReportHeaderFooterInfo.USDA3Reading)));
+                usda3.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.0}", generateReportRequest.ReportHeaderFooterInfo.USDA3Reading)));
 
                 correctionFactInCelsius.AppendChild(usda1);
                 correctionFactInCelsius.AppendChild(usda2);
@@ -584,26 +585,26 @@ namespace DravoVio.Droid.InterfaceImplementations
                                                     timeElement.AppendChild(xmlDoc.CreateTextNode(logEvent.TimeStamp.ToString("HH:mm:ss")));
 
                                                     XmlElement setpElement = xmlDoc.CreateElement("setp");
-                                                    setpElement.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.00}", setpointToWrite)));
+                                                    setpElement.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", setpointToWrite)));
 
                                                     XmlElement supElement = xmlDoc.CreateElement("sup");
                                                     sensor200.SensorValue = SetSensorValueIfOutOfRange(sensor200.SensorValue);
-                                                    supElement.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.00}", sensor200.SensorValue)));
+                                                    supElement.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", sensor200.SensorValue)));
 
                                                     XmlElement retElement = xmlDoc.CreateElement("ret");
                                                     sensor201.SensorValue = SetSensorValueIfOutOfRange(sensor201.SensorValue);
-                                                    retElement.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.00}", sensor201.SensorValue)));
+                                                    retElement.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", sensor201.SensorValue)));
 
                                                     XmlElement usdaElement = xmlDoc.CreateElement("usda");
                                                     XmlElement s1Element = xmlDoc.CreateElement("s1");
                                                     sensor202.SensorValue = SetSensorValueIfOutOfRange(sensor202.SensorValue);
-                                                    s1Element.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.00}", sensor202.SensorValue)));
+                                                    s1Element.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", sensor202.SensorValue)));
                                                     XmlElement s2Element = xmlDoc.CreateElement("s2");
                                                     sensor203.SensorValue = SetSensorValueIfOutOfRange(sensor203.SensorValue);
-                                                    s2Element.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.00}", sensor203.SensorValue)));
+                                                    s2Element.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", sensor203.SensorValue)));
                                                     XmlElement s3Element = xmlDoc.CreateElement("s3");
                                                     sensor204.SensorValue = SetSensorValueIfOutOfRange(sensor204.SensorValue);
-                                                    s3Element.AppendChild(xmlDoc.CreateTextNode(string.Format("{0:0.00}", sensor204.SensorValue)));
+                                                    s3Element.AppendChild(xmlDoc.CreateTextNode(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", sensor204.SensorValue)));
 
                                                     usdaElement.AppendChild(s1Element);
                                                     usdaElement.AppendChild(s2Element);
