@@ -42,6 +42,7 @@ namespace DravoVio.Droid
         protected override void OnResume()
         {
             base.OnResume();
+            ServicePointManager.ServerCertificateValidationCallback -= ServerCertificateValidationCallback;
             ServicePointManager.ServerCertificateValidationCallback += ServerCertificateValidationCallback;
             Task startupWork = new Task(() => { SimulateStartup(); });
             startupWork.Start();
@@ -58,7 +59,6 @@ namespace DravoVio.Droid
             if (_scanService != null && _scanService.IsWiFiEnabled() == true && !string.IsNullOrWhiteSpace(ApplicationOptions.UserName) && !string.IsNullOrWhiteSpace(ApplicationOptions.Password))
             {
                 _scanService.Changed += ScanService_WiFiScanResultsEvent;
-                _scanService.ScanWifiNetworksWithNoDelay();
 
                 delayMS = 4000;
                 tokenSource = new CancellationTokenSource();
@@ -79,6 +79,7 @@ namespace DravoVio.Droid
                         StartActivity(new Intent(Android.App.Application.Context, typeof(MainActivity)));
 
                     }, token);
+                    _scanService.ScanWifiNetworksWithNoDelay();
                     await endTask;
                 }
                 catch (TaskCanceledException)
@@ -88,6 +89,7 @@ namespace DravoVio.Droid
             }
             else
             {
+                ServicePointManager.ServerCertificateValidationCallback -= ServerCertificateValidationCallback;
                 StartActivity(new Intent(Android.App.Application.Context, typeof(MainActivity)));
             }
         }
@@ -128,6 +130,7 @@ namespace DravoVio.Droid
                 }
             }
 
+            ServicePointManager.ServerCertificateValidationCallback -= ServerCertificateValidationCallback;
             StartActivity(new Intent(Android.App.Application.Context, typeof(MainActivity)));
         }
 
