@@ -632,13 +632,9 @@ namespace DravoVio.BaseViewModelCode
                 }
 
 
-                // Options are loaded only when the current model is not the first one in the list;
-                // an empty list throws here and the catch ends loading.
-                if (_controllerConfigurationModels[0].ModelName != ModelNumber)
-                {
-                    PopulateControllerSelectableConfigOptions(retriveResponse);
-                    PopulateControllerFixedConfigOptions(retriveResponse);
-                }
+                // Options read from the controller are always loaded.
+                PopulateControllerSelectableConfigOptions(retriveResponse);
+                PopulateControllerFixedConfigOptions(retriveResponse);
 
                 if (canShowBusyIndicator)
                 {
@@ -685,6 +681,9 @@ namespace DravoVio.BaseViewModelCode
             }
             catch (Exception ex)
             {
+                ShowBusyIndicator = false;
+                if (canShowBusyIndicator)
+                    await _messageBoxService.Show(MessageResource.MessageBoxTitle, ex.Message, IconType.Error, MessageBoxButtons.Ok);
             }
             // Always returns false, whatever the outcome; callers cannot use it to detect success.
             return false;
