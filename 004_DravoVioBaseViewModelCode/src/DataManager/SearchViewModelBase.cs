@@ -125,9 +125,9 @@ namespace DravoVio.BaseViewModelCode.DataManager
                         DTPVisible = true;
                     }
 
-                    // The field is written directly, so no change notification reaches the view.
+                    // The property is set, so the view is told of the change.
                     // If the list is empty, indexing throws.
-                    _selectedCriteria = _sortCriteria[0];
+                    SelectedCriteria = _sortCriteria[0];
 
 
                 }
