@@ -593,6 +593,11 @@ namespace DravoVio.BaseViewModelCode
                             await _messageBoxService.Show(MessageResource.MessageBoxTitle, MessageResource.MO_CanNotOverrideWhenCTRLNotConnected, IconType.Error, MessageBoxButtons.OK);
                         }
                     }
+                    if (_logTimerStarted)
+                    {
+                        StartLogTimer();
+                    }
+                    StartRefreshTimer();
                     ShowBusyIndicator = false;
                     return;
                 }
@@ -1148,7 +1153,7 @@ namespace DravoVio.BaseViewModelCode
             StopLogTimer();
             _logTimerPaused = false;
             _logTimerStarted = false;
-            LogCounter = _logCounter;
+            LogCounter = _logIntervel;
             LogFileName = string.Empty;
             RecordButtonEnabled = false;
             PauseButtonEnabled = false;
