@@ -1330,6 +1330,12 @@ namespace DravoVio.BaseViewModelCode
             bool isConnected = false;
             bool isIncremented = false;
 
+            // This blocks overlapping loads when a timer tick arrives while a previous load is
+            // still waiting on the controller.
+            if (isRequestInprogress)
+            {
+                return false;
+            }
             try
             {
                 // While a connection attempt is underway, nothing is loaded and the page only
@@ -1348,12 +1354,6 @@ namespace DravoVio.BaseViewModelCode
                 {
                     isTimerTurnedOff = true;
                     _timer.Stop();
-                    return false;
-                }
-                // This blocks overlapping loads when a timer tick arrives while a previous load is
-                // still waiting on the controller.
-                if (isRequestInprogress)
-                {
                     return false;
                 }
                 isConnected = await MLControllerInfo.RefreshSystemType();
@@ -1886,6 +1886,10 @@ namespace DravoVio.BaseViewModelCode
                     if (!cancellationToken.IsCancellationRequested)
                     {
                         await CheckResults(cancellationToken);
+                        if (calibrationData.IsNewCalibDone != true)
+                        {
+                            return false;
+                        }
                     }
                     else
                     {
@@ -1944,6 +1948,10 @@ namespace DravoVio.BaseViewModelCode
                     if (!cancellationToken.IsCancellationRequested)
                     {
                         await CheckResults(cancellationToken);
+                        if (calibrationData.IsNewCalibDone != true)
+                        {
+                            return false;
+                        }
                     }
                     else
                     {
@@ -2007,8 +2015,8 @@ namespace DravoVio.BaseViewModelCode
 
         /// <summary>
         /// Sends the cancel command only while CalibDone is false. A finished calibration returns
-        /// CancelFailure without writing anything. A write error is not caught here and propagates
-        /// to the caller.
+        /// CancelFailure without writing anything. A write error is logged here and also returns
+        /// CancelFailure.
         /// </summary>
         private async Task<StatusCodes> DoCancel(bool _newVersion)
         {
@@ -2036,6 +2044,10 @@ namespace DravoVio.BaseViewModelCode
                     status = StatusCodes.CancelFailure;
                 }
             }
+            catch (CCNException cex)
+            {
+                MessageLogger.LogMessage("CCNException : " + cex.Message);
+            }
             finally
             {
                 MessageLogger.LogMessage("Cancelling COmplete " + status.ToString());
@@ -2052,10 +2064,10 @@ namespace DravoVio.BaseViewModelCode
             bool isUSDA2Calib = extCalibInfo.IsUSDA2Selected;
             bool isUSDA3Calib = extCalibInfo.IsUSDA3Selected;
             bool isCargoCalib = extCalibInfo.IsCargoSelected;
-            float? fUSDA1OffSet = extCalibInfo.USDA1OffSet;
-            float? fUSDA2OffSet = extCalibInfo.USDA2OffSet;
-            float? fUSDA3OffSet = extCalibInfo.USDA3OffSet;
-            float? fCargoOffSet = extCalibInfo.CargoOffSet;
+            float? fUSDA1OffSet = extCalibInfo.USDA1OffSet ?? 0;
+            float? fUSDA2OffSet = extCalibInfo.USDA2OffSet ?? 0;
+            float? fUSDA3OffSet = extCalibInfo.USDA3OffSet ?? 0;
+            float? fCargoOffSet = extCalibInfo.CargoOffSet ?? 0;
             byte[] arbyBytes = new byte[13];
 
             try
@@ -2458,6 +2470,10 @@ namespace DravoVio.BaseViewModelCode
                         if (!cancellationToken.IsCancellationRequested)
                         {
                             await CheckResults(cancellationToken);
+                            if (calibrationData.IsNewCalibDone != true)
+                            {
+                                return false;
+                            }
                         }
                         else
                         {
