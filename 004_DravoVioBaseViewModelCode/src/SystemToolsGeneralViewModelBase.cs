@@ -119,10 +119,10 @@ namespace DravoVio.BaseViewModelCode
             set
             {
                 _dcDateChanged = value;
-                // Every write here marks the content as changed, even a write of false. So the
-                // reset at the end of DoDataRefresh leaves ContentChanged true, and the send
-                // button follows it.
-                ContentChanged = true;
+                // Only a write of true marks the content as changed, so the reset at the end of
+                // DoDataRefresh leaves ContentChanged as it was.
+                if (value)
+                    ContentChanged = true;
                 NotifyPropertyChanged("DcDateChanged");
             }
         }
@@ -525,7 +525,7 @@ namespace DravoVio.BaseViewModelCode
             TripComment = string.Empty;
             // ContentChanged is cleared before the refresh because DoDataRefresh returns early
             // while it is true. It is cleared again afterwards because the refresh sets it through
-            // DataCorderTime and DcDateChanged.
+            // DataCorderTime.
             ContentChanged = false;
             await DoDataRefresh();
             ContentChanged = false;
@@ -587,11 +587,12 @@ namespace DravoVio.BaseViewModelCode
                 CommonData.CommunicationMessage = MessageResource.Status_TestingDevices;
                 EnableAllControls = false;
 
-                // If the page closed, the method leaves early without re-enabling the buttons or
-                // clearing _isProcessRunning. Later busy-indicator refreshes are then rejected
-                // until a silent one runs to the end.
+                // If the page closed, the method leaves early after re-enabling the buttons and
+                // clearing _isProcessRunning.
                 if (IsPageDisappeared)
                 {
+                    EnableMainScreenButtons(true);
+                    _isProcessRunning = false;
                     ShowBusyIndicator = false;
                     return false;
                 }
@@ -635,6 +636,8 @@ namespace DravoVio.BaseViewModelCode
                     if(UpdateReattemptCounter != null)
                         UpdateReattemptCounter();
 
+                    EnableMainScreenButtons(true);
+                    _isProcessRunning = false;
                     ShowBusyIndicator = false;
                     return false;
                 }
@@ -653,6 +656,8 @@ namespace DravoVio.BaseViewModelCode
 
                 if (IsPageDisappeared)
                 {
+                    EnableMainScreenButtons(true);
+                    _isProcessRunning = false;
                     ShowBusyIndicator = false;
                     return false;
                 }
@@ -708,8 +713,7 @@ namespace DravoVio.BaseViewModelCode
             _isProcessRunning = false;
             ShowBusyIndicator = false;
             DataCoderDateChangedByUser = false;
-            // Because DcDateChanged forces ContentChanged to true, the content-changed state after
-            // a refresh is true.
+            // Writing false to DcDateChanged leaves the content-changed state as it was.
             DcDateChanged = false;
             MessageLogger.LogMessage(string.Format("DoDataRefresh() End: {0}",DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss:ffff")));
             return false;
