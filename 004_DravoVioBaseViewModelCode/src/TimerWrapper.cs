@@ -77,7 +77,7 @@ namespace DravoVio.BaseViewModelCode
         {
             _timeSpan = timeSpan;
             _callback = callback;
-            _cancellationTokenSource = new CancellationTokenSource();
+            Interlocked.CompareExchange(ref _cancellationTokenSource, new CancellationTokenSource(), null);
         }
 
         #endregion
