@@ -85,14 +85,18 @@ namespace DravoVio.Common
                 {
                     return null;
                 }
-                // Here the checksum is kept in the buffer; unlike ValidateResponse, no checksum is
-                // compared.
+                // Here the checksum is kept in the buffer; as in ValidateResponse, it is compared
+                // below.
                 byte[] responseBuffer = new byte[inputData.Length - indexOfStratOfInputData];
                 Array.Copy(inputData, indexOfStratOfInputData, responseBuffer, 0, responseBuffer.Length);
                 // Byte 4 of the frame is the length field (3 plus the payload in requests built
                 // here).
                 int dataLength = responseBuffer[4];
                 msgSizeConsideringCRC = BitConverter.ToUInt16(inputData, inputData.Length - 2);
+                if (msgSizeConsideringCRC != GetCCNCRC(responseBuffer, (ushort)(responseBuffer.Length - 2), 0))
+                {
+                    return null;
+                }
                 //data length grtr than 3,then we need to strip off
                 if (dataLength > 3)
                 {
