@@ -198,8 +198,8 @@ namespace DravoVio.Common
         }
 
         /// <summary>
-        /// Accepts 9000 to 9999, 5100 to 5199, 5300 to 5399, 5700 to 5799 and 6301 to 6399. The
-        /// 67xx range is absent, so revisions in that range are rejected.
+        /// Accepts 9000 to 9999, 5100 to 5199, 5300 to 5399, 5700 to 5799, 6301 to 6399 and
+        /// 6701 to 6799.
         /// </summary>
         public static bool IsSWVersionValid(int verNo)
         {
@@ -220,6 +220,10 @@ namespace DravoVio.Common
                 return true;
             }
             if (verNo >= 6301 && verNo <= 6399)
+            {
+                return true;
+            }
+            if (verNo >= 6701 && verNo <= 6799)
             {
                 return true;
             }
