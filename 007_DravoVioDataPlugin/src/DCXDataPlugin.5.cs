@@ -145,7 +145,7 @@ namespace DravoVio.DataPlugin
 				new SensorProperties(SystemType.Mcs, 44 ,"Discrete Input 2", "D_Inp2", 32, 0, 1, 14, 0, 0, 0,
                     "Bitmap", 1, "Bitmap", 1, 0, 0,
                     24, 0, 15, 15, "Unknown (15)", 4, "Unknown (15)", 4,0,0),
-				new SensorProperties(SystemType.Connex, 45 ,"Compressor Current", "CmpCur", 36, 0, 1, 20, 2, 7, 4,
+				new SensorProperties(SystemType.Mcs, 45 ,"Compressor Current", "CmpCur", 42, 0, 1, 20, 2, 7, 4,
                     "Float (Unsigned Int)", 2, "Two-Byte Thermistor/ Float", 2, -5000, -5555,
                     24, 0, 15, 15, "Unknown (15)", 4, "Unknown (15)", 4,0,0),
 				new SensorProperties(SystemType.Mcs, 46 ,"CO2 Concentration", "CO2", 33, 0, 1, 20, 1, 7, 4,
