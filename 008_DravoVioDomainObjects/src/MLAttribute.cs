@@ -693,9 +693,9 @@ namespace DravoVio.DomainObjects
             // A read-only attribute is never written; the method then returns INVALID_OPERATION.
             if (ReadWrite != Common.Accessbility.ReadOnly)
             {
-                // Encoding may overwrite AttributeValue with its converted controller units
-                // (Celsius, psi, cubic metres per hour), so after Write the property no longer
-                // holds the displayed value.
+                // Encoding temporarily sets AttributeValue to its converted controller units
+                // (Celsius, psi, cubic metres per hour) and restores the displayed value before
+                // returning.
                 byte[] dataBytes = this.EncodeAttributeData();
                 MessageLogger.LogMessage(string.Format("Lock Enter : Writing to Cache for Attribute {0}, T/B({1}/{2}) : {3}", AttributeName, TableNo, BlockNo, AttributeValue));
 
@@ -716,10 +716,10 @@ namespace DravoVio.DomainObjects
                 }
                 MessageLogger.LogMessage(string.Format("Lock Exit : Writing to Cache for Attribute {0}, T/B({1}/{2}) : {3}", AttributeName, TableNo, BlockNo, AttributeValue));
 
-                if (autoCommitToController)
+                if (autoCommitToController && statusCode == StatusCodes.OK)
                 {
-                    // The commit status replaces the cache-write status, so a failed cache write
-                    // is masked by a successful commit.
+                    // The commit runs only after a successful cache write, and its status then
+                    // replaces the cache-write status.
                     statusCode = await TBCache.DataCache.CommitCache();
                     if (AttributeType == AttributeType.Raw)
                     {
@@ -752,6 +752,7 @@ namespace DravoVio.DomainObjects
             {
                 return retBytes;
             }
+            object displayValue = AttributeValue;
 
             // The conversions must run before the switch below, because the encoders unbox
             // AttributeValue to the controller's stored type.
@@ -815,11 +816,12 @@ namespace DravoVio.DomainObjects
                     break;
 
                 case AttributeType.Decimal:
-                    retBytes = BitConverter.GetBytes((UInt16)this.AttributeValue);
+                    UInt16 iDecimalVal = Convert.ToUInt16(this.AttributeValue);
+                    retBytes = new byte[] { (byte)(iDecimalVal >> 8), (byte)(iDecimalVal & 0xFF) };
                     break;
 
                 case AttributeType.BigEndiean:
-                    UInt16 iTempAttribVal = (UInt16)this.AttributeValue;
+                    UInt16 iTempAttribVal = Convert.ToUInt16(this.AttributeValue);
                     retBytes = BitConverter.GetBytes(iTempAttribVal);
                     break;
 
@@ -906,11 +908,11 @@ namespace DravoVio.DomainObjects
                     break;
 
                 case AttributeType.FixedPoint10:
-                    // Multiplies by 100 while the decoder divides by 10, so these two paths do not
-                    // form a round trip.
-                    retBytes = BitConverter.GetBytes((UInt16)(((float)AttributeValue) * 100));
+                    // Multiplies by 10, the inverse of the decoder's division by 10.
+                    retBytes = BitConverter.GetBytes((UInt16)(((float)AttributeValue) * 10));
                     break;
             }
+            AttributeValue = displayValue;
             return retBytes;
         }
 
@@ -1091,10 +1093,9 @@ namespace DravoVio.DomainObjects
                     case AttributeType.FixedPoint10:
                         varAttribData = GetValueFromBytes(arbyDataInbytes, iLength);
 
-                        // The division is integer division before the float cast, so raw 215
-                        // decodes to 21.0, not 21.5; EncodeAttributeData writes the value
-                        // multiplied by 100, not 10.
-                        varAttribData = (float)(((int)varAttribData) / 10);
+                        // Stored in tenths: raw 215 decodes to 21.5; EncodeAttributeData
+                        // multiplies by 10 to undo it.
+                        varAttribData = (float)(((int)varAttribData) / 10.0f);
                         break;
                 }
             }
