@@ -30,12 +30,15 @@ namespace DravoVio.DomainObjects
             get
             {
                 // The cache object is created on first access and then reused for every later
-                // read. Creating it also replaces the current lock object.
+                // read. Creating it also creates the lock object if none exists yet.
                 if (_cache == null)
                 {
                     _cache = new TableBlockCache();
-                    _cacheLockObject = new object();
-                    _cacheLockObject = 0x09;
+                    if (_cacheLockObject == null)
+                    {
+                        _cacheLockObject = new object();
+                        _cacheLockObject = 0x09;
+                    }
                 }
                 
                 return _cache;
