@@ -69,7 +69,7 @@ namespace DravoVio.EventParser
                         sbReturnValue.Append("TripWise Active");
                         sbReturnValue.Append("\n      ");
                         sbReturnValue.Append("Status:");
-                        CommonEventParsing.GetData(eventData, 0, 0, 8, DataFormats.STRINGSET, ref sbReturnValue, 0, "1= Expired ,2= Check ,3= Pass ", false, true, true);
+                        CommonEventParsing.GetData(eventData, 0, 0, 8, DataFormats.STRINGSET, ref sbReturnValue, 0, "0= OFF ,1= Expired ,2= Check ,3= Pass ", false, true, true);
                     }
                 }
                 else
@@ -121,7 +121,7 @@ namespace DravoVio.EventParser
                         // This branch alone puts a space after "Status:", so output for other
                         // lengths differs by one character.
                         sbReturnValue.Append("Status: ");
-                        CommonEventParsing.GetData(eventData, 0, 0, 8, DataFormats.STRINGSET, ref sbReturnValue, 0, "1= Expired ,2= Check ,3= Pass ", false, true, true);
+                        CommonEventParsing.GetData(eventData, 0, 0, 8, DataFormats.STRINGSET, ref sbReturnValue, 0, "0= OFF ,1= Expired ,2= Check ,3= Pass ", false, true, true);
                     }
                 }
             }
