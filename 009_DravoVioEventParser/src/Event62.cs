@@ -32,8 +32,8 @@ namespace DravoVio.EventParser {
 						    data.Append("CA Service Activity");
 						data.Append("\n      ");
 						data.Append("Filter Hours Expired:");
-						// Bits 0 to 3 of byte 0 are single-bit flags. Bits 0 and 2 use NO/YES, and
-						// bits 1 and 3 use NOT RESET/YES.
+						// Bits 0 to 4 of byte 0 are single-bit flags. Bits 0 and 2 use NO/YES, and
+						// bits 1, 3 and 4 use NOT RESET/YES.
 						CommonEventParsing.GetData(eventData,  0,  0,  1,  DataFormats.STRINGSET,  ref data,  0,  "0= NO ,1= YES " ,
 							     false,  true,  true, false, false);
 						data.Append(", Filter Hours Reset:");
@@ -48,9 +48,8 @@ namespace DravoVio.EventParser {
 							     false,  true,  true, false, false);
 						data.Append("\n      ");
 						data.Append("Comp Minor Service Reset:");
-						// This reads the same bit 3 as Comp Hours Reset just above, so the two
-						// always print the same value.
-						CommonEventParsing.GetData(eventData,  0,  3,  1,  DataFormats.STRINGSET,  ref data,  0,  "0= NOT RESET ,1= YES " ,
+						// The minor service reset flag is bit 4, next to Comp Hours Reset in bit 3.
+						CommonEventParsing.GetData(eventData,  0,  4,  1,  DataFormats.STRINGSET,  ref data,  0,  "0= NOT RESET ,1= YES " ,
 							     false,  true,  true, false, false);
 						data.Append(", O2 Service Life:");
 						// The O2 service life is a 2-bit field at offsets 5 and 6. The value 3 has
@@ -90,7 +89,7 @@ namespace DravoVio.EventParser {
 							     false,  true,  true, false, false);
 						data.Append("\n      ");
 						data.Append("Comp Minor Service Reset:");
-						CommonEventParsing.GetData(eventData,  0,  3,  1,  DataFormats.STRINGSET,  ref data,  0,  "0= NOT RESET ,1= YES " ,
+						CommonEventParsing.GetData(eventData,  0,  4,  1,  DataFormats.STRINGSET,  ref data,  0,  "0= NOT RESET ,1= YES " ,
 							     false,  true,  true, false, false);
 						data.Append(", O2 Service Life:");
 						CommonEventParsing.GetData(eventData,  0,  5,  2,  DataFormats.STRINGSET,  ref data,  0,  "0= Good ,1= Low , 2= Expired " ,
