@@ -245,7 +245,7 @@ namespace DravoVio.OfflineServicesBase
 					currentSensorProps.NOutRngVal, currentSensorProps.NOFFVal, currentSensorProps.NLogMult);
 
 				//If the dcxfmt does not match any of the two supported formats, fall back to the default format
-				if (dcxFormat != currentSensor.GetDCXFmt(DCXSensorResType.HighResFormat) && dcxFormat != currentSensor.GetDCXFmt(DCXSensorResType.NotLocal))
+				if (dcxFormat != currentSensor.GetDCXFmt(DCXSensorResType.HighResFormat) && dcxFormat != currentSensor.GetDCXFmt(DCXSensorResType.NormalResFormat))
 				{
 					// An unrecognised low nibble is replaced by the NotLocal format rather than
 					// rejected, so a corrupt byte still yields a usable size and multiplier.
