@@ -119,8 +119,8 @@ namespace DravoVio.OfflineServicesBase
 			{
 				foundWhat = HdrRecordFlags.None;
 
-				// Return codes from the Read helpers are ignored in this method; only the
-				// delimiter and record type checks can fail it.
+				// Return codes from most Read helpers are ignored in this method; the Standard
+				// header reads and the delimiter and record type checks can fail it.
 				ReadRecHdr(ref rawFile,ref nextRecordHdr);
 			
 				//Verify that this is a RHR
@@ -133,7 +133,8 @@ namespace DravoVio.OfflineServicesBase
 				{
 					case RecTypes.Standard:
 						//Read the Resident Std Header
-						ReadStdHdr(ref rawFile, ref standardHdr, ref nextRecordHdr);
+						if (ReadStdHdr(ref rawFile, ref standardHdr, ref nextRecordHdr) != InterrMgrErrCodes.NOERROR)
+							return InterrMgrErrCodes.READFILEFAILED;
 
 						//Set the flag we have found a Std Header
 						foundWhat |= HdrRecordFlags.StdHdrFound;
@@ -176,7 +177,8 @@ namespace DravoVio.OfflineServicesBase
 					if (nextRecordHdr.RecType == RecTypes.Standard)
 					{
 						//Read the Resident Std Header
-						ReadStdHdr(ref rawFile, ref standardHdr, ref nextRecordHdr);
+						if (ReadStdHdr(ref rawFile, ref standardHdr, ref nextRecordHdr) != InterrMgrErrCodes.NOERROR)
+							return InterrMgrErrCodes.READFILEFAILED;
 
 						//Set the flag we have found a Std Header
 						foundWhat |= HdrRecordFlags.StdHdrFound;				
