@@ -39,7 +39,7 @@ namespace DravoVio.OfflineServicesBase
         private byte[] _eventsBytes = null;
         public ConfigRecordDCX AssociatedConfigRecord { get; set; }
 
-        private bool _isArraysEmpty;
+        private bool _isArraysEmpty = true;
         private bool _isValid = false;
         /// <summary>
         /// This list is static, so every DailyRecordDCX instance shares the same EventInstanceList.
