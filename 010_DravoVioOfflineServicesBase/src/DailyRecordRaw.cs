@@ -173,9 +173,8 @@ namespace DravoVio.OfflineServicesBase
                     else
                     {
                         DravoVio.Utilities.MessageLogger.LogMessage(string.Format("ReadFromDC()- End with DoInterResponseWait status ({0})", status));
-                        // Returns the status of the write, which is already a success here, not
-                        // the status of the failed wait.
-                        return status;
+                        // Returns the status of the failed wait.
+                        return interrogationWaitResponse.Status;
                     }
                 }
                 else
@@ -197,7 +196,7 @@ namespace DravoVio.OfflineServicesBase
             if (readBlockResponse.Status != StatusCodes.DL_COMM_SUCCESS)
             {
                 DravoVio.Utilities.MessageLogger.LogMessage(string.Format("ReadFromDC()- End with ReadBlock status({0})", status));
-                return status;
+                return readBlockResponse.Status;
             }
 
             data = readBlockResponse.Data;
@@ -239,7 +238,7 @@ namespace DravoVio.OfflineServicesBase
                     if (readBlockResponse.Status != StatusCodes.DL_COMM_SUCCESS)
                     {
                         DravoVio.Utilities.MessageLogger.LogMessage(string.Format("ReadFromDC()- Ending Unable to read BlockNumber({0}) with status({1})", byBlock, status));
-                        return status;
+                        return readBlockResponse.Status;
                     }
 
                     data = readBlockResponse.Data;
@@ -444,7 +443,7 @@ namespace DravoVio.OfflineServicesBase
                 }
 
                 // Convert the MMDDYY to a date value - offset = Block3Offset+2
-                this.RecDate = DateTimeHelper.ConvertMMDDYYToDate(ref this._byteData, offsetValue + Block3Offset + 2);
+                this.RecDate = DateTimeHelper.ConvertMMDDYYToDate(ref this._byteData, Block3Offset + 2);
             }
             catch (Exception)
             {
