@@ -497,10 +497,14 @@ namespace DravoVio.OfflineServicesBase
             catch (DCXConversionException dcxEx)
             {
                 MessageLogger.HandleException(dcxEx, LoggingType.All);
+                if (err == InterrMgrErrCodes.NoError)
+                    err = unchecked((InterrMgrErrCodes)(-1));
             }
             catch (Exception e)
             {
                 MessageLogger.HandleException(e, LoggingType.All);
+                if (err == InterrMgrErrCodes.NoError)
+                    err = unchecked((InterrMgrErrCodes)(-1));
             }
             finally
             {
