@@ -144,12 +144,12 @@ namespace DravoVio.OfflineServicesBase
 
                 // Create byte array for record
                 Array.Copy(BitConverter.GetBytes((Int16)1), 0, bytes, 0, 2);
-                // All three values are written in hundredths, unlike the tenths that ReadFromFile
-                // uses for O2 and CO2. A value above 327.67 overflows Int16, and Convert.ToInt16
+                // The setpoint is written in hundredths and O2 and CO2 in tenths, as ReadFromFile
+                // reads them. A setpoint above 327.67 overflows Int16, and Convert.ToInt16
                 // throws.
                 Array.Copy(BitConverter.GetBytes(Convert.ToInt16(Setpoint * 100.0f)), 0, bytes, 2, 2);
-                Array.Copy(BitConverter.GetBytes(Convert.ToInt16(O2Setpoint * 100.0f)), 0, bytes, 4, 2);
-                Array.Copy(BitConverter.GetBytes(Convert.ToInt16(CO2Setpoint * 100.0f)), 0, bytes, 6, 2);
+                Array.Copy(BitConverter.GetBytes(Convert.ToInt16((O2Setpoint == 55.55f || O2Setpoint == -55.55f) ? O2Setpoint * 100.0f : O2Setpoint * 10.0f)), 0, bytes, 4, 2);
+                Array.Copy(BitConverter.GetBytes(Convert.ToInt16((CO2Setpoint == 55.55f || CO2Setpoint == -55.55f) ? CO2Setpoint * 100.0f : CO2Setpoint * 10.0f)), 0, bytes, 6, 2);
 
                 // Write header to the file
                 result = (InterrMgrErrCodes)hdr.WriteToFile(fileToWrite);
