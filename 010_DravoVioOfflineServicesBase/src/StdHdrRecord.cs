@@ -230,9 +230,8 @@ namespace DravoVio.OfflineServicesBase
                     {
                         break;
                     }
-                    // Convert.ToByte throws for characters above 255; the catch below then ends
-                    // the copy, leaving a partial field.
-                    destBytes[destOffset + i] = Convert.ToByte(ch);
+                    // Characters above 255 do not fit in one byte and are stored as '?'.
+                    destBytes[destOffset + i] = (ch > 255 ? (byte)'?' : Convert.ToByte(ch));
                     i++;
                 }
 
