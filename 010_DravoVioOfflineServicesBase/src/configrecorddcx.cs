@@ -91,7 +91,11 @@ namespace DravoVio.OfflineServicesBase
         /// <summary>
         /// The type of configuration this record contains.
         /// </summary>
-        public DCXConfigTypes ConfigType { get; set; }
+        public DCXConfigTypes ConfigType
+        {
+            get { return this._configType; }
+            set { this._configType = value; }
+        }
 
         /// <summary>
         /// The logging_interval value stored in the header record
@@ -130,12 +134,20 @@ namespace DravoVio.OfflineServicesBase
         /// <summary>
         /// Property of the Controller CAHEAT Serial No.
         /// </summary>
-        public String CASerial { get; set; }      
+        public String CASerial
+        {
+            get { return this._CASerialNo; }
+            set { this._CASerialNo = value; }
+        }
 
         /// <summary>
         /// No of sensors configured
         /// </summary>
-        public Int32 NumSensors { get; set; }
+        public Int32 NumSensors
+        {
+            get { return this._numberOfConfiguredSensors; }
+            set { this._numberOfConfiguredSensors = (Byte)value; }
+        }
 
         /// <summary>
         /// The various sensor configurations stored in the DCX config record
@@ -148,6 +160,7 @@ namespace DravoVio.OfflineServicesBase
         internal static List<SensorProperties> SensorPropertiesList { get; set; }
         internal static List<SensorFormat> SensorFmts { get; set; }
         internal static List<Sensor> Sensors { get; set; }
+        private static SystemType? _loadedSysType;
         #endregion
 
         #region Public methods
@@ -192,17 +205,18 @@ namespace DravoVio.OfflineServicesBase
         }
 
         /// <summary>
-        /// Format list is reloaded on every call, but the property and sensor lists load only the
-        /// first time, so a later call with another system type keeps the first type's properties.
+        /// Format list is reloaded on every call; the property and sensor lists load the first
+        /// time and again whenever the system type differs from the one last loaded.
         /// Always returns 0, which callers compare against Success.
         /// </summary>
         public static StatusCodes InitializeSensorData(SystemType sysType)
         {
             SensorFmts = DCXDataPlugin.GetSensorFormat();
 
-            if ((SensorPropertiesList == null) || (Sensors == null))
+            if ((SensorPropertiesList == null) || (Sensors == null) || (_loadedSysType != sysType))
             {
                 SensorPropertiesList = DCXDataPlugin.GetSensorFormat(sysType);
+                _loadedSysType = sysType;
 
                 Sensors = DCXDataPlugin.GetSensorList();
             }
