@@ -30,7 +30,7 @@ namespace DravoVio.OnlineServices
         {
             ReadAttrubuteResponse response = new ReadAttrubuteResponse() { Status = true };
             // Assigning the parameter does not reach the caller. The attribute is only read here,
-            // and Status is always true. An unmatched id leaves attribute null, so Read throws.
+            // and Status reflects the read. An unmatched id leaves attribute null and reports failure.
             attribute = null;
             if (attributeId == 858)
             {
@@ -48,7 +48,12 @@ namespace DravoVio.OnlineServices
             {
                 attribute = ml5PlatformAttribute;
             }
-            await attribute.Read();
+            if (attribute == null)
+            {
+                response.Status = false;
+                return response;
+            }
+            response.Status = await attribute.Read() == StatusCodes.Successful;
             return response;
         }
 
