@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using DravoVio.Utilities;
 using DravoVio.Common;
 using DravoVio.OnlineServices.Configuration;
@@ -14,7 +15,7 @@ namespace DravoVio.OnlineServices.Configuration
         /// <summary>
         /// Method to update all config data like configoption settings/mask/options/wordmap/mobal sensor and bactnet unit
         /// </summary>
-        public async void InitializeConfiguration()
+        public void InitializeConfiguration()
         {
             MessageLogger.LogMessage("Start of InitializeConfiguration..");
 
@@ -974,11 +975,16 @@ namespace DravoVio.OnlineServices.Configuration
             CTRLConfigModels.Add(new ControllerConfigurationModel(170,13,71953,"69NT40-571-953",34054,5678,8768,1024,2028,33552,4,0,256));
 
             List<ControllerConfigurationModel> customControlConfigModels = null;
-            // InitializeConfiguration is async void, so the caller gets control back at this await
-            // and cannot await completion or catch an exception thrown here. Until this read
-            // finishes, CTRLConfigModels holds only the stock entries, and the custom entries are
-            // appended later.
-            customControlConfigModels = await ReadCustomCTRLConfigsFromFile(ConfigSource.Software);
+            // The read is waited for here, so the custom entries are appended before the caller
+            // gets control back and uses CTRLConfigModels.
+            try
+            {
+                customControlConfigModels = Task.Run(() => ReadCustomCTRLConfigsFromFile(ConfigSource.Software)).GetAwaiter().GetResult();
+            }
+            catch (System.Exception ex)
+            {
+                MessageLogger.LogMessage("Reading custom controller configs failed: " + ex.Message);
+            }
             // A null result means there are no custom models to add. The stock list is then left
             // as the only content.
             if(customControlConfigModels != null)
@@ -1000,7 +1006,7 @@ namespace DravoVio.OnlineServices.Configuration
             
 
             // This is logged only after the custom file has been read and merged. On a failed
-            // read, the exception stays inside the async void method and this line is not reached.
+            // read, the error is logged, no custom models are added, and this line is still reached.
             MessageLogger.LogMessage("End of InitializeConfiguration..");
         }
     }
