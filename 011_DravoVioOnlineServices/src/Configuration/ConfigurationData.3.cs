@@ -9,6 +9,7 @@ using DravoVio.Utilities;
 using System.Linq;
 using DravoVio.Common;
 using System.IO;
+using System.Threading.Tasks;
 
 
 namespace DravoVio.OnlineServices.Configuration
@@ -16,11 +17,11 @@ namespace DravoVio.OnlineServices.Configuration
     public partial class ConfigurationData
     {
         /// <summary>
-        /// Callers cannot await this method because it is async void. It returns to the caller at
-        /// the first await below, so the custom models from the file are appended after the caller
-        /// has moved on. An exception thrown by the file read is not passed back to the caller.
+        /// This method runs to completion before it returns, so the custom models from the file are
+        /// appended before the caller moves on. A failed file read is logged by
+        /// ReadCustomCTRLConfigsFromFile and adds no custom models.
         /// </summary>
-        public async void InitializeConfigurationForML5()
+        public void InitializeConfigurationForML5()
         {
             //Initialize DCsensor file 
             DCConfig.InitializeDCSensorConfig();
@@ -447,7 +448,7 @@ namespace DravoVio.OnlineServices.Configuration
             List<ControllerConfigurationModel> customModels = null;
 
             //check if custom model config from file
-            customModels = await ReadCustomCTRLConfigsFromFile(Common.ConfigSource.File);
+            customModels = Task.Run(() => ReadCustomCTRLConfigsFromFile(Common.ConfigSource.File)).GetAwaiter().GetResult();
 
             // Both a null result and an empty list leave CTRLConfigModels unchanged.
             if (customModels != null)
