@@ -48,7 +48,7 @@ namespace DravoVio.OnlineServices.Configuration
             // "A-541-1" the tries are "541-1", then "541-01". When the third part is longer than
             // two characters, characters 1–2 of it are also tried, so "012" becomes "12".
             var modelNames = modelName.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
-            if (modelNames.Length > 1)
+            if (modelNames.Length > 2)
             {
                 var endindwith = string.Format("{0}-{1}", modelNames[1], modelNames[2]);
                 model = CTRLConfigModels.Find(item => item.ModelName.EndsWith(endindwith));
@@ -173,7 +173,7 @@ namespace DravoVio.OnlineServices.Configuration
 
                 // This status is from the words read when that attribute exists; otherwise it is
                 // still the status of the name read.
-                if (status == StatusCodes.Good && modelWordsAttr.AttributeValue != null)
+                if (modelWordsAttr != null && status == StatusCodes.Good && modelWordsAttr.AttributeValue != null)
                 {
                     var words = DataConversion.GetWordsFromBytes((byte[])modelWordsAttr.AttributeValue);
 
@@ -354,7 +354,7 @@ namespace DravoVio.OnlineServices.Configuration
                                 {
                                     var evaluatingOption = options.Find(item => item.OptionID == hidingDependency.DependentOptionID);
 
-                                    if (evaluatingOption != null && evaluatingOption.SelectedSetting.SettingCode == hidingDependency.DependentSettingCode)
+                                    if (evaluatingOption != null && evaluatingOption.SelectedSetting != null && evaluatingOption.SelectedSetting.SettingCode == hidingDependency.DependentSettingCode)
                                     {
                                         evaluateOption.IsVisible = false;
                                         break;
@@ -615,7 +615,7 @@ namespace DravoVio.OnlineServices.Configuration
                                 {
                                     var evaluatingOption = availableOptions.Find(item => item.OptionID == hidingDependency.DependentOptionID);
 
-                                    if (evaluatingOption != null && evaluatingOption.SelectedSetting.SettingCode == hidingDependency.DependentSettingCode)
+                                    if (evaluatingOption != null && evaluatingOption.SelectedSetting != null && evaluatingOption.SelectedSetting.SettingCode == hidingDependency.DependentSettingCode)
                                     {
                                         evaluateOption.IsVisible = false;
                                         break;
@@ -669,8 +669,7 @@ namespace DravoVio.OnlineServices.Configuration
                         model = CTRLConfigModels.Find(item => item.ModelNumber == modelNumber && item.SysType == CommonData.SysType);
                     }
 
-                    // If no catalogue model matches, the seven zero words prepared above are what
-                    // get written.
+                    // If no catalogue model matches, nothing is written and the write fails.
                     if (model != null)
                     {
                         words = model.Words;
@@ -682,6 +681,11 @@ namespace DravoVio.OnlineServices.Configuration
                     customModel = true;
                     model = new ControllerConfigurationModel();
                     words = this.GetWordsFromOptions(options);
+                }
+
+                if (model == null)
+                {
+                    throw new InvalidOperationException("Controller model not found");
                 }
 
                 CommonData.CommunicationMessage = MessageResource.ST_SendingConfigToControllerMessage;
