@@ -38,7 +38,7 @@ namespace DravoVio.OnlineServices.Configuration
             {
                 // Only the first match ignoring case is removed. When nothing matches, Find
                 // returns null and Remove does nothing.
-                CTRLConfigModels.Remove(CTRLConfigModels.Find(item => item.ModelName.ToLower() == customModelName.ToLower()));
+                CTRLConfigModels.Remove(CTRLConfigModels.Find(item => item.CfgType == (byte)CfgType.CustomCfg && item.ModelName.ToLower() == customModelName.ToLower()));
             }
 
             CTRLConfigModels.Add(newModel);
