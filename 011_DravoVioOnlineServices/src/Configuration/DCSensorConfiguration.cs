@@ -443,12 +443,12 @@ namespace DravoVio.OnlineServices.Configuration
         }
 
         /// <summary>
-        /// Unlike GetActiveSensor, this changes and adds the shared catalog object itself, so the
-        /// same instance can be added more than once and its state carries over between calls.
+        /// Like GetActiveSensor, this adds a deep copy of the catalog entry, so the shared
+        /// DataCoderConfiguration.DCSensors entries are not modified between calls.
         /// </summary>
         private void GetStdDCConfigSensor(byte sensorId, ref List<DataCoderSensor> sensors, byte alarmLoggingType)
         {
-            var item = DataCoderConfiguration.DCSensors.Find(i => i.SensorID == sensorId);
+            var item = DataCoderConfiguration.DCSensors.Find(i => i.SensorID == sensorId)?.DeepCopy();
 
             if (item != null)
             {
