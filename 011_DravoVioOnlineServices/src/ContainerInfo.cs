@@ -1074,14 +1074,17 @@ namespace DravoVio.OnlineServices
                     MessageLogger.LogMessage("Currently not connected to the controller... returning from DCInfo.read...");
                     return false;
                 }
-                // The value is read into the attribute only. DCDateTime stays null, so its getter
-                // reports the device time. If the attribute is not in the list, Find returns null
-                // and the call throws into the catch.
-                await (Attributes.Find(x => x.AttributeID == Container_DCDateTime)).Read();
+                // The value read is stored in DCDateTime. If the attribute is not in the list, Find
+                // returns null and the call throws into the catch.
+                MLAttribute dcTimeAttr = Attributes.Find(x => x.AttributeID == Container_DCDateTime);
+                if (await dcTimeAttr.Read() != StatusCodes.OK)
+                    return false;
+                DCDateTime = (DateTime)dcTimeAttr.AttributeValue;
             }
             catch (Exception ex)
             {
                 MessageLogger.HandleException(ex);
+                return false;
             }
             MessageLogger.LogMessage(String.Format("ReadDataCorderTime() End - {0}", DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss:ffff")));
 
