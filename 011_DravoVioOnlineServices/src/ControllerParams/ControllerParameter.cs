@@ -294,6 +294,7 @@ namespace DravoVio.OnlineServices.ControllerParams
                             break;
 
                         case AttributeType.Short:
+                        case AttributeType.UShort:
                             attr.AttributeValue = ushort.Parse(DisplayText);
                             attr.AttributeValue = ushort.Parse(DisplayText);
                             break;
