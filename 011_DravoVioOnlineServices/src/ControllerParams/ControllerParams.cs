@@ -976,7 +976,7 @@ namespace DravoVio.OnlineServices.ControllerParams
                 ParamValues.Add(new ParamValue(1218, 4, "GasLimit")); //GasLimit
 
                 //Fixed Exhaust Rate
-                ParamValues.Add(new ParamValue(4986, 0, "0 CMH")); // 0
+                ParamValues.Add(new ParamValue(1219, 0, "0 CMH")); // 0
                 ParamValues.Add(new ParamValue(1219, 5, "5 CMH")); // 1
                 ParamValues.Add(new ParamValue(1219, 10, "10 CMH")); // 2
                 ParamValues.Add(new ParamValue(1219, 15, "15 CMH")); // 3
