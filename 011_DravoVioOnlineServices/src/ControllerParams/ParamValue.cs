@@ -20,7 +20,20 @@ namespace DravoVio.OnlineServices.ControllerParams
 
         public List<ParamValueDependency> ValueDependency { get; set; }
 
-        public bool IsOptionVisible { get; set; }
+        private bool isOptionVisible;
+
+        public bool IsOptionVisible
+        {
+            get { return isOptionVisible; }
+            set
+            {
+                if (isOptionVisible != value)
+                {
+                    isOptionVisible = value;
+                    OnPropertyChanged("IsOptionVisible");
+                }
+            }
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
