@@ -336,7 +336,7 @@ namespace DravoVio.OnlineServices
         #region Private Members
 
         /// <summary>
-        /// Any null field throws in IsValidHeaderLen before any byte is written.
+        /// Any null field returns ISO_NOT_STD_HEADER before any byte is written.
         /// </summary>
         private ISOParseResult ParseObjectToByteArray(ref byte[] iSOHeader)
         {
@@ -344,6 +344,14 @@ namespace DravoVio.OnlineServices
             iSOHeader = new byte[ISO_MAX_LEN];
             int loopCount = 0;
             int iCurPos = 0;
+
+            if (Array.IndexOf(new String[] { ContainerNumber, VesselVoyage, Origin, Shipper, TempSetpoint,
+                                             AirExchangeSetpoint, HumiditySetpoint, Operator, HeaderDate,
+                                             HeaderTime, Product, IntermediateDestination, FinalDestination,
+                                             Booking, Comment }, null) >= 0)
+            {
+                return ISOParseResult.ISO_NOT_STD_HEADER;
+            }
 
             if (IsValidHeaderLen() == false)
             {
