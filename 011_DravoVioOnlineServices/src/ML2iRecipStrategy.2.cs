@@ -60,29 +60,34 @@ namespace DravoVio.OnlineServices
 
         public override async Task<bool> WriteAttribute(List<MLAttribute> attributes)
         {
+            bool result = true;
             foreach (var attribute in attributes)
             {
                 if (attribute.ReadWrite == Accessbility.READ_ONLY)
                 {
                     // Read-only values are copied onto the write-only attribute with the same ID.
-                    // The copy is written only if that twin comes later in the list than its
-                    // read-only source.
+                    // A twin that comes earlier in the list than its read-only source is written
+                    // again with the copy.
                     var p = attributes.Find(item => { return (item.AttributeID == attribute.AttributeID && item.ReadWrite == Accessbility.WRITE_ONLY); });
                     if (p != null)
                     {
                         p.AttributeValue = attribute.AttributeValue;
+                        if (attributes.IndexOf(p) < attributes.IndexOf(attribute))
+                        {
+                            result &= await WriteAttribute(p);
+                        }
                     }
                 }
                 else
                 {
-                    await WriteAttribute(attribute);
+                    result &= await WriteAttribute(attribute);
                 }
 
             }
             // Pending writes are committed in one batch after the loop. The method returns true
-            // whatever the commit result.
-            await CommitCache();
-            return true;
+            // only if every write and the commit succeeded.
+            result &= await CommitCache();
+            return result;
         }
         public override async Task<bool> CommitCache()
         {
