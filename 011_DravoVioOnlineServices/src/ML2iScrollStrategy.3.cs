@@ -52,6 +52,7 @@ namespace DravoVio.OnlineServices
 
         public async override Task<bool> WriteAttribute(List<MLAttribute> attributes)
         {
+            bool result = true;
             foreach (var attribute in attributes)
             {
                 if (attribute.ReadWrite == Accessbility.READONLY)
@@ -68,15 +69,18 @@ namespace DravoVio.OnlineServices
                         Utilities.MessageLogger.LogMessage(string.Format("Could not find Write attribute for Readonly Attribute - {0}({1})", attribute.AttributeName, attribute.AttributeID));
                     }
                 }
-                else
+            }
+            foreach (var attribute in attributes)
+            {
+                if (attribute.ReadWrite != Accessbility.READONLY)
                 {
-                    await WriteAttribute(attribute);
+                    result &= await WriteAttribute(attribute);
                 }
             }
             // The cache is committed once, after every item has been handled, and the method
-            // returns true whatever the individual writes or the commit reported.
-            await CommitCache();
-            return true;
+            // returns false if any individual write or the commit failed.
+            result &= await CommitCache();
+            return result;
         }
         public async override Task<bool> CommitCache()
         {
