@@ -32,33 +32,39 @@ namespace DravoVio.OnlineServices
 
         public async override Task<bool> WriteAttribute(List<MLAttribute> attributes)
         {
+            bool isOperationSucceeded = true;
             foreach (var attribute in attributes)
             {
                 //***Current assumption is that read (for read attributes) and write (for read/write attributes) attribute values are only set using DataLINE Apps on tablets
                 if (attribute.ReadWrite == Accessbility.Read)
                 {
                     // A read-only value is copied into the read/write entry with the same
-                    // AttributeID, so the later cached writes carry what was read.
+                    // AttributeID, so the cached writes carry what was read; an entry that came
+                    // earlier is written again here.
                     var cachedReadAttribute = attributes.Find(item => item.AttributeID == attribute.AttributeID && item.ReadWrite == Accessbility.ReadWrite);
 
                     if (cachedReadAttribute != null)
                     {
                         cachedReadAttribute.AttributeValue = attribute.AttributeValue;
+                        if (attributes.IndexOf(cachedReadAttribute) < attributes.IndexOf(attribute) && !await WriteAttribute(cachedReadAttribute))
+                            isOperationSucceeded = false;
                     }
                 }
                 else
                 {
-                    // The result of each single write is ignored here, so one failed write does
+                    // The result of each single write is recorded, but one failed write does
                     // not stop the rest or the commit.
-                    await WriteAttribute(attribute);
+                    if (!await WriteAttribute(attribute))
+                        isOperationSucceeded = false;
                 }
             }
 
             // Commit once after the loop so all cached writes go to the controller together.
-            await CommitCache();
+            if (!await CommitCache())
+                isOperationSucceeded = false;
             
-            // Returns true even when a write or the commit failed.
-            return true;
+            // Returns false when a write or the commit failed.
+            return isOperationSucceeded;
         }
 
         public async override Task<bool> CommitCache()
