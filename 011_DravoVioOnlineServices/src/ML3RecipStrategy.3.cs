@@ -66,6 +66,7 @@ namespace DravoVio.OnlineServices
 		public override async Task<bool> WriteAttribute(List<MLAttribute> attributes)
 
 		{
+			bool result = true;
 
 			foreach (MLAttribute attribute in attributes)
 			{
@@ -73,11 +74,15 @@ namespace DravoVio.OnlineServices
 				{
 						// A read-only entry is never written itself; its value is copied onto the
 						// write-only entry with the same AttributeID in this same list, which is
-						// written when the loop reaches it.
+						// written when the loop reaches it, or again here if it came earlier.
 						MLAttribute writeAttribute = attributes.Find((item) => { return (item.AttributeID == attribute.AttributeID && (item.ReadWrite == Accessbility.WriteOnly)); });
 					if (writeAttribute != null)
 						{
 							writeAttribute.AttributeValue = attribute.AttributeValue;
+							if (attributes.IndexOf(writeAttribute) < attributes.IndexOf(attribute))
+							{
+								result &= await WriteAttribute(writeAttribute);
+							}
 						}
 					   else
 							{
@@ -86,16 +91,16 @@ namespace DravoVio.OnlineServices
 				}
 				else
 				{
-					await WriteAttribute(attribute);
+					result &= await WriteAttribute(attribute);
 
 				}
 				
 			}
 
-		// The cache is committed once after the whole loop, whatever the individual writes
-		// returned.
-		await CommitCache();
-			return true;
+		// The cache is committed once after the whole loop; a failed write or commit makes the
+		// result false.
+		result &= await CommitCache();
+			return result;
 		}
 
 		public override async Task<bool> CommitCache()
