@@ -69,17 +69,22 @@ namespace DravoVio.OnlineServices
         public override async Task<bool> WriteAttribute(List<MLAttribute> attributes)
 		{
 
+			bool success = true;
 			foreach(MLAttribute attribute in attributes)
 			{
 				if (attribute.ReadWrite == Accessbility.Read)
 				{                    
 					// A read-only entry passes its value to the write-only entry with the same ID.
-					// That entry is written only if the loop reaches it after this copy, so list
-					// order matters.
+					// That entry is written when the loop reaches it, or again here if the loop
+					// passed it before this copy.
 					MLAttribute WriteAtttribute = attributes.Find(item => item.AttributeID == attribute.AttributeID && item.ReadWrite == Accessbility.Write);
 					if (WriteAtttribute != null)
 					{
 						WriteAtttribute.AttributeValue = attribute.AttributeValue;
+						if (attributes.IndexOf(WriteAtttribute) < attributes.IndexOf(attribute) && !await WriteAttribute(WriteAtttribute))
+						{
+							success = false;
+						}
 					}
 					else
 					{
@@ -88,13 +93,19 @@ namespace DravoVio.OnlineServices
 				}
 				else
 				{
-					await WriteAttribute(attribute);
+					if (!await WriteAttribute(attribute))
+					{
+						success = false;
+					}
 				}
 
 			}
-			await CommitCache();
-			// Returns true whatever the individual writes or the commit return.
-			return true;
+			if (!await CommitCache())
+			{
+				success = false;
+			}
+			// Returns false if any individual write or the commit fails.
+			return success;
 		}
 
         public override async Task<bool> CommitCache()
