@@ -65,6 +65,7 @@ namespace DravoVio.OnlineServices
 
         public override async Task<bool> WriteAttribute(List<MLAttribute> attributes)
         {
+            var result = true;
             foreach (var attribute in attributes)
             {
 
@@ -72,13 +73,16 @@ namespace DravoVio.OnlineServices
                 {
                     // A read-only entry carries its value over to a write-only entry with the same
                     // AttributeID in the same list, which is then written when the loop reaches
-                    // it; if that twin comes earlier in the list, the value arrives after it was
-                    // written.
+                    // it; if that twin comes earlier in the list, it is written again here.
                     var writeAttribute = attributes.Find(item => item.AttributeID == attribute.AttributeID && item.ReadWrite == Accessbility.WriteOnly);
 
                     if (writeAttribute != null)
                     {
                         writeAttribute.AttributeValue = attribute.AttributeValue;
+                        if (attributes.IndexOf(writeAttribute) < attributes.IndexOf(attribute) && !await WriteAttribute(writeAttribute))
+                        {
+                            result = false;
+                        }
                     }
                     else
                     {
@@ -87,15 +91,19 @@ namespace DravoVio.OnlineServices
                 }
                 else
                 {
-                    // Individual write results are ignored; the method still returns true after
-                    // the commit.
-                    await WriteAttribute(attribute);
+                    // A failed individual write makes the method return false after the commit.
+                    if (!await WriteAttribute(attribute))
+                    {
+                        result = false;
+                    }
                 }
             }
-            // The cache is committed once after all writes, and its status is dropped, so a failed
-            // commit is not reported.
-            await CommitCache();
-            return true;
+            // The cache is committed once after all writes, and a failed commit is reported.
+            if (!await CommitCache())
+            {
+                result = false;
+            }
+            return result;
         }
 
         public override async Task<bool> CommitCache()
