@@ -30,10 +30,11 @@ namespace DravoVio.OnlineServices
             {
                 if (commonStrategy == null)
                 {
-                    commonStrategy = new CommonStrategy();
-                    // If Intialize throws, the field is already set, so later calls reuse the
-                    // partly initialised strategy.
-                    commonStrategy.Intialize();
+                    Strategy strategy = new CommonStrategy();
+                    // The field is set only after Intialize completes, so a failed attempt
+                    // initialises a new strategy on the next call.
+                    strategy.Intialize();
+                    commonStrategy = strategy;
                 }
 
                 return await commonStrategy.TryConnection();
