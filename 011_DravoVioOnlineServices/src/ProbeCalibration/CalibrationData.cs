@@ -449,8 +449,8 @@ namespace DravoVio.OnlineServices.ProbeCalibration
             {
                 string Newval = string.Empty;
                 string val = probeactualval.ToString();
-                // A one-character string skips parsing, so single-digit values such as 5 return 0.
-                if (val.Length > 1)
+                // An empty string skips parsing and returns 0.
+                if (val.Length > 0)
                 {
                     string[] s = val.Split('.');
                     if (s.Length > 1)
@@ -536,9 +536,9 @@ namespace DravoVio.OnlineServices.ProbeCalibration
             }
             catch (Exception e)
             {
-                // Failures are only logged, so callers cannot tell whether the record was stored.
+                // Failures are logged and passed on to the caller.
                 MessageLogger.LogMessage(e.Message);
-                return;
+                throw;
             }
 
         }
