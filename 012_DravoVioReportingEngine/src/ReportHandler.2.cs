@@ -268,11 +268,11 @@ namespace DravoVio.ReportingEngine
                                                     {
                                                         // The first three characters are dropped, so an
                                                         // entry such as "SP=22.5" leaves "22.5". This parse
-                                                        // uses the current culture, unlike the invariant
+                                                        // uses the invariant culture, like the
                                                         // parse above. If it fails, SetPt is unchanged.
                                                         string Data = displVal.Trim().Remove(0, 3);
                                                         float addition = 0;
-                                                        if (float.TryParse(Data, out addition))
+                                                        if (float.TryParse(Data, NumberStyles.Float, CultureInfo.InvariantCulture, out addition))
                                                         {
                                                             SetPt = addition;
                                                         }
