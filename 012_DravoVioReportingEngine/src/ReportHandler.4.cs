@@ -287,15 +287,14 @@ namespace DravoVio.ReportingEngine
                         {
                             SensorList SpO2val = (from x in _senandeventcolle where x.ReportLine.Contains("Setpoint:") select x).LastOrDefault();
                             int ind = _senandeventcolle.IndexOf(SpO2val);
-                            // IndexOf("O2:") also matches inside "CO2:", so when the line has CO2
-                            // first, those 9 characters are the ones rewritten. If CO2 was already
-                            // set to OFF above, that match is inside "CO2:OFF".
-                            int length = _senandeventcolle[ind].ReportLine.IndexOf("O2:");
+                            // Matches of "O2:" inside "CO2:" are skipped, so only the O2 field is
+                            // rewritten whatever the order of the fields on the line.
+                            int length = IndexOfO2Field(_senandeventcolle[ind].ReportLine);
                             _senandeventcolle[ind].ReportLine = _senandeventcolle[ind].ReportLine.Replace(_senandeventcolle[ind].ReportLine.Substring(length, 9), "O2:OFF");
 
                             ReportTextViewObjects sns = (from x in gridDataCollection where x.StringData.Contains("Setpoint:") select x).LastOrDefault();
                             int o2res = gridDataCollection.IndexOf(sns);
-                            int o2length = gridDataCollection[o2res].StringData.IndexOf("O2:");
+                            int o2length = IndexOfO2Field(gridDataCollection[o2res].StringData);
                             gridDataCollection[o2res].StringData = gridDataCollection[o2res].StringData.Replace(gridDataCollection[o2res].StringData.Substring(o2length, 9), "O2:OFF");
                         }
                     }
@@ -316,6 +315,16 @@ namespace DravoVio.ReportingEngine
                 MessageLogger.LogMessage("ZZZZ <<Exit GetSensorDataSource");
 
             }
+        }
+
+        private static int IndexOfO2Field(string line)
+        {
+            int idx = line.IndexOf("O2:");
+            while (idx > 0 && line[idx - 1] == 'C')
+            {
+                idx = line.IndexOf("O2:", idx + 1);
+            }
+            return idx;
         }
 
 
@@ -450,7 +459,7 @@ namespace DravoVio.ReportingEngine
                                     {
                                         pretripevent.Add(new SensorList { ReportLine = string.Format("{0}{1}{2}",_formattingTime," ",_eventText) });
                                     }
-                                    if (item.ID == 24)
+                                    if (item.ID == 24 && i)
                                     {
                                         // Event 24 has multi-line text and is split into separate
                                         // grid rows. The text report keeps it as one line.
@@ -501,9 +510,9 @@ namespace DravoVio.ReportingEngine
                             item.EventText = _eventText;
                             item.IsParsed = true;
                             // Events 20, 23, 24, 96 and 114 have multi-line text and are split
-                            // into grid rows with no check of i. Every other event goes to the
-                            // grid only when i is still true.
-                            if (item.ID == 23 || item.ID == 24 || item.ID == 20 || item.ID == 114 || item.ID == 96)
+                            // into grid rows. Every event goes to the grid only when i is still
+                            // true.
+                            if ((item.ID == 23 || item.ID == 24 || item.ID == 20 || item.ID == 114 || item.ID == 96) && i)
                             {
 
                                 string[] seperatedstring = _eventText.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
@@ -544,7 +553,7 @@ namespace DravoVio.ReportingEngine
                             GetEventText(item.ID, item.DataLen, item.Data, item.TimeStamp, stsType, swRev, ref i);
                             item.EventText = _eventText;
                             item.IsParsed = true;
-                            if (item.ID == 23 || item.ID == 24 || item.ID == 20 || item.ID == 114 || item.ID == 96)
+                            if ((item.ID == 23 || item.ID == 24 || item.ID == 20 || item.ID == 114 || item.ID == 96) && i)
                             {
                                 string[] seperatedstring = _eventText.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
                                 foreach (string txt in seperatedstring)
