@@ -48,9 +48,9 @@ namespace DravoVio.ReportingEngine
                 {
 
 
-                    // Only sensors 46 and 47 move the read position here, so their values are
-                    // decoded at a different offset than in the full row loop of
-                    // GetRawDataDataSource.
+                    // Only sensors 46 and 47 are decoded here. GetSensorValue reads each sensor
+                    // at its own DCXOffset, so they are decoded from the same bytes as in the
+                    // full row loop of GetRawDataDataSource.
                     if (sensor.SensorID == 46 || sensor.SensorID == 47)
                     {
                         // The position is advanced before the read and passed by ref, so
@@ -131,15 +131,15 @@ namespace DravoVio.ReportingEngine
                 {
 
                     // This does the same as the CO2 step above for O2, with the slice starting at
-                    // the first "O2:" in the line.
+                    // the first "O2:" in the line that is not part of "CO2:".
                     var offtext = _senandeventcolle.Where(x => x.ReportLine.Contains("Setpoint:")).LastOrDefault();
                     int offnum = _senandeventcolle.IndexOf(offtext);
-                    int setpoint_offset_R = _senandeventcolle[offnum].ReportLine.IndexOf("O2:");
+                    int setpoint_offset_R = IndexOfO2Field(_senandeventcolle[offnum].ReportLine);
                     _senandeventcolle[offnum].ReportLine = _senandeventcolle[offnum].ReportLine.Replace(_senandeventcolle[offnum].ReportLine.Substring(setpoint_offset_R, 9), "O2:OFF");
                     #region GridCollection
                     var offtext_style = gridDataCollection.Where(x => x.StringData.Contains("Setpoint:")).LastOrDefault();
                     int offnum_style = gridDataCollection.IndexOf(offtext_style);
-                    int setpoint_offset_style = gridDataCollection[offnum_style].StringData.IndexOf("O2:");
+                    int setpoint_offset_style = IndexOfO2Field(gridDataCollection[offnum_style].StringData);
                     gridDataCollection[offnum_style].StringData = gridDataCollection[offnum_style].StringData.Replace(gridDataCollection[offnum_style].StringData.Substring(setpoint_offset_style, 9), "O2:OFF");
                     #endregion
                 }
@@ -523,8 +523,8 @@ namespace DravoVio.ReportingEngine
                     evt.IsParsed = true;
                     // Events 20, 23, 24 and 114 can hold several lines. In the grid, each line
                     // becomes its own row: the first carries the time and the rest are indented by
-                    // one space. These grid rows are added even when the event is not visible.
-                    if (evt.ID == 23 || evt.ID == 24 || evt.ID == 20 || evt.ID == 114)
+                    // one space. These grid rows are added only when the event is visible.
+                    if ((evt.ID == 23 || evt.ID == 24 || evt.ID == 20 || evt.ID == 114) && _isEventdatavisible)
                     {
                         var events = _eventText.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
                         bool flag = true;
