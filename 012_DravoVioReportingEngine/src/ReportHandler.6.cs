@@ -115,10 +115,13 @@ namespace DravoVio.ReportingEngine
                 // The last open group is never closed by a system type change, so it is flushed
                 // here. If no alarm was collected at all, the "No Alarms Reported" branch runs
                 // instead.
-                if (_alarmsSummary != null && _alarmsSummary.Count > 0)
+                if ((_alarmsSummary != null && _alarmsSummary.Count > 0) || lstSummary.Count > 0)
                 {
-                    UpdateAlarmCount(_alarmsSummary);
-                    lstSummary.Add(_alarmsSummary);
+                    if (_alarmsSummary != null && _alarmsSummary.Count > 0)
+                    {
+                        UpdateAlarmCount(_alarmsSummary);
+                        lstSummary.Add(_alarmsSummary);
+                    }
 
                     _alarmsummcolle.Add(new Common.ReportClass.SensorList
                     {
