@@ -92,9 +92,9 @@ namespace DravoVio.ReportingEngine
 									// date. It then closes that day instead of falling before the
 									// day's other readings.
 									if (currentdt.ToString(Resource.ViewData_HOURFORMAT) == "00:00")
-										dt = DateTime.Parse(recordate + " " + "23:59:59");
+										dt = DateTime.Parse(recordate + " " + "23:59:59", CultureInfo.InvariantCulture);
 									else
-										dt = DateTime.Parse(recordate + " " + ts);
+										dt = DateTime.Parse(recordate + " " + ts, CultureInfo.InvariantCulture);
 
 									// Readings at or before the trip start are skipped.
 									if (dt > EndDateTime)
