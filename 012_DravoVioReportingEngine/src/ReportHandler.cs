@@ -271,7 +271,7 @@ namespace DravoVio.ReportingEngine
                 // from the previous call on this instance stay in effect.
                 if (!isgrid || CommonData.IsGridCustom)
                 {
-                    isCustomReport = request.ReportTemplate.ReportType == ReportType.CUSTOM;
+                    isCustomReport = request.ReportTemplate != null && request.ReportTemplate.ReportType == ReportType.CUSTOM;
                     if (isCustomReport)
                     {
                         _customAlarmIds = ((CustomReportTemplate)request.ReportTemplate).selectedAlarmIds;
@@ -478,7 +478,7 @@ namespace DravoVio.ReportingEngine
             try
             {
                 double usdaC = (float)DataConversion.ConvertCtoF(beforeConversion);
-                afterConversion = (float)(usdaC - 32);
+                afterConversion = (float)usdaC;
             }
             catch (Exception ex)
             {
