@@ -53,7 +53,7 @@ namespace DravoVio.BaseViewModelCode.DataManager
         }
 
         /// <summary>
-        /// Returns null when no read stream is available; the caller casts the result to
+        /// Returns null when no read stream is available or the stored file is still empty; the caller casts the result to
         /// List&lt;DataManagerFileInfo&gt;.
         /// </summary>
         public async Task<object> ReadFileList()
@@ -65,7 +65,7 @@ namespace DravoVio.BaseViewModelCode.DataManager
             {
                 try
                 {
-                    if (readStream != null)
+                    if (readStream != null && readStream.Length > 0)
                     {
                         objectToSerialize = serializer.ReadObject(readStream);
                         readStream.Dispose();

@@ -17,15 +17,19 @@ namespace DravoVio.Reports.Helpers
     public class DataManagerSyncHelper
     {
         List<DataManagerFileInfo> FilesInConfigFile;
+        bool lastReadFailed;
 
         public async Task DoDCXFilesSync()
         {
             try
             {
-                // Reset before reading so a failed or empty read leaves an empty list, not entries
-                // from an earlier sync.
+                // Reset before reading so an empty read leaves an empty list, not entries
+                // from an earlier sync. A failed read stops the sync.
                 FilesInConfigFile = new List<DataManagerFileInfo>();
-                await ReadFileInfoFromConfig();
+                if (!await ReadFileInfoFromConfig() && lastReadFailed)
+                {
+                    return;
+                }
                 IFileOperations fileOperations = DependencyService.Get<IFileOperations>();
 
                 var dcxDownloadFolderPath = fileOperations.GetDcxDownloadPath();
@@ -85,6 +89,7 @@ namespace DravoVio.Reports.Helpers
         public async Task<bool> ReadFileInfoFromConfig()
         {
             DataManagerStorageHelper storageHelper = new DataManagerStorageHelper();
+            lastReadFailed = false;
             try
             {
                 object fileList = await storageHelper.ReadFileList();
@@ -97,7 +102,7 @@ namespace DravoVio.Reports.Helpers
             }
             catch (Exception ex)
             {
-
+                lastReadFailed = true;
                 MessageLogger.LogMessage(ex.ToString());
                 //Ignore
             }
