@@ -24,7 +24,7 @@ namespace DravoVio.Reports.Helpers
         /// </summary>
         static void OnEntryTextChanged(object sender, TextChangedEventArgs args)
         {
-            string currentText= args.NewTextValue.Trim();
+            string currentText= args.NewTextValue?.Trim();
             if (!string.IsNullOrWhiteSpace(currentText))
             {
                 bool isValid = false;
