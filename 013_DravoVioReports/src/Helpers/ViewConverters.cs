@@ -89,7 +89,7 @@ namespace DravoVio.Reports.Helpers
             }
 
             // A value that is not a DateTime is shown through its own ToString.
-            return value.ToString();
+            return value?.ToString();
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
