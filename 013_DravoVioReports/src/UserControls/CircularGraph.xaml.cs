@@ -265,17 +265,16 @@ namespace DravoVio.Reports.UserControls
                     graphSensors[_selecSensors[i]] = new ObservableCollection<GraphSensors>();
 
                     PolarSeries series = new PolarSeries();
-                    // PointColor and PointStyles hold six entries each, so only the first six
-                    // selected sensors can get a series. A seventh sensor throws, and the catch
-                    // stops the load before any series is added.
-                    series.Color = PointColor[i];
+                    // PointColor and PointStyles hold six entries each, so sensors beyond the
+                    // sixth reuse them in order.
+                    series.Color = PointColor[i % PointColor.Length];
                     series.Label = _selecSensors[i].Acronym;
                     series.XBindingPath = "SensorDt";
                     series.YBindingPath = "SensorValue";
                     series.EnableTooltip = true;
                     series.EnableAnimation = false;
                     series.EnableDataPointSelection = false;
-                    series.LegendIcon = PointStyles[i];
+                    series.LegendIcon = PointStyles[i % PointStyles.Length];
                     series.DrawType = PolarRadarSeriesDrawType.Area;
                     series.IsClosed = true;                    
                     series.DataMarker = new ChartDataMarker()
@@ -330,13 +329,13 @@ namespace DravoVio.Reports.UserControls
                     int counter = 0;
 
                     // Holds only this sensor's readings. It is indexed with positions counted over
-                    // the first sensor group, so each sensor must have at least _noofPointsCount
-                    // readings.
+                    // the first sensor group, so the walk is limited to this sensor's reading
+                    // count.
                     List<GraphSensors> source = SensorsList.FindAll(x => x.SensorId == _selecSensors[item].SensorID);
 
                     // Walks from the newest counted index back to 0, so points are appended in
                     // reverse list order.
-                    for (int i = _noofPointsCount - 1; i >= 0; i--)
+                    for (int i = Math.Min(_noofPointsCount, source.Count) - 1; i >= 0; i--)
                     {
                         double? val = SensorsList[i].SensorValue;
 
@@ -377,7 +376,12 @@ namespace DravoVio.Reports.UserControls
             }
             catch (Exception ex)
             {
-
+                if (_busyIndicator != null)
+                {
+                    _busyIndicator.IsBusy = false;
+                    _busyIndicator.IsVisible = false;
+                    _busystatckLayOut.IsVisible = false;
+                }
             }
         }
 
