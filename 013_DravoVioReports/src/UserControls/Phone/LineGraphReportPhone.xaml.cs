@@ -118,15 +118,15 @@ namespace DravoVio.Reports.UserControls.Phone
                 {
                     FastLineSeries sensorSeries = new FastLineSeries();
                     sensorSeries.Label = _selectedSensors[i].Acronym;
-                    // Colours and legend icons are picked by selected-sensor index, so more than
-                    // six selected sensors would run past both six-entry arrays and throw.
-                    sensorSeries.Color = _pointColor[i];
+                    // Colours and legend icons are picked by selected-sensor index, wrapping round
+                    // the six-entry arrays when more than six sensors are selected.
+                    sensorSeries.Color = _pointColor[i % _pointColor.Length];
                     sensorSeries.XBindingPath = "SensorDateTime";
                     sensorSeries.YBindingPath = "SensorValue";
                     sensorSeries.EnableTooltip = true;
                     sensorSeries.EnableAnimation = false;
                     sensorSeries.EnableDataPointSelection = false;
-                    sensorSeries.LegendIcon = _pointStyles[i];
+                    sensorSeries.LegendIcon = _pointStyles[i % _pointStyles.Length];
                     sensorSeries.StrokeWidth = 1;
                     sensorSeries.EnableAntiAliasing = false;
                     sensorSeries.ShowTrackballInfo = true;
