@@ -373,6 +373,15 @@ namespace DravoVio.Reports.UserControls
                 this.selectedSensors = SelectedSensors;
                 this.sensorsList = SensorsList;
                 VisibleDateCounter = 0;
+                PrevPointDate = DateTime.MinValue;
+                _SevenDaysPointsCount = 0;
+                _FifteenDaysPointsCount = 0;
+                _ThirtyDaysPointsCount = 0;
+                _SixtyDaysPointsCount = 0;
+                _OneDayPointsCount = 0;
+                _ThreeMonthsCount = 0;
+                _SixMonthsCount = 0;
+                _TwelveMonthsCount = 0;
                 NoOfVisiblePoints = 0;
 
                 NumVisibleDates = visibleDateCounter;
@@ -420,17 +429,12 @@ namespace DravoVio.Reports.UserControls
                 }
 
 
-                // Only the first sensor group is walked, so the day and point counters reflect a
-                // single sensor's timeline rather than every series added together.
-                var grp = SensorsList.GroupBy(x => x.SensorId);
-                foreach (var group in grp)
+                // Every sensor reading except the set point is walked in time order, so the
+                // counters cover all selected sensors and are divided by the sensor count below.
+                foreach (var pt in SensorsList)
                 {
-                    foreach (var pt in group)
+                    if (pt.SensorId != 0)
                         CalculatePoints(pt.SensorDt);
-
-                    // Leaving after the first group keeps the counters from growing once per
-                    // sensor.
-                    break;
                 }
 
                 DCXSensorCfg cfg = new DCXSensorCfg();
@@ -886,12 +890,15 @@ namespace DravoVio.Reports.UserControls
 
         private void ReCalculateVisiblePoints(int numVisibleDates)
         {
-            // Only the 7, 15 and 30 day totals are reset here, while CalculatePoints increments
-            // every total, so the 1 day and 60 day to 12 month counts keep adding up each time
-            // this runs.
+            // Every total is reset here, since CalculatePoints increments all of them.
             _SevenDaysPointsCount = 0;
             _FifteenDaysPointsCount = 0;
             _ThirtyDaysPointsCount = 0;
+            _SixtyDaysPointsCount = 0;
+            _OneDayPointsCount = 0;
+            _ThreeMonthsCount = 0;
+            _SixMonthsCount = 0;
+            _TwelveMonthsCount = 0;
             NumVisibleDates = numVisibleDates;
             NoOfVisiblePoints = 0;
             VisibleDateCounter = 0;
@@ -1075,10 +1082,10 @@ namespace DravoVio.Reports.UserControls
                     string currentDateString = string.Empty;
                     string currentDateWithOutTimeStampString = string.Empty;
 
-                    // On iOS the string without the timestamp stays empty, so after the first full
-                    // label every later one shows only the time.
+                    // On iOS the full label shows the date only.
                     if ("iOS" == Device.RuntimePlatform)
                     {
+                        currentDateWithOutTimeStampString = string.Format("{0:MMM dd,yyyy}", labelDateTime);
                         currentDateString = string.Format("{0: dd/MM/yyyy}", labelDateTime);
                     }
                     else
