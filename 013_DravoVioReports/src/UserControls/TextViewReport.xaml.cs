@@ -234,6 +234,7 @@ namespace DravoVio.Reports.UserControls
 			// This count drives the slider range and the slider's scroll arithmetic. It includes
 			// the header lines.
 			datagridRowCount = DataObjects.Count;
+			SearchIndex = 0;
 
 			if (Device.RuntimePlatform == "Android" || Device.RuntimePlatform == "iOS")
 			{
@@ -467,7 +468,7 @@ namespace DravoVio.Reports.UserControls
 				// This searches from SearchIndex, which is the item just after the current match.
 				// A match at item 5 gives SearchIndex 6, so the next search starts at item 6. The
 				// starting index is 0 only when SearchIndex is -1.
-				int idx = DataObjects.ToList().FindIndex((SearchIndex == -1) ? 0 : SearchIndex, x => x.StringData != null && x.StringData.ToLower().Contains(SearchText.ToLower())); ;
+				int idx = DataObjects.ToList().FindIndex((SearchIndex == -1) ? 0 : Math.Min(SearchIndex, DataObjects.Count), x => x.StringData != null && x.StringData.ToLower().Contains(SearchText.ToLower())); ;
 				if (idx != -1)
 				{
 					// Adding 1 turns the DataObjects index into a grid row index, because the
@@ -515,9 +516,9 @@ namespace DravoVio.Reports.UserControls
 
 		private void textGrid_SelectionChanged(object sender, GridSelectionChangedEventArgs e)
 		{
-			// This stores the row one past the selected row. The next forward search starts there,
-			// and the backward search starts two rows earlier.
-			SearchIndex = textGrid.SelectedIndex+1;
+			// This stores the selected grid row, as a match does, so the next forward search
+			// starts at the row after it and the backward search at the row before it.
+			SearchIndex = textGrid.SelectedIndex;
 		}
 		private void SfRangeSlider_ValueChanging(object sender, Syncfusion.SfRangeSlider.XForms.ValueEventArgs e)
 		{
