@@ -146,9 +146,9 @@ namespace DravoVio.Reports.View
         /// <param name="e">object e - event argument</param>
         private void leftImage_BindingContextChanged(object sender, System.EventArgs e)
         {
-            // The sender is walked up two parents to reach the grid holding the tap gesture, whose
+            // The sender is walked up three parents to reach the grid holding the tap gesture, whose
             // command parameter is the row item.
-            var test = (((TapGestureRecognizer)(((Grid)((Image)sender).Parent.Parent).GestureRecognizers)[0]).CommandParameter as DataLineCustomReports.GridLayoutModel);
+            var test = (((TapGestureRecognizer)(((Grid)((Image)sender).Parent.Parent.Parent).GestureRecognizers)[0]).CommandParameter as DataLineCustomReports.GridLayoutModel);
             // Re-setting the source to its own value refreshes the view data image for the row now
             // bound to this cell.
             test.TextImage.Source = test.TextImage.Source;
@@ -161,7 +161,7 @@ namespace DravoVio.Reports.View
         /// <param name="e">object e - event argument</param>
         private void rightImage_BindingContextChanged(object sender, System.EventArgs e)
         {
-            var test = (((TapGestureRecognizer)(((Grid)((Image)sender).Parent.Parent).GestureRecognizers)[0]).CommandParameter as DataLineCustomReports.GridLayoutModel);
+            var test = (((TapGestureRecognizer)(((Grid)((Image)sender).Parent.Parent.Parent).GestureRecognizers)[0]).CommandParameter as DataLineCustomReports.GridLayoutModel);
             // Same self-assignment as the view data image, applied to the graph image of the row.
             test.ViewGraphImage.Source = test.ViewGraphImage.Source;
         }
