@@ -5,19 +5,22 @@ namespace Xamarin.Essentials
     public static class DeviceDisplay
     {
         public static DisplayInfo MainDisplayInfo =>
-            new DisplayInfo(Xamarin.Forms.Device.Info.PixelScreenSize.Width, Xamarin.Forms.Device.Info.PixelScreenSize.Height);
+            new DisplayInfo(Xamarin.Forms.Device.Info.PixelScreenSize.Width, Xamarin.Forms.Device.Info.PixelScreenSize.Height, Xamarin.Forms.Device.Info.ScalingFactor);
     }
 
     public readonly struct DisplayInfo
     {
-        public DisplayInfo(double width, double height)
+        public DisplayInfo(double width, double height, double density)
         {
             Width = width;
             Height = height;
+            Density = density;
         }
 
         public double Width { get; }
 
         public double Height { get; }
+
+        public double Density { get; }
     }
 }

@@ -149,7 +149,7 @@ namespace DravoVio.Reports.View.Phone
 					_graphReportSettingsPhone.InitializeSettings();
 					// The popup is sized to 95% of the display width and page height. For a page
 					// 700 units tall, for example, the height is 665.
-					settingsPopup.PopupView.WidthRequest = DeviceDisplay.MainDisplayInfo.Width * 0.95;
+					settingsPopup.PopupView.WidthRequest = DeviceDisplay.MainDisplayInfo.Width / DeviceDisplay.MainDisplayInfo.Density * 0.95;
 					settingsPopup.PopupView.HeightRequest = this.Height * 0.95;
 					HideBusyIndicator();
 					settingsPopup.IsVisible = true;
@@ -176,7 +176,7 @@ namespace DravoVio.Reports.View.Phone
 				Device.BeginInvokeOnMainThread(() =>
 				{
 					_graphReportSettingsPhone.InitializeSettings();
-					settingsPopup.PopupView.WidthRequest = DeviceDisplay.MainDisplayInfo.Width * 0.95;
+					settingsPopup.PopupView.WidthRequest = DeviceDisplay.MainDisplayInfo.Width / DeviceDisplay.MainDisplayInfo.Density * 0.95;
 					settingsPopup.PopupView.HeightRequest = this.Height * 0.95;
 					HideBusyIndicator();
 					settingsPopup.IsVisible = true;
