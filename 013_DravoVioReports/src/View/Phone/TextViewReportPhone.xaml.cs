@@ -205,6 +205,7 @@ namespace DravoVio.Reports.View.Phone
             }
             textGrid.ItemsSource = ReportDataCollection;
             datagridRowCount = ReportDataCollection.Count();
+            SearchIndex = 0;
             // The slider is set up only on Android and iOS. Its value starts at the row count,
             // which puts the thumb at the top while the grid shows row 0.
             if (Device.RuntimePlatform == "Android" || Device.RuntimePlatform == "iOS")
@@ -311,7 +312,7 @@ namespace DravoVio.Reports.View.Phone
         {
             // A selection made by the user moves the starting point that both search directions
             // use.
-            SearchIndex = textGrid.SelectedIndex + 1;
+            SearchIndex = textGrid.SelectedIndex;
         }
 
         private void ReportTypePicker_SelectedIndexChanged(object sender, EventArgs e)
@@ -364,7 +365,7 @@ namespace DravoVio.Reports.View.Phone
                     _textReportSettingsPhone.InitializeSettings();
                     // The popup fills 95% of the display width and of the page height. Show(5, 5)
                     // places it at a small offset from the corner.
-                    settingsPopup.PopupView.WidthRequest = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Width * 0.95;
+                    settingsPopup.PopupView.WidthRequest = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Width / Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Density * 0.95;
                     settingsPopup.PopupView.HeightRequest = this.Height * 0.95;                    
                     HideBusyIndicator();
                     settingsPopup.IsVisible = true;
@@ -376,7 +377,7 @@ namespace DravoVio.Reports.View.Phone
             else
             {
                 _textReportSettingsPhone.InitializeSettings();
-                settingsPopup.PopupView.WidthRequest = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Width * 0.95;
+                settingsPopup.PopupView.WidthRequest = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Width / Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Density * 0.95;
                 settingsPopup.PopupView.HeightRequest = this.Height * 0.95;
                 HideBusyIndicator();
                 settingsPopup.IsVisible = true;
