@@ -166,15 +166,16 @@ namespace DravoVio.Reports.View
 
 				}
 				// Clearing and re-adding raises SelectionChanged, which adds and removes entries
-				// in SelectedSensors while this loop iterates over it.
+				// in SelectedSensors, so this loop iterates over a copy taken before clearing.
 				if (sensorsList.SelectedItems != null)
 				{
+					List<DCXSensorCfg> savedSensors = textReportSettingsViewModel.SelectedSensors.ToList();
 					sensorsList.SelectedItems.Clear();
 					List<DCXSensorCfg> originalList = textReportSettingsViewModel.SensorsInput;
 					List<DCXSensorCfg> sensorList = textReportSettingsViewModel.SensorsList.ToList();
 					// A saved selection is restored only for sensors still in SensorsInput, so
 					// sensors missing from the current input are not reselected.
-					foreach (DCXSensorCfg item in textReportSettingsViewModel.SelectedSensors)
+					foreach (DCXSensorCfg item in savedSensors)
 					{
 						if (originalList.ToList().FindIndex(x => x.SensorID == item.SensorID) != -1)
 						{
