@@ -360,7 +360,7 @@ namespace DravoVio.Reports.ViewModel
 
                         if (isShowDetails)
                         {
-                            if (Device.Idiom == TargetIdiom.Tablet)
+                            if (Device.Idiom == TargetIdiom.Tablet || Device.Idiom == TargetIdiom.Desktop)
                             {
                                 detailsWindow = new DCXManagerFileDetails();
                             }
@@ -368,7 +368,7 @@ namespace DravoVio.Reports.ViewModel
                             {
                                 detailsWindow = new DCXFileDetailsPhone();
                             }
-                            // detailsWindow is only assigned for Tablet and Phone idioms. The
+                            // detailsWindow is only assigned for Tablet, Desktop and Phone idioms. The
                             // page's BindingContext is expected to be a FileDetailsViewModelBase.
                             viewModel = (FileDetailsViewModelBase)detailsWindow.BindingContext;
                         }
@@ -732,8 +732,8 @@ namespace DravoVio.Reports.ViewModel
 
         /// <summary>
         /// This maps each requested sensor to the matching entry in SensorsInput by SensorID, and
-        /// drops IDs that have no match. An empty request falls back to the first five inputs, and
-        /// GetRange(0, 5) throws if SensorsInput holds fewer than five. The result is always
+        /// drops IDs that have no match. An empty request falls back to at most the first five
+        /// inputs. The result is always
         /// ordered by DispOrder. For example, a request for IDs 7 and 2 with DispOrder 3 and 1
         /// returns the entry for 2 first, then 7.
         /// </summary>
@@ -753,7 +753,7 @@ namespace DravoVio.Reports.ViewModel
             }
             else
             {
-                finalListTobeSend = new List<DCXSensorCfg>(graphReportSettingsViewModel.SensorsInput.GetRange(0, 5));
+                finalListTobeSend = new List<DCXSensorCfg>(graphReportSettingsViewModel.SensorsInput.Take(5));
             }
             finalListTobeSend = finalListTobeSend.OrderBy(x => x.DispOrder).ToList();
             return finalListTobeSend;
@@ -821,9 +821,9 @@ namespace DravoVio.Reports.ViewModel
 
                         if (_fileOperations.FileExits(selectedPath))
                         {                            
-                            // Android's DeleteFile receives the bare file name, while iOS receives
-                            // the combined path. On other platforms an existing file is neither
-                            // deleted nor reported.
+                            // Android's DeleteFile receives the bare file name, while iOS and UWP
+                            // receive the selected path. On other platforms an existing file is
+                            // neither deleted nor reported.
                             if (Device.RuntimePlatform == Device.Android)
                             {
                                 var deleted = await _fileOperations.DeleteFile(item.FileName);
@@ -838,7 +838,7 @@ namespace DravoVio.Reports.ViewModel
                                     filesToDelete.Add(item);
                                 }
                             }
-                            else if (Device.RuntimePlatform == Device.iOS)
+                            else if (Device.RuntimePlatform == Device.iOS || Device.RuntimePlatform == "UWP")
                             {
                                 var deleted = await _fileOperations.DeleteFile(selectedPath);
                                 if (!deleted)
