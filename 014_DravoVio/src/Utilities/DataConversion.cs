@@ -69,9 +69,9 @@ namespace DravoVio.Utilities
 
         public static Single ConvertShortToFloat(short shortValue)
         {            
-            // Subtracts 65535 and scales by 1/100 to one decimal place, for example -100 gives
-            // (-100 - 65535) / 100 = -656.4.
-            return (Single)Math.Round((Single)(shortValue-65535) / 100, 1);
+            // Scales the signed value by 1/100 to one decimal place, for example -100 gives
+            // -100 / 100 = -1.0.
+            return (Single)Math.Round((Single)(shortValue) / 100, 1);
         }
 
         public static ushort[] GetWordsFromBytes(byte[] bytes)
