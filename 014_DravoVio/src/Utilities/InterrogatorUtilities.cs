@@ -58,8 +58,8 @@ namespace DravoVio.Utilities
             if ((files == null) || (files.Count ==0))
             {
                 // The first file for a container gets suffix "aa", for example
-                // "<folder>\ABCU1234567aa.raw".
-                fileName = String.Format("{0}\\{1}aa.{2}", dataFolderPath, containerID, strFileType);
+                // "ABCU1234567aa.raw" in the data folder.
+                fileName = Path.Combine(dataFolderPath, String.Format("{0}aa.{1}", containerID, strFileType));
             }
             else
             {
@@ -86,7 +86,7 @@ namespace DravoVio.Utilities
                         throw new Exception("CANNOT_CREATE_FILENAME");
                     }
                 }
-                fileName = String.Format("{0}\\{1}{2}{3}.{4}", dataFolderPath, containerID, ch0, ch1, strFileType);
+                fileName = Path.Combine(dataFolderPath, String.Format("{0}{1}{2}.{3}", containerID, ch0, ch1, strFileType));
             }
 
             if (createFile)
