@@ -15,8 +15,8 @@ namespace DravoVio.Utilities
        /// </summary>
         public static void InitializeLogger()
         {
-            // The file name is built but no writer is opened, so txtFileWriter is still null after
-            // this call.
+            // The file name is built and txtFileWriter is opened on that file in the working
+            // directory.
             if (ApplicationOptions.WorkingDirectory != null)
             {
                 string LogFileName;
@@ -34,6 +34,7 @@ namespace DravoVio.Utilities
                                             currentDate.Minute,
                                             currentDate.Second
                 );
+                txtFileWriter = new StreamWriter(Path.Combine(ApplicationOptions.WorkingDirectory, LogFileName));
             }
         }
 
@@ -56,9 +57,8 @@ namespace DravoVio.Utilities
                     str = String.Format(str, Environment.NewLine);
                     LogMessage(str);
 
-                    // The returned detail string is discarded, so only the start and end banners
-                    // reach LogMessage.
-                    GetExceptionDetails(excp, Lev);
+                    // The detail string is logged between the start and end banners.
+                    LogMessage(GetExceptionDetails(excp, Lev));
 
                     str = @"------------ Exception End -----------------";
                     str += "{0}";
@@ -78,11 +78,11 @@ namespace DravoVio.Utilities
             try
             {
 
-                // A non-null exception recurses on the same object with no base case and ends in
-                // stack overflow.
-                if (excp != null)
+                // An exception with an inner exception recurses on the inner exception until the
+                // innermost one is reached.
+                if (excp != null && excp.InnerException != null)
                 {
-                    GetException(excp, ref Lev);
+                    GetException(excp.InnerException, ref Lev);
                     lev = lev + 1;
                 }
                 else
@@ -108,11 +108,15 @@ namespace DravoVio.Utilities
 
         private static string GetExceptionDetails(Exception ex, int level)
         {
-            // Returns details only for the innermost exception; any exception with an inner
-            // exception produces an empty string.
+            // Returns details of the exception; its text also includes any inner exceptions.
             if (ex.InnerException != null)
             {
-                return string.Empty;
+                return (string.Format("Exception ({4}) Level : {0} Msg :{1}{2} Stack Trace : {3}{2}",
+                    level,
+                    ex.ToString(),
+                    Environment.NewLine,
+                    ex.StackTrace,
+                    ex.GetType().FullName));
             }
             else
                 return (string.Format("Exception ({4}) Level : {0} Msg :{1}{2} Stack Trace : {3}{2}",
