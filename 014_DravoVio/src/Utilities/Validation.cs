@@ -123,7 +123,7 @@ namespace DravoVio.Utilities
             if (!value.HasValue)
                 return (false);
 
-            // The setpoint range is -35 to 30 C, or -22 to 86 F, which is the same range
+            // The setpoint range is -35 to 30 C, or -31 to 86 F, which is the same range
             // converted.
             if (ApplicationOptions.TemperatureUnit == TemperatureUnits.CELCIUS)
             {
@@ -131,7 +131,7 @@ namespace DravoVio.Utilities
                     return (true);
                 return (false);
             }
-            if (value >= -22 && value <= 86)
+            if (value >= -31 && value <= 86)
                 return (true);
             return (false);
         }
