@@ -442,6 +442,7 @@ namespace Telvovel.DataLinePhone.ViewModels
                     IsIndicatorVisible = false;
                     IsLoading = false;
                     DataManagerFileInfo dataManagerFileInfo = null;
+                    bool fileListRead = false;
                     if (response.StatusCode == HttpStatusCode.OK && response.Content != null)
                     {
                         var fileName = Path.GetFileName(CommonData.CurrentDCXFile);
@@ -452,7 +453,7 @@ namespace Telvovel.DataLinePhone.ViewModels
                             IsIndicatorVisible = true;
                             // Loads the stored file list on first use so the new entry is appended
                             // to the existing entries rather than replacing them.
-                            await ReadFileInfo();
+                            fileListRead = await ReadFileInfo();
                             DCXParser dcxParser = DCXParser.GetInstance();
                             await dcxParser.DoBasicParse(CommonData.CurrentDCXFile);
                             dataManagerFileInfo = new DataManagerFileInfo()
@@ -485,9 +486,13 @@ namespace Telvovel.DataLinePhone.ViewModels
                             };
                             DataManagerFileInfoList.Add(dataManagerFileInfo);
                         }
-                        // The whole list is rewritten each time; storage errors are only logged,
-                        // and the success message has already been shown.
-                        await SaveFileInfoList();
+                        // The whole list is rewritten when the stored list was read; otherwise it
+                        // is read again next time. Storage errors are only logged, and the success
+                        // message has already been shown.
+                        if (fileListRead)
+                            await SaveFileInfoList();
+                        else
+                            DataManagerFileInfoList = null;
 
                         IsIndicatorVisible = false;
                     }
@@ -527,8 +532,10 @@ namespace Telvovel.DataLinePhone.ViewModels
                     await _messageService.Show("Download Operation", "Failed to download the DCX file", IconType.NONE);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageLogger.LogMessage(ex.ToString());
+                await _messageService.Show("Download Operation", "Failed to download the DCX file", IconType.NONE);
             }
             finally
             {
@@ -541,9 +548,8 @@ namespace Telvovel.DataLinePhone.ViewModels
         }
 
         /// <summary>
-        /// Loads only once; a read failure is logged and leaves an empty list, so the next save
-        /// writes only the entries from this session. The return value is always false and carries
-        /// no result.
+        /// Loads only once; a read failure is logged and returns false, so the caller does not
+        /// save over the stored list. Returns true when the list is available.
         /// </summary>
         async Task<bool> ReadFileInfo()
         {
@@ -570,9 +576,10 @@ namespace Telvovel.DataLinePhone.ViewModels
                 catch (Exception ex)
                 {
                     MessageLogger.LogMessage(ex.ToString());
+                    return false;
                 }
             }
-            return false;
+            return true;
         }
 
         /// <summary>
