@@ -149,9 +149,9 @@ namespace Telvovel.DataLinePhone.ViewModels
         {
             base.OnPageAppear();
             isPageDisappeared = false;
-            LoadData();
             MessagingCenter.Subscribe<object, string>(this, "WifiStateChanged", WifiStateChangedEvent);
             MessagingCenter.Subscribe<ControllerManager, string>(this, "ContainerState", ContainerStateChanged);
+            LoadData();
         }
 
         internal override void OnPageDisappear()
