@@ -104,6 +104,7 @@ namespace Telvovel.DataLinePhone.Views
                             {
                                 ApplicationOptions.IsConnectedToController = false;
                                 MessagingCenter.Send(ControllerManager.Instance, "ContainerState", string.Empty);
+                                CrossConnectivity.Current.ConnectivityChanged += CrossConnectivity_Changed;
                                 return;
                             }
 
@@ -203,9 +204,9 @@ namespace Telvovel.DataLinePhone.Views
                 }
 
                 Tuple<bool, string, IconType> result = null;
-                // Unlike the start-up path, the stored user name is compared as stored, not
-                // upper-cased, against the upper-cased SSID.
-                if (ApplicationOptions.IsConnectedToController && ssid == ApplicationOptions.UserName)
+                // As in the start-up path, the stored user name is upper-cased before comparing
+                // against the upper-cased SSID.
+                if (ApplicationOptions.IsConnectedToController && ssid == ApplicationOptions.UserName.ToUpper())
                 {
                     MessagingCenter.Send(ControllerManager.Instance, "ContainerState", ssid);
                     return;
@@ -215,9 +216,9 @@ namespace Telvovel.DataLinePhone.Views
                 {
                     // An empty SSID still tries to connect, since the network name may simply be
                     // unreadable.
-                    if (string.IsNullOrWhiteSpace(ssid) || ssid== ApplicationOptions.UserName)
+                    if (string.IsNullOrWhiteSpace(ssid) || ssid== ApplicationOptions.UserName.ToUpper())
                     {
-                        result = await ControllerManager.Instance.ConnectToController(ApplicationOptions.UserName, ApplicationOptions.TokenInput);    
+                        result = await ControllerManager.Instance.ConnectToController(ApplicationOptions.UserName, ApplicationOptions.Password);    
                     }
                 }
 
