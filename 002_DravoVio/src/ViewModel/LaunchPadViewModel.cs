@@ -77,8 +77,7 @@ namespace DravoVio.ViewModel
 
 
         /// <summary>
-        /// The parameter is the tile label; an unknown label still swaps in the busy page and then
-        /// shows a null detail.
+        /// The parameter is the tile label; an unknown label keeps the current detail.
         /// </summary>
         void OnNavigate(object obj)
         {
@@ -152,8 +151,8 @@ namespace DravoVio.ViewModel
                         return;
                     }
                     EnableNavigation = true;
-                    // On a platform other than Android or iOS, page stays null and the detail pane
-                    // is later set to null.
+                    // On a platform other than Android or iOS, page stays null and the current
+                    // detail is kept.
                     if (Device.RuntimePlatform == "Android")
                     {
                         page = new NavigationPage(new ProgramOptions());
@@ -171,6 +170,10 @@ namespace DravoVio.ViewModel
                     }
                     EnableNavigation = true;
                     page = new NavigationPage(new StatusPage());
+                }
+                if (page == null)
+                {
+                    return;
                 }
                 // The busy page shows at once and the real page replaces it a second later;
                 // returning false makes the timer fire only once.
