@@ -103,7 +103,7 @@ namespace DravoVio.View
             // empty string.
             if (_systemToolsGeneralViewModel.ContainerInformation.Setpoint != null)
             {
-                numberControlViewModel.ControlValue = _systemToolsGeneralViewModel.ContainerInformation.Setpoint.ToString();
+                numberControlViewModel.ControlValue = _systemToolsGeneralViewModel.ContainerInformation.Setpoint.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
 
             await Navigation.PushModalAsync(numberControl);
