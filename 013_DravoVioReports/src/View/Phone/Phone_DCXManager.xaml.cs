@@ -269,12 +269,12 @@ namespace DravoVio.Reports.View.Phone
                         {
                             string fileName = dcxManagerViewModel.SelectedFileInfo.FileName;
                             string fileFullPath = string.Empty;
-                            // On platforms other than Android and iOS the path stays empty.
+                            // Android combines the folder and name; other platforms use the full path.
                             if (Device.RuntimePlatform == Device.Android)
                             {
                                 fileFullPath = System.IO.Path.Combine(dcxManagerViewModel.SelectedFileInfo.FilePath, fileName);
                             }
-                            else if (Device.RuntimePlatform == Device.iOS)
+                            else
                             {
                                 fileFullPath = dcxManagerViewModel.SelectedFileInfo.GetFullPath();
                             }
