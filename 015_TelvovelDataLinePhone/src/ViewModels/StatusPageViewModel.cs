@@ -1055,7 +1055,7 @@ namespace Telvovel.DataLinePhone.ViewModels
                 SetControlModeImageSource();
                 // "In Range" is shown only when the controller reports in range and the mode is
                 // not Idle, because the Idle icon is already the in-range icon.
-                if (containerInfo.IsInRange && controlMode.ToUpperInvariant() != "IDLE")
+                if (containerInfo.IsInRange && controlMode?.ToUpperInvariant() != "IDLE")
                 {
                     ControlModeInRangeImageSource = "icon_idle_in_range_64.png";
                     ControlModeInRange = "In Range";
