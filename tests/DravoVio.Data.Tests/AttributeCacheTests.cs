@@ -117,6 +117,45 @@ namespace DravoVio.Data.Tests
             Assert.Equal(expected, frame.Data);
         }
 
+        [Theory]
+        [InlineData(1, 2, new byte[] { 0x01, 0x2C }, 300)]       // big-endian word
+        [InlineData(2, 16, new byte[] { 0xD7, 0x00 }, 21.5f)]    // LE tenths
+        public async Task ValueReadIsWrittenBackAsTheSameBytes(int block, int fmt, byte[] field, object expected)
+        {
+            byte[] data = Noise(20);
+            field.CopyTo(data, 6);
+            link.Blocks[(16, (byte)block)] = data;
+            var attr = Attr(1, Accessbility.BOTH, 16, block, 6, field.Length, fmt);
+            await attr.Read(true);
+            Assert.Equal(expected, attr.AttributeValue);
+
+            Assert.Equal(StatusCodes.SUCCESS, await attr.Write(true));
+            Assert.Equal(data, link.Writes.Single().Data);
+        }
+
+        [Fact]
+        public async Task FahrenheitTemperatureWrittenTwiceSendsTheSameCelsiusValue()
+        {
+            link.Blocks[(16, 3)] = new byte[8];
+            var attr = new MLAttribute(2, SystemType.ML3Recip, 5101, 5199, Accessbility.BOTH, AttrSRC.ECC, 16, 3, 4, 4, 9,
+                                       false, false, false, 0, "Setpoint", -1, AttributeDataSourceType.TemperatureActual);
+            await attr.Read(true);
+            ApplicationOptions.TemperatureUnit = TemperatureUnits.Fahrenheit;
+            try
+            {
+                attr.AttributeValue = 41.0f;
+                await attr.Write(true);
+                await attr.Write(true);
+            }
+            finally
+            {
+                ApplicationOptions.TemperatureUnit = TemperatureUnits.Celsius;
+            }
+            Assert.Equal(41.0f, attr.AttributeValue);
+            Assert.Equal(2, link.Writes.Count);
+            Assert.All(link.Writes, w => Assert.Equal(5.0f, BitConverter.ToSingle(w.Data, 4), 3));
+        }
+
         [Fact]
         public async Task SetpointIsWrittenAsSignedHundredthsAndReadOnlyRowsAreRefused()
         {

@@ -211,5 +211,47 @@ namespace DravoVio.Jobs.Controller.Tests
             await stand.Tap(page.CancelCommand, MessageResource.PC_ClibCancelledMsg);
             Assert.Equal(0.1f, BitConverter.ToSingle(Block(8, 2), 23));
         }
+
+        [Fact]
+        public async Task ExternalCalibrationOfOneProbeLeavesTheOthersOffsetsEmpty()
+        {
+            var page = new ProbeCalibrationViewModel(stand.Messages);
+            await page.LoadData();
+            page.SelectedCalibrationItem = page.CalibrationModes.Single(m => m.CalibrationType == "External");
+            page.USDA1Selected = true;
+            page.USDA1Offset = 0.2f;
+            // The user empties the offset of a probe not chosen.
+            page.USDA2Offset = null;
+            await stand.Tap(page.StartCommand, MessageResource.PC_CalibSuccessMsg, page.SelectedCalibrationItem);
+        }
+
+        [Fact]
+        public async Task SystemValuesRefreshAgainAfterAnUnreadableValueIsEdited()
+        {
+            var page = new MonitorViewModel(stand.Messages, null);
+            await Stand.Until(() => page.AnalogInputs.Count > 0 && !page.ShowBusyIndicator);
+            Xamarin.Forms.Device.PlatformServices = new TickingPlatformServices();
+            var sts = page.AnalogInputs.Single(s => s.Acronym == "STS");
+
+            // An edit of a value shown as unreadable.
+            page.SensorBeforeEditCommand.Execute(sts);
+            sts.DisplayText = "XXXX";
+            page.SensorUpdatedCommand.Execute(sts);
+            try
+            {
+                await Stand.Until(() => sts.DisplayText == "-18.30", 15);
+            }
+            finally
+            {
+                page.StopTimers();
+            }
+        }
+
+        /// <summary>The platform services with the device's timers ticking.</summary>
+        class TickingPlatformServices : DravoVio.Dcx.Tests.TestPlatformServices, Xamarin.Forms.Internals.IPlatformServices
+        {
+            public new void StartTimer(TimeSpan interval, Func<bool> callback) =>
+                Task.Run(async () => { do await Task.Delay(interval); while (callback()); });
+        }
     }
 }

@@ -33,6 +33,19 @@ namespace DravoVio.Jobs.Files.Tests
             return list;
         }
 
+        [Fact]
+        public void TabletSyncLeavesAStoredListItCannotReadAsItWas()
+        {
+            Bench.Start("tablet", (Bench.File1, null), (Bench.File2, null));
+            new DataManagerStorageHelper().SaveFileList(new List<DataManagerFileInfo> { Stored("MSKU7012345", Bench.File1, 3, 6), Stored("ABCU1234567", Bench.File2, 2, 3) }).Wait();
+            string path = Path.Combine(DeviceHost.DeviceRoot.AppHome, "Documents", "DataLINE", "DATA_MGR_FILE_INFO.DMGR");
+            // The stored list cut short, as a write stopped half way leaves it: the sync does not write placeholders over it.
+            byte[] cut = File.ReadAllBytes(path).Take((int)new FileInfo(path).Length / 2).ToArray();
+            File.WriteAllBytes(path, cut);
+            System.Threading.Tasks.Task.Run(() => new DravoVio.Reports.Helpers.DataManagerSyncHelper().DoDCXFilesSync()).Wait();
+            Assert.Equal(cut, File.ReadAllBytes(path));
+        }
+
         static string[] Names(SfListView list) => AppTestHost.OnMain(() => list.DataSource.DisplayItems.Cast<DataManagerFileInfo>().Select(f => f.FileName).ToArray());
 
         [Fact]

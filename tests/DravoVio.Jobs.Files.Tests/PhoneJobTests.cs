@@ -104,6 +104,28 @@ namespace DravoVio.Jobs.Files.Tests
         }
 
         [Fact]
+        public void PhoneTextSearchStartsAgainAfterAReloadToAShorterReport()
+        {
+            Bench.Tap(Bench.View<Image>(Open(), "DM_ViewDataActive"));
+            var report = AppTestHost.Shown<TextViewReportPhone>();
+            AppTestHost.OnMain(() => Bench.View<Picker>(report, "reportTypePicker").SelectedItem = "Sensor");
+            AppTestHost.WaitUntil(() => Lines(report).Contains("01:00\t  2.48    3.90"));
+            var grid = Bench.View<SfDataGrid>(report, "textGrid");
+            AppTestHost.OnMain(() => Bench.View<Entry>(report, "searchText").Text = "setpoint");
+            Bench.Tap(Bench.View<Image>(report, "nxtButton"));
+            Bench.Tap(Bench.View<Image>(report, "nxtButton"));
+            int second = AppTestHost.OnMain(() => grid.SelectedIndex);
+
+            Bench.LastDayOnly(report, "settingsPopup");
+            AppTestHost.WaitUntil(() => Lines(report).Contains("06:00\t  2.55    3.10"));
+            Assert.True(Lines(report).Count < second);
+            // The search starts again from the top of the shorter report: previous finds nothing, next its first match.
+            Bench.Tap(Bench.View<Image>(report, "prevButton"));
+            Bench.Tap(Bench.View<Image>(report, "nxtButton"));
+            Assert.StartsWith("Setpoint:2.50", Lines(report)[AppTestHost.OnMain(() => grid.SelectedIndex) - 1]);
+        }
+
+        [Fact]
         public void PhoneGraphShowsTheChosenSensorsAndItsSettingsAndLegendChangeThem()
         {
             var page = Open();

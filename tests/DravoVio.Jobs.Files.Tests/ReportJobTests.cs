@@ -102,6 +102,28 @@ namespace DravoVio.Jobs.Files.Tests
                 Lines(report).Where(l => l != null && (l.Contains(" to ") || l.StartsWith("Time") || l.Contains(":") && l.Contains("\t"))).Select(l => l.Trim()));
         }
 
+        [Fact]
+        public void TabletTextSearchStartsAgainAfterAReloadToAShorterReport()
+        {
+            var report = OpenText(OpenTablet());
+            var picker = Bench.View<Picker>(report, "reportTypePicker");
+            AppTestHost.OnMain(() => picker.SelectedItem = "Sensor");
+            AppTestHost.WaitUntil(() => Lines(report).Contains("01:00\t  2.48    3.90"));
+            var grid = Bench.View<SfDataGrid>(report, "textGrid");
+            AppTestHost.OnMain(() => Bench.View<Entry>(report, "searchText").Text = "setpoint");
+            Bench.Tap(Bench.View<Image>(report, "nxtButton"));
+            Bench.Tap(Bench.View<Image>(report, "nxtButton"));
+            Assert.Equal(29, AppTestHost.OnMain(() => grid.SelectedIndex - 1));
+
+            Bench.LastDayOnly(report, "settingsPopup");
+            AppTestHost.WaitUntil(() => Lines(report).Contains("06:00\t  2.55    3.10"));
+            Assert.True(Lines(report).Count < 29);
+            // The search starts again from the top of the shorter report: previous finds nothing, next its first match.
+            Bench.Tap(Bench.View<Image>(report, "prevButton"));
+            Bench.Tap(Bench.View<Image>(report, "nxtButton"));
+            Assert.StartsWith("Setpoint:2.50", Lines(report)[AppTestHost.OnMain(() => grid.SelectedIndex) - 1]);
+        }
+
         /// <summary>The lines a chart holds: each visible series' label and its readings (the gaps left out), first day first.</summary>
         internal static List<string> Series(Syncfusion.SfChart.XForms.SfChart chart) => AppTestHost.OnMain(() => chart.Series
             .Where(x => x.IsVisible && x.IsVisibleOnLegend)

@@ -128,6 +128,28 @@ namespace DravoVio.Jobs.Start.Tests
         }
 
         [Fact]
+        public void StatusOfAUnitInAModeTheAppDoesNotKnowStillShowsItInRange()
+        {
+            Run.Start("tablet");
+            Connect(OpenSettings(), Run.Passcode);
+            AppTestHost.Answer(MessageResource.CP_Connected);
+            AppTestHost.Shown<LaunchPad>();
+            // The unit reports control mode 99, which no mode of the app stands for; it is in range.
+            string data = System.IO.Path.Combine(AppContext.BaseDirectory, "controller.json"), saved = System.IO.File.ReadAllText(data);
+            try
+            {
+                System.IO.File.WriteAllText(data, saved.Replace("\"10\": \"u8 3\"", "\"10\": \"u8 99\""));
+                var status = AppTestHost.Open<StatusPage>("Status").BindingContext;
+                AppTestHost.WaitUntil(() => (string)AppTestHost.Get(status, "ControlModeInRange") == "In Range");
+                Assert.Empty(Screen.Dialogs);
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(data, saved);
+            }
+        }
+
+        [Fact]
         public void DisplaySettingsAreSavedAndKeptAfterARestart()
         {
             Run.Start("tablet");
