@@ -11,7 +11,7 @@ namespace DravoVio.OnlineServices
         public override List<MLAttribute> Attributes { get; set; }
 
         /// <summary>
-        /// The access names of this model's table (ML5ScrollStrategy.2.cs): Save marks its
+        /// The access names of this model's table (ML5ScrollStrategy.AttributeTable.cs): Save marks its
         /// write-only rows and Write its read/write rows, where the other tables name the
         /// write-only rows Write.
         /// </summary>
