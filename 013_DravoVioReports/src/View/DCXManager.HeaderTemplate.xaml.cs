@@ -6,7 +6,7 @@ namespace DravoVio.Reports.View
 {
     public partial class DCXManager : ContentPage
     {
-        private sealed partial class p
+        private sealed partial class HeaderTemplateBuilder
         {
             internal DCXManager root;
 

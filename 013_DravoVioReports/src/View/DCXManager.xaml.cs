@@ -49,7 +49,7 @@ namespace DravoVio.Reports.View
         public DCXManager()
         {
             InitializeComponent();
-            listView.HeaderTemplate = new DataTemplate(new p { root = this }.LoadDataTemplate);
+            listView.HeaderTemplate = new DataTemplate(new HeaderTemplateBuilder { root = this }.LoadDataTemplate);
             listView.ItemTemplate = CreateFileItemTemplate();
             fileOperationsService = DependencyService.Get<IFileOperations>();
             sendMailService = DependencyService.Get<ISendMail>();

@@ -384,7 +384,7 @@ namespace Host
                 switch (e)
                 {
                     case Label label:
-                        string labelText = Norm2(label.Text ?? label.FormattedText?.ToString());
+                        string labelText = CollapseSpaces(label.Text ?? label.FormattedText?.ToString());
                         if (labelText.Length > 0)
                         {
                             Line(Short(labelText));
@@ -576,7 +576,7 @@ namespace Host
                     : e is CheckBox box ? (box.IsChecked ? "[x]" : "[ ]")
                     : e is SfComboBox combo ? (combo.SelectedItem != null ? Shown(combo.SelectedItem, combo.DisplayMemberPath) : combo.Text) : null;
                 if (!string.IsNullOrWhiteSpace(own))
-                    yield return Norm2(own);
+                    yield return CollapseSpaces(own);
                 foreach (var child in ((IElementController)e).LogicalChildren.ToList())
                     foreach (var t in Texts(child))
                         yield return t;
@@ -590,7 +590,7 @@ namespace Host
                 return Convert.ToString(value, CultureInfo.InvariantCulture) ?? "";
             }
 
-            static string Norm2(string text) => string.Join(" ", (text ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+            static string CollapseSpaces(string text) => string.Join(" ", (text ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
 
             /// <summary>What a tap on the element does: its own tap, or that of the nearest unit around it
             /// (a list row, or an icon beside its caption).</summary>
