@@ -355,11 +355,11 @@ namespace DravoVio.EventParser
                             // A value of exactly 80 appends nothing.
                             if (currentValue < 80)
                             {
-                                sb.Append(string.Format("{0}{1:00}", (int)20, currentValue));
+                                sb.Append(string.Format("{0}{1:00}", 20, currentValue));
                             }
                             else if (currentValue > 80)
                             { 
-                                sb.Append(string.Format("{0}{1:00}", (int)19, currentValue));
+                                sb.Append(string.Format("{0}{1:00}", 19, currentValue));
                             }
 
                             break;
@@ -611,11 +611,11 @@ namespace DravoVio.EventParser
                         case DataFormats.YYYY:
                             if (currentValue < 80)
                             {
-                                sb.Append(string.Format("{0}{1:00}", (int)20, currentValue));
+                                sb.Append(string.Format("{0}{1:00}", 20, currentValue));
                             }
                             else if (currentValue > 80)
                             {
-                                sb.Append(string.Format("{0}{1:00}", (int)19, currentValue));
+                                sb.Append(string.Format("{0}{1:00}", 19, currentValue));
                             }
 
                             break;

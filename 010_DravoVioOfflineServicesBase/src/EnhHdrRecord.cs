@@ -368,7 +368,7 @@ namespace DravoVio.OfflineServicesBase
 			if (varField == null)
 			{	for (iCounter = 0; iCounter < iSize; iCounter++)
 				{
-					_fieldData[iOffset + iCounter] = (byte)0;
+					_fieldData[iOffset + iCounter] = 0;
 				}
 				return;
 			}
@@ -444,7 +444,7 @@ namespace DravoVio.OfflineServicesBase
 					iCounter = iByteCount;
 					for (; iCounter < iSize; iCounter++)
 					{
-						_fieldData[iOffset + iCounter] = (byte)0;
+						_fieldData[iOffset + iCounter] = 0;
 					}
 				}
 			}

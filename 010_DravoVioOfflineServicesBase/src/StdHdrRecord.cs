@@ -201,7 +201,7 @@ namespace DravoVio.OfflineServicesBase
             {
                 _byteData[_fieldOffsets[PROBECALDATA_FNUM] + i] = PCalData[i];
             }
-            Array.Copy(BitConverter.GetBytes((ushort)COMMENT_LEN), 0, _byteData, _fieldOffsets[COMMENTLEN_FNUM], 2);
+            Array.Copy(BitConverter.GetBytes(COMMENT_LEN), 0, _byteData, _fieldOffsets[COMMENTLEN_FNUM], 2);
             return result;
         }
 
@@ -339,7 +339,7 @@ namespace DravoVio.OfflineServicesBase
                     _fieldOffsets[COMMENT_FNUM] + 4);
 
                 // Store the correct *fixed* comment length
-                Array.Copy(BitConverter.GetBytes((UInt16)COMMENT_LEN), 0,
+                Array.Copy(BitConverter.GetBytes(COMMENT_LEN), 0,
                                _byteData, _fieldOffsets[COMMENTLEN_FNUM], 2);
 
                 // Copy the comment

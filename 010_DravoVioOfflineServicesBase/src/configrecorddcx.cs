@@ -424,7 +424,7 @@ namespace DravoVio.OfflineServicesBase
                 if (fmt == null)
                 {
                     // for cases where format byte is invalid, use default format; unless it is a legacy sensor use default legacy
-                    sensorDCX.RawSize = (byte)1;
+                    sensorDCX.RawSize = 1;
                     sensorDCX.DCXFmt = sensorDCX.RawFmt;
                     sensorDCX.DCXSize = sensorDCX.RawSize;
 
@@ -762,7 +762,7 @@ namespace DravoVio.OfflineServicesBase
                 // The length counts only configured sensors, but every entry in SensorConfigs is
                 // copied below, so the list must not hold more entries than the count or the copy
                 // runs past the array.
-                recordLength = MIN_RECSIZE + (int)EACH_SENSOR_INFOSIZE * this._numberOfConfiguredSensors;
+                recordLength = MIN_RECSIZE + EACH_SENSOR_INFOSIZE * this._numberOfConfiguredSensors;
 
                 record.Delimiter = "QQQZZ";
                 record.RecType = RecTypes.DCX;

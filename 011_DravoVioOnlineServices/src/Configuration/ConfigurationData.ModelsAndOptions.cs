@@ -531,7 +531,7 @@ namespace DravoVio.OnlineServices.Configuration
                                     // only the first is non-zero, the value is 1; with both
                                     // non-zero it is 3. That value is then matched directly
                                     // against SettingCode, not SettingMask.
-                                    temp = (ushort)((ushort)1 << i);
+                                    temp = (ushort)(1 << i);
                                 }
 
                                 i++;
