@@ -462,9 +462,7 @@ namespace DravoVio.BaseViewModelCode
 		/// </summary>
 		public string GetDegreeUnit()
 		{
-			var units = ApplicationOptions.TemperatureUnit == TemperatureUnits.Celsius ? "°C" : "°F";
-
-			return units;
+			return ApplicationOptions.TemperatureUnit == TemperatureUnits.Celsius ? "°C" : "°F";
 		}
 
 		#endregion

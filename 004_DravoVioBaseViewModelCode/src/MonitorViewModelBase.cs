@@ -774,8 +774,7 @@ namespace DravoVio.BaseViewModelCode
         /// </summary>
         private string GetLogFilePath()
         {
-            string filePath = string.Format("{0}{1}.log", "", LogFileName);
-            return filePath;
+            return string.Format("{0}{1}.log", "", LogFileName);
         }
 
         /// <summary>

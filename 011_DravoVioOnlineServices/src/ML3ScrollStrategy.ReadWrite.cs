@@ -44,8 +44,7 @@ namespace DravoVio.OnlineServices
 
         public override async Task<bool> TryConnection()
 		{
-			bool result = await MLControllerInfo.RefreshSystemType();
-            return result;
+			return await MLControllerInfo.RefreshSystemType();
         }
 
         public override async Task<bool> WriteAttribute(MLAttribute attribute)

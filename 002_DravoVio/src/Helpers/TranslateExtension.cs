@@ -20,9 +20,7 @@ namespace DravoVio.Helpers
             if (Text == null)
                 return null;
 
-            var result = Resource.ResourceManager.GetString(Text, CultureInfo.CurrentCulture);
-
-            return result;
+            return Resource.ResourceManager.GetString(Text, CultureInfo.CurrentCulture);
         }
     }
 }

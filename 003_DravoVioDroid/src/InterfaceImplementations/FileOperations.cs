@@ -837,8 +837,7 @@ namespace DravoVio.Droid.InterfaceImplementations
             {
                 File.Delete(tempFile);
             }
-            var fileStream = new System.IO.StreamWriter(tempFile).BaseStream;
-            return fileStream;
+            return new System.IO.StreamWriter(tempFile).BaseStream;
         }
     }
 

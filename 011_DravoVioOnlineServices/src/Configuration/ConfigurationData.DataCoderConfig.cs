@@ -149,9 +149,7 @@ namespace DravoVio.OnlineServices.Configuration
             customDCConfigs = ControllerConfigurationModel.DCConfigs.FindAll(item => item.ConfigType == (byte)CfgType.CustomCfg);
             
             var myConfigMgr = new CustomConfiguration();
-            var result = await myConfigMgr.SaveCustomConfig(string.Empty, customDCConfigs,(ConfigSource)ConfigurationType.DataCoder);
-
-            return result;
+            return await myConfigMgr.SaveCustomConfig(string.Empty, customDCConfigs,(ConfigSource)ConfigurationType.DataCoder);
         }
 
         /// <summary>
@@ -533,8 +531,7 @@ namespace DravoVio.OnlineServices.Configuration
 
         public List<DataCoderConfiguration> GetCustomDCConfigList()
         {
-            List<DataCoderConfiguration> customDCConfigList = ControllerConfigurationModel.DCConfigs.FindAll(item => item.ConfigType == (byte)CfgType.CustomCfg);
-            return customDCConfigList;
+            return ControllerConfigurationModel.DCConfigs.FindAll(item => item.ConfigType == (byte)CfgType.CustomCfg);
         }
 
         /// <summary>

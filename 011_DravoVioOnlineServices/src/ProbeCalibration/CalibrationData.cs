@@ -388,8 +388,7 @@ namespace DravoVio.OnlineServices.ProbeCalibration
 
                 if (probe.UnCalibrated != null && probe.Offset != null)
                 {
-                    var val = (double)0;                
-                    val = GetTwoDecimalValue((float)probe.UnCalibrated + (float)probe.Offset);                    
+                    var val = GetTwoDecimalValue((float)probe.UnCalibrated + (float)probe.Offset);                    
                     probe.Calibrated = (float)val;
                 }
 
