@@ -263,9 +263,7 @@ namespace DravoVio.Droid
                     )
                 {
                     string[] permissions = { Android.Manifest.Permission.AccessFineLocation, Android.Manifest.Permission.AccessCoarseLocation, Android.Manifest.Permission.ChangeWifiState, Android.Manifest.Permission.WriteExternalStorage, Android.Manifest.Permission.ReadExternalStorage };
-                    // The code 1000 must match LOCATION_PERMISSION_REQUEST_CODE, or the result
-                    // goes unhandled.
-                    RequestPermissions(permissions, 1000);
+                    RequestPermissions(permissions, LOCATION_PERMISSION_REQUEST_CODE);
                 }
                 else
                 {

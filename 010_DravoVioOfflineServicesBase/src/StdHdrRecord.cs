@@ -343,7 +343,7 @@ namespace DravoVio.OfflineServicesBase
                                _byteData, _fieldOffsets[COMMENTLEN_FNUM], 2);
 
                 // Copy the comment
-                Array.Copy(rawBytes, commCopyOffset, _byteData, _fieldOffsets[COMMENT_FNUM], 230);
+                Array.Copy(rawBytes, commCopyOffset, _byteData, _fieldOffsets[COMMENT_FNUM], COMMENT_LEN);
 
                 result = InterrMgrErrCodes.ERR_SUCCESS;
             }
