@@ -676,7 +676,7 @@ namespace DravoVio.OnlineServices
                 // disconnected.
                 if (Device.Idiom == TargetIdiom.Tablet && CommonData.ConnState != ConnectionState.Online)
                 {
-                    //Due to issue 110232 - Writeable numeric control - Control values not written to the controller, 
+                    //Writeable numeric control - Control values not written to the controller, 
                     //to refresh system type we need to make the controller state to "Not-Connected". 
                     //Added the below check before making controller state to "Not-Connected" as these reads based on firmwareConnectionState 
                     //so make them disconnected only if the tablet is connected to Datacorder.

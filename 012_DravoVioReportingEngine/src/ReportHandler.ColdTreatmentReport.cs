@@ -509,7 +509,7 @@ namespace DravoVio.ReportingEngine
 						if (P_Num > 4)
 						{
 							// For DX Code Version 18-01, event 24 Score field and Datacorder Type field got merged , which results in problem in reading the values 
-							// Fixed for DX single Type - Ref. INT343519.
+							// Fixed for DX single Type.
 
 							if (DCXUtils.DCXSysType == SystemType.DX && i==11)
 							{

@@ -12,7 +12,7 @@ using SelectionMode = Syncfusion.ListView.XForms.SelectionMode;
 
 namespace DravoVio.Jobs.Files.Tests
 {
-    /// <summary>T16, T21 and T22 (../PLAN.md §5): the tablet Data Manager's list, its sorting, multi-select, share and delete.</summary>
+    /// <summary>The tablet Data Manager's list, its sorting, multi-select, share and delete.</summary>
     public class DataManagerJobTests
     {
         static DataManagerFileInfo Stored(string container, string name, int month, int day) => new DataManagerFileInfo

@@ -13,7 +13,7 @@ using SelectionMode = Syncfusion.ListView.XForms.SelectionMode;
 
 namespace DravoVio.Jobs.Files.Tests
 {
-    /// <summary>P10 to P15 (../PLAN.md §5): the phone's Data Manager and its report pages.</summary>
+    /// <summary>The phone's Data Manager and its report pages.</summary>
     public class PhoneJobTests
     {
         static Phone_DCXManager Open(params (string, byte[])[] files)

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace DravoVio.Jobs.Files.Tests
 {
-    /// <summary>T17 to T20 and T23 / P12 to P15 (../PLAN.md §5): a DCX file's details, text and graph reports, export, and a file shared in.</summary>
+    /// <summary>A DCX file's details, text and graph reports, export, and a file shared in.</summary>
     public class ReportJobTests
     {
         static DCXManager OpenTablet(params (string, byte[])[] files)

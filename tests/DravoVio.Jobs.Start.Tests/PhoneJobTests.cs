@@ -16,7 +16,7 @@ using Xunit;
 
 namespace DravoVio.Jobs.Start.Tests
 {
-    /// <summary>The phone's jobs P2 to P5, P16 and P17 (../PLAN.md §5), as a user runs them from the start.</summary>
+    /// <summary>The phone's jobs, as a user runs them from the start.</summary>
     public class PhoneJobTests
     {
         static Telvovel.DataLinePhone.Views.MainPage Main => (Telvovel.DataLinePhone.Views.MainPage)AppTestHost.Main;

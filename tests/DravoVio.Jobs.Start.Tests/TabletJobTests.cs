@@ -16,7 +16,7 @@ using Xunit;
 
 namespace DravoVio.Jobs.Start.Tests
 {
-    /// <summary>The tablet's jobs T2 to T6 and T24 (../PLAN.md §5), as a user runs them from the start.</summary>
+    /// <summary>The tablet's jobs, as a user runs them from the start.</summary>
     public class TabletJobTests
     {
         static string Icon(ToolbarItem item) => AppTestHost.OnMain(() => (item.IconImageSource as FileImageSource)?.File);
