@@ -109,22 +109,12 @@ namespace DravoVio.Utilities
         private static string GetExceptionDetails(Exception ex, int level)
         {
             // Returns details of the exception; its text also includes any inner exceptions.
-            if (ex.InnerException != null)
-            {
-                return (string.Format("Exception ({4}) Level : {0} Msg :{1}{2} Stack Trace : {3}{2}",
-                    level,
-                    ex.ToString(),
-                    Environment.NewLine,
-                    ex.StackTrace,
-                    ex.GetType().FullName));
-            }
-            else
-                return (string.Format("Exception ({4}) Level : {0} Msg :{1}{2} Stack Trace : {3}{2}",
-                    level,
-                    ex.ToString(),
-                    Environment.NewLine,
-                    ex.StackTrace,
-                    ex.GetType().FullName));
+            return (string.Format("Exception ({4}) Level : {0} Msg :{1}{2} Stack Trace : {3}{2}",
+                level,
+                ex.ToString(),
+                Environment.NewLine,
+                ex.StackTrace,
+                ex.GetType().FullName));
 
         }
         public static void LogMessage(string message)
