@@ -96,6 +96,15 @@ namespace DravoVio.Jobs.Download.Tests
             Press(page, "StartDownloadButton");
             Press(Bench.Modal<FileCommentDialog>(), "AcceptButton");
             AppTestHost.Answer("Other download operation is in progress");
+
+            // The start request fails on the app's side (a comment the request cannot carry): the download
+            // ends there, and the file of the download before is not reported again as downloaded.
+            Bench.Download("\"busy\": false");
+            Press(page, "StartDownloadButton");
+            form = Bench.Modal<FileCommentDialog>();
+            AppTestHost.OnMain(() => Bench.Set(form.BindingContext, "Origin", "ZÜRICH"));
+            Press(form, "AcceptButton");
+            AppTestHost.Answer("Failed to download the DCX file");
         }
 
         /// <summary>A download that cannot finish ends with its message, leaves no file and lets the user start again.</summary>
@@ -133,6 +142,27 @@ namespace DravoVio.Jobs.Download.Tests
                 Bench.Download($"\"inProgressPolls\": {polls}, \"fail\": true");
                 Start();
                 AppTestHost.Answer("Failed to download the DCX file");
+            }
+
+            // The controller has no file to give when the app fetches the finished download (it went away
+            // once the app polled), after polls or at the first: it fails, not "downloaded successfully".
+            var log = Bench.Controller.Log;
+            Bench.Controller.Log = line => { log(line); if (line.EndsWith("/tripdata/next") && File.Exists(Bench.Sample)) File.Move(Bench.Sample, Bench.Sample + ".away"); };
+            try
+            {
+                foreach (int polls in new[] { 2, 0 })
+                {
+                    Bench.Download($"\"inProgressPolls\": {polls}");
+                    Start();
+                    AppTestHost.Answer("Failed to download the DCX file");
+                    File.Move(Bench.Sample + ".away", Bench.Sample);
+                }
+            }
+            finally
+            {
+                Bench.Controller.Log = log;
+                if (File.Exists(Bench.Sample + ".away"))
+                    File.Move(Bench.Sample + ".away", Bench.Sample);
             }
 
             AppTestHost.WaitUntil(() => vm.StartInterrogationButtonEnabled && !vm.IsDownloadInprogress);

@@ -255,17 +255,19 @@ namespace DravoVio.Services
                     {
                         LogDownloadStatuscode(httpResponse);
                         var content = await outputResp.Content.ReadAsStringAsync();
-                        await ReadFileInfo(content);
+                        var fileResponse = await ReadFileInfo(content);
 
-                        httpResponse = outputResp;
+                        httpResponse = fileResponse.StatusCode == HttpStatusCode.OK ? outputResp : fileResponse;
                     }
                 }
                 else if (DownloadStatusCode == ((int)DCXDownloadStatus.DCX_DOWNLOAD_COMPLETE).ToString())
                 {
                     var content = await httpResponse.Content.ReadAsStringAsync();
-                    await ReadFileInfo(content);
+                    var fileResponse = await ReadFileInfo(content);
                     LogDownloadStatuscode(httpResponse);
-                    return httpResponse;
+                    if (fileResponse.StatusCode == HttpStatusCode.OK)
+                        return httpResponse;
+                    httpResponse = fileResponse;
                 }
                 else
                 {
@@ -511,6 +513,7 @@ namespace DravoVio.Services
             catch (Exception ex)
             {
                 string error = "Error: " + ex.HResult.ToString("X") + " Message: " + ex.Message;
+                httpResponse.StatusCode = HttpStatusCode.ServiceUnavailable;
                 LogHelper.WriteLog(LogType.Fatal, $"Exception occured while initiate interrogator operation {ex.Message}");
             }
 
@@ -587,6 +590,7 @@ namespace DravoVio.Services
             catch (Exception ex)
             {
                 jsonString = "Error: " + ex.HResult.ToString("X") + " Message: " + ex.Message;
+                httpResponse.StatusCode = HttpStatusCode.ServiceUnavailable;
                 LogHelper.WriteLog(LogType.Fatal, $"Exception occured while calling InitiateDownloadOperation {jsonString}");
             }
 
