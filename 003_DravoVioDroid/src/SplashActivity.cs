@@ -136,7 +136,8 @@ namespace DravoVio.Droid
 
         private bool ServerCertificateValidationCallback(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            return true;
+            // The controller's own certificate is signed by no authority; other hosts need a valid one.
+            return sslPolicyErrors == SslPolicyErrors.None || (sender as HttpWebRequest)?.RequestUri.Host == ApplicationOptions.IPToCommunicate;
         }
     }
 }

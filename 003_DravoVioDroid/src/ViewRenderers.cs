@@ -11,7 +11,8 @@ using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
-[assembly: Xamarin.Forms.Dependency(typeof(UnderLineLabelRenderer))]
+[assembly: ExportRenderer(typeof(DravoVio.UserControls.UnderLineLabel), typeof(UnderLineLabelRenderer))]
+[assembly: ExportRenderer(typeof(Telvovel.DataLinePhone.Views.UnderLineLabel), typeof(UnderLineLabelRenderer))]
 [assembly: ExportRenderer(typeof(Telvovel.DataLinePhone.Models.CustomViewCell), typeof(CustomViewCellRenderer))]
 namespace DravoVio.Droid
 {

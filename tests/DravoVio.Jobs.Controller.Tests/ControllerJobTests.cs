@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using DravoVio.CommEngine;
 using DravoVio.Common;
 using DravoVio.Common.Resources;
+using DravoVio.Droid.InterfaceImplementations;
 using DravoVio.OnlineServices;
 using DravoVio.ViewModel;
 using Xunit;
@@ -245,6 +248,28 @@ namespace DravoVio.Jobs.Controller.Tests
             {
                 page.StopTimers();
             }
+        }
+
+        [Fact]
+        public async Task AReadTheUnitLeavesUnansweredOnceIsAskedAgain()
+        {
+            // The unit answers no block it holds no data for (unknownBlockSize 0), and answers it by the time the app asks again.
+            string saved = File.ReadAllText(stand.Controller.DataFile);
+            File.WriteAllText(stand.Controller.DataFile, saved.Replace("\"unknownBlockSize\": 200", "\"unknownBlockSize\": 0"));
+            stand.Controller.Log = frame => { if (frame == "tcp: read 15/3 -> no reply") File.WriteAllText(stand.Controller.DataFile, saved); };
+            var response = await ConnectionManager.GetConnection.ReadData(48, 15, 3, new byte[255], (byte)255, 3, 50);
+            Assert.Equal(StatusCodes.Success, response.StatusCode);
+            Assert.Equal(new byte[200], response.ResponseData);
+        }
+
+        [Fact]
+        public async Task ConnectingAgainOverTheOpenSocketToAUnitGoneIsNoConnection()
+        {
+            // The socket is still open when the unit goes; a connect over it finds no unit.
+            var socket = (TcpSocketConnection)ConnectionManager.GetConnection;
+            stand.Controller.Stop();
+            await socket.ConnectAsync(ApplicationOptions.IPToCommunicate, ApplicationOptions.PortNumberToCommunicate);
+            Assert.False(socket.DeviceConnected);
         }
 
         /// <summary>The platform services with the device's timers ticking.</summary>

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using DeviceHost;
 using Host;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -55,6 +56,8 @@ namespace DravoVio.Start.Tests
             string screen = host.Screen();
             host.Quit();
             Assert.Contains("== DataLINE Connect™ ==", screen);
+            // The licence's underlined headings are drawn by the Android head's underline renderer.
+            Assert.Equal(typeof(DravoVio.Droid.UnderLineLabelRenderer), Registrar.Registered.GetHandlerType(typeof(DravoVio.UserControls.UnderLineLabel)));
             Assert.Contains("Menu:\n  - Home\n  - Status", screen.Replace("\r", ""));
             Assert.Contains("Probe Calibration", screen);
             Assert.Contains("Menu:", SecondStart("tablet"));
@@ -67,6 +70,7 @@ namespace DravoVio.Start.Tests
             string screen = host.Screen();
             host.Quit();
             Assert.Contains("== Wi-Fi Settings ==", screen);
+            Assert.Equal(typeof(DravoVio.Droid.UnderLineLabelRenderer), Registrar.Registered.GetHandlerType(typeof(Telvovel.DataLinePhone.Views.UnderLineLabel)));
             Assert.Contains("Menu:\n  - *Wi-Fi Settings\n  - Status", screen.Replace("\r", ""));
             Assert.Contains("== Wi-Fi Settings ==", SecondStart("phone"));
         }

@@ -64,8 +64,7 @@ namespace DravoVio.Droid.InterfaceImplementations
                 if (socketException.SocketErrorCode == SocketError.IsConnected)
                 {
                     await DisconnectAsync();
-                    await ConnectAsync(address, port, false);
-                    DeviceConnected = true;
+                    await ConnectAsync(address, port, secure);
                 }
                 else if (socketException.SocketErrorCode != SocketError.NetworkUnreachable)
                 {
@@ -464,7 +463,7 @@ namespace DravoVio.Droid.InterfaceImplementations
                     return StatusCodes.NetConnectionError;
 
                 byte[] ccnRequest = ConvertoWriteRequest(DestAddr, TableNum, BlockNum, MsgBuffer);
-                int retryCount = 4;
+                int retryCount = 0;
                 do
                 {
                     retryCount++;
@@ -512,7 +511,7 @@ namespace DravoVio.Droid.InterfaceImplementations
             request[12] = crcBytes[1];
 
             byte[] actualData = null;
-            int retryCount = 4;
+            int retryCount = 0;
             bool gotException = false;
             do
             {
@@ -604,7 +603,7 @@ namespace DravoVio.Droid.InterfaceImplementations
 
             CCNResponse response = new CCNResponse();
             byte[] actualData = null;
-            int retryCount = 4;
+            int retryCount = 0;
             bool gotException = false;
             do
             {
