@@ -58,7 +58,8 @@ namespace DravoVio.CommEngine
         #endregion
 
         /// <summary>
-        /// Returns cached data while it is still fresh; otherwise reads the block from the device.
+        /// Returns cached data while it is still fresh or holds uncommitted edits; otherwise reads
+        /// the block from the device.
         /// The incoming dataBytes and bufferSize are ignored, and the response always reports a
         /// BufferSize of 255.
         /// </summary>
@@ -116,7 +117,7 @@ namespace DravoVio.CommEngine
                         }
                     }
                 }
-                else if (entry.ExpiryTime < DateTime.Now)
+                else if (entry.ExpiryTime < DateTime.Now && !entry.IsDirty)
                 {
                     // Entry expired, fetch data from Chiller.
                     MessageLogger.LogMessage(string.Format("Cache entry expired, reading Table {0}, Block {1}", tableNo, blockNo));
@@ -128,8 +129,8 @@ namespace DravoVio.CommEngine
                     // branch above.
                     if (result.StatusCode == StatusCodes.SUCCESS || result.StatusCode == StatusCodes.ERR_ALARM_PRESENT)
                     {
-                        // Refreshing overwrites the entry's data, so uncommitted edits to an
-                        // expired entry are lost.
+                        // Only a clean entry is refreshed; an entry with uncommitted edits is
+                        // served as it is until CommitCache has sent them.
                         entry.ExpiryTime = DateTime.Now.AddSeconds(CacheExpirySeconds);
                         entry.Data = result.ResponseData;
                         entry.IsDirty = false;
@@ -177,8 +178,8 @@ namespace DravoVio.CommEngine
                 entry.Address = addr;
                 entry.TableNo = tableNo;
                 entry.BlockNo = blockNo;
-                // A new entry has no ExpiryTime (default DateTime), so a later non-forced read
-                // sees it as expired and refreshes it from the device.
+                // A new entry has no ExpiryTime (default DateTime); a non-forced read serves it
+                // as written until it is committed.
                 entry.DataLength = 1;
                 entry.Data = new byte[1];
                 entry.IsDirty = true;
@@ -200,10 +201,9 @@ namespace DravoVio.CommEngine
 
             if (attributeActualLength >= 0) // Non-array
             {
-                // A non-array attribute resizes to offset plus its actual length. This can
-                // truncate the block, and any attribute bytes beyond that length then overflow the
-                // copy below.
-                Array.Resize(ref entry.Data, byteOffset + attributeActualLength);
+                // A non-array attribute extends the block to offset plus its actual length; a
+                // longer block keeps its later bytes.
+                Array.Resize(ref entry.Data, Math.Max(entry.Data.Length, byteOffset + attributeActualLength));
                 entry.DataLength = (byte)entry.Data.Length;
 
                 // Fill zeroes from offset till attribute length
@@ -222,15 +222,13 @@ namespace DravoVio.CommEngine
         }
 
         /// <summary>
-        /// Sends straight to the device, bypassing the cache. It ignores byteOffset and the write
-        /// status, and always reports SUCCESS.
+        /// Sends straight to the device, bypassing the cache, and reports the write status. It
+        /// ignores byteOffset.
         /// </summary>
         public async Task<StatusCodes> WriteData(byte addr, byte tableNo, byte blockNo, int byteOffset, byte[] attributeDataBytes)
         {
-            await
+            return await
             ConnectionManager.GetConnection.WriteData(addr, tableNo, blockNo, attributeDataBytes, (byte)attributeDataBytes.Length);
-
-            return (StatusCodes.SUCCESS);
         }
 
         /// <summary>

@@ -117,6 +117,44 @@ namespace DravoVio.Data.Tests
             Assert.Equal(expected, frame.Data);
         }
 
+        [Fact]
+        public async Task ContainerIdWrittenIntoAReadBlockKeepsTheBytesAfterIt()
+        {
+            byte[] data = Noise(20);
+            link.Blocks[(18, 9)] = data;
+            var id = Attr(5, Accessbility.BOTH, 18, 9, 0, 11, 11);
+            await id.Read(true);
+
+            id.AttributeValue = "ABCU1234567";
+            Assert.Equal(StatusCodes.SUCCESS, await id.Write(true));
+
+            byte[] expected = (byte[])data.Clone();
+            "ABCU1234567"u8.ToArray().CopyTo(expected, 0);
+            Assert.Equal(expected, link.Writes.Single().Data);
+        }
+
+        [Fact]
+        public async Task ValueWrittenIsReadBackAndSentWhenReadBeforeTheCommit()
+        {
+            // A block the app only writes; the device still answers a read of it.
+            link.Blocks[(18, 3)] = new byte[20];
+            var command = Attr(103, Accessbility.WRITABLE, 18, 3, 4, 1, 3);
+            command.AttributeValue = (byte)1;
+            Assert.Equal(StatusCodes.SUCCESS, await command.Write(false));
+
+            Assert.Equal(StatusCodes.OK, await command.Read());
+            Assert.Equal((byte)1, command.AttributeValue);
+            Assert.Equal(StatusCodes.SUCCESS, await TBCache.DataCache.CommitCache());
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 1 }, link.Writes.Single().Data);
+        }
+
+        [Fact]
+        public async Task AWriteStraightToTheDeviceReportsItsFailure()
+        {
+            link.WriteStatus = StatusCodes.ERR_COMM_FAILURE;
+            Assert.Equal(StatusCodes.ERR_COMM_FAILURE, await new TableBlockCache().WriteData(0x30, 18, 11, 0, new byte[] { 1 }));
+        }
+
         [Theory]
         [InlineData(1, 2, new byte[] { 0x01, 0x2C }, 300)]       // big-endian word
         [InlineData(2, 16, new byte[] { 0xD7, 0x00 }, 21.5f)]    // LE tenths

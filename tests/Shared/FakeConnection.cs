@@ -16,12 +16,13 @@ namespace DravoVio.Tests
         public List<(byte Addr, byte Table, byte Block, byte[] Data)> Writes = new List<(byte, byte, byte, byte[])>();
 
         public bool DeviceConnected { get; set; } = true;
+        public StatusCodes WriteStatus = StatusCodes.SUCCESS;
         public Task<StatusCodes> TryConnection() => Task.FromResult(StatusCodes.SUCCESS);
 
         public Task<StatusCodes> WriteData(byte addr, byte table, byte block, byte[] data, byte size)
         {
             Writes.Add((addr, table, block, data.Take(size).ToArray()));
-            return Task.FromResult(StatusCodes.SUCCESS);
+            return Task.FromResult(WriteStatus);
         }
 
         public Task<CCNResponse> ReadData(byte addr, byte table, byte block, byte[] buf, byte size, int retries, int delay)
