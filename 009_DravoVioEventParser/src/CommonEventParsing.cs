@@ -599,7 +599,7 @@ namespace DravoVio.EventParser
                             sb.Append(s);
                             break;
                         case DataFormats.HEX:
-                            string s1 = "0X" + string.Format("{0:x4}", currentValue);
+                            string s1 = "0X" + string.Format("{0:x4}", (int)currentValue);
                             sb.Append(s1);
                             break;
                         case DataFormats.HH:

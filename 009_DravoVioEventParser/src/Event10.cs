@@ -53,10 +53,9 @@ namespace DravoVio.EventParser
                             // Each call below reads one bit and appends its alarm number only when
                             // the bit is 1; a 0 bit appends only spacing.
                             sbMsg.Append("Controller Alarms:");
-                            // In this layout bit 0 of byte 0 maps to alarm 21 and bit 1 to alarm
-                            // 20, the reverse of the 5-byte layout; keep this order when editing.
-                            CommonEventParsing.GetData(eventData, 0, 0, 1, DataFormats.STRINGSET, ref sbMsg, 0, @"0=  , 1=  21,  ", false, true, true, false, false);
-                            CommonEventParsing.GetData(eventData, 0, 1, 1, DataFormats.STRINGSET, ref sbMsg, 0, @"0=  , 1=  20,  ", false, true, true, false, false);
+                            // Byte 0 maps its bits 0 to 7 onto alarms 20 to 27 in order.
+                            CommonEventParsing.GetData(eventData, 0, 0, 1, DataFormats.STRINGSET, ref sbMsg, 0, @"0=  , 1=  20,  ", false, true, true, false, false);
+                            CommonEventParsing.GetData(eventData, 0, 1, 1, DataFormats.STRINGSET, ref sbMsg, 0, @"0=  , 1=  21,  ", false, true, true, false, false);
                             CommonEventParsing.GetData(eventData, 0, 2, 1, DataFormats.STRINGSET, ref sbMsg, 0, @"0=  , 1=  22,  ", false, true, true, false, false);
                             CommonEventParsing.GetData(eventData, 0, 3, 1, DataFormats.STRINGSET, ref sbMsg, 0, @"0=  , 1=  23,  ", false, true, true, false, false);
                             CommonEventParsing.GetData(eventData, 0, 4, 1, DataFormats.STRINGSET, ref sbMsg, 0, @"0=  , 1=  24,  ", false, true, true, false, false);

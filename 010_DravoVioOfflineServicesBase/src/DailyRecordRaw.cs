@@ -207,7 +207,7 @@ namespace DravoVio.OfflineServicesBase
             if (bufSize == 0 || byNumBlocks < 6)
             {
                 DravoVio.Utilities.MessageLogger.LogMessage(string.Format("ReadFromDC()- End with status({0}) because iBufferSize == 0 || byNumBlocks < 6", status));
-                return status;
+                return StatusCodes.DL_COMM_FAILED;
             }
 
             // Every size entry up to the last block must lie inside block 1, so block 1 must be at

@@ -311,8 +311,8 @@ namespace DravoVio.OfflineServicesBase
             Boolean bLegacySensor, bTempSensor;
             Int32 iSensorType, iSensorOffset, iSensorData;
             
-            // Local sensor IDs indexed by sensor number minus 1; for slots 1 to 8 the ID taken
-            // from block 4 is replaced by one of these, so only slots 1 to 6 can be mapped here.
+            // Local sensor IDs indexed by sensor number minus 1; for slots 1 to 6 the ID taken
+            // from block 4 is replaced by one of these, and slots 7 and 8 keep their block 4 ID.
             Byte[] sensorIds = new Byte[]{(byte)LocalSensorIDs.DCX_LOCALSENSOR_SUPPLYTEMP, (byte)LocalSensorIDs.DCX_LOCALSENSOR_RETURNTEMP,(byte)LocalSensorIDs.DCX_LOCALSENSOR_AMBIENTTEMP ,
                 (byte)LocalSensorIDs.DCX_LOCALSENSOR_SETPOINT, (byte)LocalSensorIDs.DCX_LOCALSENSOR_SUPPLYHEATSETPOINT, (byte)LocalSensorIDs.DCX_LOCALSENSOR_SOLARVOLT };
 
@@ -386,7 +386,7 @@ namespace DravoVio.OfflineServicesBase
                 // legacy style sensor are all local CO2 and each get their own block 4 offset.  CAHEAT returns "type 2" configurations
                 // The inner and outer sensors in a compound config are configured as type 1 with the legacy sensor format byte
                 //
-                if (iSensorType != 4)
+                if (iSensorType != 4 && sensorNumber <= sensorIds.Length)
                 {
                     enCalLogId = (byte)sensorIds[sensorNumber - 1];                    
                 }
