@@ -25,7 +25,7 @@ namespace DravoVio.DomainObjects
         private object _attributeValue;
 
         /// <summary>
-        /// IDs of the controller alarm-status attributes 894 to 953, one byte each in table 15.
+        /// IDs of the controller alarm-status attributes 894 to 953 and 973, one byte each in table 15.
         /// </summary>
         public const int
             AlarmStatus894 = 894, AlarmStatus895 = 895, AlarmStatus896 = 896, AlarmStatus897 = 897, AlarmStatus898 = 898, AlarmStatus899 = 899,
@@ -37,7 +37,8 @@ namespace DravoVio.DomainObjects
             AlarmStatus930 = 930, AlarmStatus931 = 931, AlarmStatus932 = 932, AlarmStatus933 = 933, AlarmStatus934 = 934, AlarmStatus935 = 935,
             AlarmStatus936 = 936, AlarmStatus937 = 937, AlarmStatus938 = 938, AlarmStatus939 = 939, AlarmStatus940 = 940, AlarmStatus941 = 941,
             AlarmStatus942 = 942, AlarmStatus943 = 943, AlarmStatus944 = 944, AlarmStatus945 = 945, AlarmStatus946 = 946, AlarmStatus947 = 947,
-            AlarmStatus948 = 948, AlarmStatus949 = 949, AlarmStatus950 = 950, AlarmStatus951 = 951, AlarmStatus952 = 952, AlarmStatus953 = 953;
+            AlarmStatus948 = 948, AlarmStatus949 = 949, AlarmStatus950 = 950, AlarmStatus951 = 951, AlarmStatus952 = 952, AlarmStatus953 = 953,
+            AlarmStatus973 = 973;
 
         /// <summary>
         /// What is the system of the controller to which this attribute belongs to ?

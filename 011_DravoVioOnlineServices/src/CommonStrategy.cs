@@ -29,8 +29,9 @@ namespace DravoVio.OnlineServices
         public override async Task<ReadAttrubuteResponse> ReadAttribute(int attributeId, MLAttribute attribute)
         {
             ReadAttrubuteResponse response = new ReadAttrubuteResponse() { Status = true };
-            // Assigning the parameter does not reach the caller. The attribute is only read here,
-            // and Status reflects the read. An unmatched id leaves attribute null and reports failure.
+            // Assigning the parameter does not reach the caller; the attribute read comes back in
+            // the response, and Status reflects the read. An unmatched id leaves attribute null and
+            // reports failure.
             attribute = null;
             if (attributeId == 858)
             {
@@ -54,14 +55,15 @@ namespace DravoVio.OnlineServices
                 return response;
             }
             response.Status = await attribute.Read() == StatusCodes.Successful;
+            response.Attribute = attribute;
             return response;
         }
 
         public async Task<Boolean> ReadAttribute(Int32 attributeId, object attributeValue)
         {
             // attributeValue is a by-value parameter, so the caller never sees the value read.
-            // Only the success flag is returned. An unmatched id, including 893, throws inside the
-            // try and returns false.
+            // Only the success flag is returned: true when the read succeeds. An unmatched id
+            // throws inside the try and returns false.
             attributeValue = null;
             MLAttribute attributeToRead = null;
             try
@@ -78,9 +80,13 @@ namespace DravoVio.OnlineServices
                 {
                     attributeToRead = controllerAttributeSoftwareRevision;
                 }
-                await attributeToRead.Read();
+                if (attributeId == 893)
+                {
+                    attributeToRead = ml5PlatformAttribute;
+                }
+                StatusCodes status = await attributeToRead.Read();
                 attributeValue = attributeToRead.AttributeValue;
-                return true;
+                return status == StatusCodes.Successful;
             }
             catch (Exception e)
             {
@@ -104,6 +110,8 @@ namespace DravoVio.OnlineServices
                 MessageLogger.LogMessage(".... Trying to Connect....");
 
                 CommonData.IsSystemTypeModified = false;
+                // Each attempt starts from the general layout, as the unit may not be the last one.
+                Intialize();
                 // The first read passes true, unlike the fallback read. If the data recorder read
                 // fails, the unit counts as reachable when the platform attribute answers.
                 var i = await datacorderAttributeSoftwareRevision.Read(true);
@@ -143,8 +151,7 @@ namespace DravoVio.OnlineServices
                     //Read ml5 platform attribute. Attribute_893 returns 2 for ML5 and 1 for ML4 platform
                     await ml5PlatformAttribute.Read();
                     // Offset 893 returns 2 for ML5. The revision attributes are then rebuilt with
-                    // the ML5 offsets and ranges and replace the fields, so later connections keep
-                    // reading through the ML5 layout.
+                    // the ML5 offsets and ranges and replace the fields for this attempt.
                     if (ml5PlatformAttribute.AttributeValue != null && Convert.ToString(ml5PlatformAttribute.AttributeValue) == "2")
                     {
                         CommonData.IsML5Platform = true;
@@ -162,8 +169,8 @@ namespace DravoVio.OnlineServices
                     }
 
                     // This is the value from the last successful revision read. On ML5 that is the
-                    // re-read with the new layout. Otherwise it is the first read, or the previous
-                    // value when only the fallback answered.
+                    // re-read with the new layout. Otherwise it is the first read, or 0 when only
+                    // the fallback answered.
                     int iTestVersion = Convert.ToInt32(datacorderAttributeSoftwareRevision.AttributeValue);
                     ApplicationOptions.ControllerVersion = iTestVersion;
 

@@ -48,6 +48,16 @@ namespace DravoVio.Jobs.Controller.Tests
             tap.GetType().GetProperty("ItemData").SetValue(tap, alarms[1]);
             ((ICommand)Get("AlarmSelected")).Execute(tap);
             Assert.Equal("Alarms: 2 of 2", Get("AlarmHeader"));
+
+            // The cargo probe 4 alarm comes up too; the user leaves the page and comes back.
+            var data = stand.Controller.DataFile;
+            System.IO.File.WriteAllText(data, System.IO.File.ReadAllText(data).Replace("\"51\": \"u8 1\"", "\"50\": \"u8 1\", \"51\": \"u8 1\""));
+            DravoVio.DomainObjects.TBCache.DataCache.CacheExpirySeconds = 0;
+            DravoVio.DomainObjects.TBCache.DataCache.CacheExpirySeconds = 3;
+            page.GetType().GetMethod("OnDisappearing").Invoke(page, null);
+            page.GetType().GetMethod("OnAppearing").Invoke(page, null);
+            await Stand.Until(() => (string)Get("AlarmHeader") == "Alarms: 3");
+            Assert.Equal(new[] { "AL028", "AL275", "AL286" }, ((IEnumerable<AlarmModel>)Get("AlarmsList")).Select(a => a.AlarmID));
         }
 
         [Fact]
@@ -132,6 +142,13 @@ namespace DravoVio.Jobs.Controller.Tests
         [Fact]
         public async Task DataCorderConfigurationIsReadSentAndSaved()
         {
+            // The standard configurations are listed once the recorder's own configuration is read.
+            Assert.True(await MLControllerInfo.RefreshSystemType());
+            var recorder = new DravoVio.OnlineServices.Configuration.DataCoderConfiguration();
+            new DravoVio.OnlineServices.Configuration.ConfigurationData().GetStandardDataCoderConfiguration(ref recorder);
+            Assert.Equal(9, recorder.DCSensorConfig.CfgOptionNum);
+            Assert.Equal(60, recorder.LoggingInterval);
+
             var page = new DataCorderConfigurationBaseViewModel(stand.Messages);
             Assert.True(await page.LoadInitialData(true, false, true));
             Assert.Equal(60, page.LoggingInterval);

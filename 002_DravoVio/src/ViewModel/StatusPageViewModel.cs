@@ -1311,7 +1311,7 @@ namespace DravoVio.ViewModel
         {
             // The attribute list is built only once, with the software revision and system type
             // known at that moment, and then reused on every refresh. Its order, from 894 up to
-            // 953, sets the order in which alarms are listed.
+            // 953 with 973 after 950, sets the order in which alarms are listed.
             if (_alarmsAttributes.Count == 0)
             {
                 _alarmsAttributes.Add(MLControllerInfo.GetAttribute(MLAttribute.AlarmStatus894,
@@ -1427,6 +1427,8 @@ namespace DravoVio.ViewModel
                 _alarmsAttributes.Add(MLControllerInfo.GetAttribute(MLAttribute.AlarmStatus949,
                                                 CommonData.DatacorderSoftwareRev, CommonData.SysType));
                 _alarmsAttributes.Add(MLControllerInfo.GetAttribute(MLAttribute.AlarmStatus950,
+                                                CommonData.DatacorderSoftwareRev, CommonData.SysType));
+                _alarmsAttributes.Add(MLControllerInfo.GetAttribute(MLAttribute.AlarmStatus973,
                                                 CommonData.DatacorderSoftwareRev, CommonData.SysType));
                 _alarmsAttributes.Add(MLControllerInfo.GetAttribute(MLAttribute.AlarmStatus951,
                                                 CommonData.DatacorderSoftwareRev, CommonData.SysType));

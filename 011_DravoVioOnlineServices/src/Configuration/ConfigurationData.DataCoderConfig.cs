@@ -215,8 +215,8 @@ namespace DravoVio.OnlineServices.Configuration
             {
                 DCConfig.InitializeDCSensorConfig(); // Load the DataCoder Sensor Config from plugin
             }
-            // Read is not awaited here, so DCConfigs may be filtered before the read completes.
-            dcConfig.Read(); // Read the DataCoder Sensor Config from plugin
+            // The read completes before DCConfigs is filtered.
+            Task.Run(dcConfig.Read).GetAwaiter().GetResult(); // Read the DataCoder Sensor Config from plugin
             // Only the first configuration for each CfgOptionNum is kept. The shared entries get
             // their resolution set from SupplyRes (0 or 1 means low) and their logging interval
             // set to 60.

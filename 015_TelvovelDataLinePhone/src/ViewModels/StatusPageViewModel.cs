@@ -1352,6 +1352,9 @@ namespace Telvovel.DataLinePhone.ViewModels
                     MLControllerInfo.GetAttribute(950, CommonData.DatacorderSoftwareRev, CommonData.SysType));
 
                 _alarmsAttributes.Add(
+                    MLControllerInfo.GetAttribute(973, CommonData.DatacorderSoftwareRev, CommonData.SysType));
+
+                _alarmsAttributes.Add(
                     MLControllerInfo.GetAttribute(951, CommonData.DatacorderSoftwareRev, CommonData.SysType));
 
                 _alarmsAttributes.Add(
