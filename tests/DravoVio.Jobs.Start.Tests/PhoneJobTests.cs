@@ -91,6 +91,65 @@ namespace DravoVio.Jobs.Start.Tests
             AppTestHost.WaitUntil(() => Indicator() == "Connected " + Run.Container && ApplicationOptions.IsConnectedToController);
         }
 
+        /// <summary>Connects to the controller, then opens the Wi-Fi page on another platform than Android (as on an iPhone),
+        /// where the page lists the controller's scan list, turns Wi-Fi off and on there and connects again.</summary>
+        static ListView WifiOffAndOnElsewhere(out WifiSettingsPage page)
+        {
+            Run.Start("phone");
+            Login(OpenLogin(), Run.Passcode);
+            AppTestHost.Answer(MessageResource.CP_Connected);
+            AppTestHost.Shown<StatusPage>();
+            Xamarin.Forms.Device.PlatformServices = new OtherPlatform(Xamarin.Forms.Device.PlatformServices);
+            var shown = page = Open<WifiSettingsPage>();
+            var list = AppTestHost.OnMain(() => shown.FindByName<ListView>("listAccessPoints"));
+            AppTestHost.WaitUntil(() => Networks(list).Contains(Run.Container));
+            // There the switch starts off: the user turns Wi-Fi on, off and on again.
+            AppTestHost.OnMain(() => shown.FindByName<Switch>("switchWiFi").IsToggled = true);
+            AppTestHost.OnMain(() => shown.FindByName<Switch>("switchWiFi").IsToggled = false);
+            AppTestHost.OnMain(() => shown.FindByName<Switch>("switchWiFi").IsToggled = true);
+            // Turning Wi-Fi off left the controller's network; the phone joins it again.
+            Run.Wifi(joined: true);
+            AppTestHost.WaitUntil(() => ApplicationOptions.IsConnectedToController);
+            return list;
+        }
+
+        static List<string> Networks(ListView list) =>
+            list.IsVisible ? (list.ItemsSource as IEnumerable<WiFiModel>)?.Select(n => n.Ssid).ToList() ?? new List<string>() : new List<string>();
+
+        [Fact]
+        public void OnAnotherPlatformTheWifiListIsRefreshedAfterWifiIsTurnedOffAndOn()
+        {
+            try
+            {
+                var list = WifiOffAndOnElsewhere(out _);
+                // The page refreshes its list every 30 seconds while connected.
+                AppTestHost.WaitUntil(() => Networks(list).Contains(Run.Container), 45);
+            }
+            finally
+            {
+                OtherPlatform.Leave();
+            }
+        }
+
+        [Fact]
+        public void OnAnotherPlatformTheWifiListComesBackWhenThePageAppearsAgainAfterWifiIsTurnedOff()
+        {
+            try
+            {
+                var list = WifiOffAndOnElsewhere(out var page);
+                // Another page covers the Wi-Fi page, and the user comes back to it.
+                AppTestHost.OnMain(() => page.Navigation.PushAsync(new LoginPage(Run.Container)));
+                AppTestHost.Shown<LoginPage>();
+                Activities.Back();
+                AppTestHost.Shown<WifiSettingsPage>();
+                AppTestHost.WaitUntil(() => Networks(list).Contains(Run.Container), 10);
+            }
+            finally
+            {
+                OtherPlatform.Leave();
+            }
+        }
+
         [Fact]
         public void LoginOffersTheNewApp()
         {
@@ -129,5 +188,37 @@ namespace DravoVio.Jobs.Start.Tests
             AppTestHost.OnMain(() => ((IButtonController)Run.ById<Button>(about, "LicenseAgreementButton")).SendClicked());
             AppTestHost.Shown<EULA>();
         }
+    }
+
+    /// <summary>The stand-in's platform services under another platform's name than Android's.</summary>
+    sealed class OtherPlatform : Xamarin.Forms.Internals.IPlatformServices
+    {
+        readonly Xamarin.Forms.Internals.IPlatformServices android;
+
+        public OtherPlatform(Xamarin.Forms.Internals.IPlatformServices android) => this.android = android;
+
+        /// <summary>Android's own services again.</summary>
+        public static void Leave()
+        {
+            if (Xamarin.Forms.Device.PlatformServices is OtherPlatform other)
+                Xamarin.Forms.Device.PlatformServices = other.android;
+        }
+
+        public string RuntimePlatform => Xamarin.Forms.Device.iOS;
+        public bool IsInvokeRequired => android.IsInvokeRequired;
+        public OSAppTheme RequestedTheme => android.RequestedTheme;
+        public void BeginInvokeOnMainThread(Action action) => android.BeginInvokeOnMainThread(action);
+        public Xamarin.Forms.Internals.Ticker CreateTicker() => android.CreateTicker();
+        public System.Reflection.Assembly[] GetAssemblies() => android.GetAssemblies();
+        public string GetHash(string input) => android.GetHash(input);
+        public string GetMD5Hash(string input) => android.GetMD5Hash(input);
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => android.GetNamedSize(size, targetElementType, useOldSizes);
+        public Color GetNamedColor(string name) => android.GetNamedColor(name);
+        public System.Threading.Tasks.Task<System.IO.Stream> GetStreamAsync(Uri uri, System.Threading.CancellationToken cancellationToken) => android.GetStreamAsync(uri, cancellationToken);
+        public Xamarin.Forms.Internals.IIsolatedStorageFile GetUserStoreForApplication() => android.GetUserStoreForApplication();
+        public void OpenUriAction(Uri uri) => android.OpenUriAction(uri);
+        public void StartTimer(TimeSpan interval, Func<bool> callback) => android.StartTimer(interval, callback);
+        public void QuitApplication() => android.QuitApplication();
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => android.GetNativeSize(view, widthConstraint, heightConstraint);
     }
 }

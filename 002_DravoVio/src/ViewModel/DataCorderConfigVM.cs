@@ -253,22 +253,21 @@ namespace DravoVio.ViewModel
 
         /// <summary>
         /// This maps the shared ApplicationOptions.CONST_LOG_INTERVAL onto a bool. The getter
-        /// returns false only when the value is exactly "30", so "60" and any other string read as
-        /// true.
+        /// returns true only when the value is exactly "30", so "60" and any other string read as
+        /// false.
         /// </summary>
         public bool SelectedLogInterval
         {
             get
             {
-                if (ApplicationOptions.CONST_LOG_INTERVAL == "30")
+                if (ApplicationOptions.CONST_LOG_INTERVAL != "30")
                 {
                     return false;
                 }
                 return true;
             }
-            // The setter writes the opposite pair: true stores "30" and false stores "60". Setting
-            // true therefore makes the getter return false, and reading back never gives the value
-            // that was set.
+            // The setter writes the same pair: true stores "30" and false stores "60", so reading
+            // back gives the value that was set.
             set
             {
                 if (value)

@@ -263,9 +263,9 @@ namespace Telvovel.DataLinePhone.ViewModels
                 _refreshTimer?.Stop();
                 IsWiFiListVisible = false;
                 _wifiNetWorks?.Clear();
-                // After this _wifiNetWorks is null; later code that uses it directly must assign a
-                // new list first.
-                _wifiNetWorks = null;
+                // An empty list takes its place, so the page and the code that fills _wifiNetWorks
+                // directly still have a list to use.
+                WiFiNetWorks = new ObservableCollection<WiFiModel>();
                 IsIndicatorVisible = false;
                 IsLoading = false;
             }
