@@ -52,6 +52,7 @@ namespace DravoVio.Jobs.Controller.Tests
             // The cargo probe 4 alarm comes up too; the user leaves the page and comes back.
             var data = stand.Controller.DataFile;
             System.IO.File.WriteAllText(data, System.IO.File.ReadAllText(data).Replace("\"51\": \"u8 1\"", "\"50\": \"u8 1\", \"51\": \"u8 1\""));
+            // Changing the expiry empties the cache, so the page reads the unit again.
             DravoVio.DomainObjects.TBCache.DataCache.CacheExpirySeconds = 0;
             DravoVio.DomainObjects.TBCache.DataCache.CacheExpirySeconds = 3;
             page.GetType().GetMethod("OnDisappearing").Invoke(page, null);
