@@ -35,30 +35,38 @@ namespace DravoVio.Jobs.Controller.Tests
             object page = Activator.CreateInstance(typeof(DravoVio.App).Assembly.GetType("DravoVio.ViewModel.StatusPageViewModel"), true);
             object Get(string name) => page.GetType().GetProperty(name).GetValue(page);
             page.GetType().GetMethod("OnAppearing").Invoke(page, null);
-            await Stand.Until(() => (string)Get("AlarmHeader") == "Alarms: 2");
-            Assert.Equal("Cooling", Get("ControlMode"));
-            Assert.Equal("In Range", Get("ControlModeInRange"));
-            Assert.Equal(new double?[] { -18.3, -16.9, -18 }, new[] { "SupplyTemperature", "ReturnTemperature", "SetPointTemperature" }.Select(p => (double?)Get(p)));
-            var alarms = ((IEnumerable<AlarmModel>)Get("AlarmsList")).ToList();
-            Assert.Equal(new[] { "AL028 Suction Pressure Low", "AL286 RTC Battery Low" }, alarms.Select(a => a.AlarmID + " " + a.AlarmDescription));
-            Assert.Equal("icon_alarm_red128.png", alarms[0].AlarmType);
+            try
+            {
+                await Stand.Until(() => (string)Get("AlarmHeader") == "Alarms: 2");
+                Assert.Equal("Cooling", Get("ControlMode"));
+                Assert.Equal("In Range", Get("ControlModeInRange"));
+                Assert.Equal(new double?[] { -18.3, -16.9, -18 }, new[] { "SupplyTemperature", "ReturnTemperature", "SetPointTemperature" }.Select(p => (double?)Get(p)));
+                var alarms = ((IEnumerable<AlarmModel>)Get("AlarmsList")).ToList();
+                Assert.Equal(new[] { "AL028 Suction Pressure Low", "AL286 RTC Battery Low" }, alarms.Select(a => a.AlarmID + " " + a.AlarmDescription));
+                Assert.Equal("icon_alarm_red128.png", alarms[0].AlarmType);
 
-            // Tapping the second alarm.
-            var tap = new Syncfusion.ListView.XForms.ItemTappedEventArgs();
-            tap.GetType().GetProperty("ItemData").SetValue(tap, alarms[1]);
-            ((ICommand)Get("AlarmSelected")).Execute(tap);
-            Assert.Equal("Alarms: 2 of 2", Get("AlarmHeader"));
+                // Tapping the second alarm.
+                var tap = new Syncfusion.ListView.XForms.ItemTappedEventArgs();
+                tap.GetType().GetProperty("ItemData").SetValue(tap, alarms[1]);
+                ((ICommand)Get("AlarmSelected")).Execute(tap);
+                Assert.Equal("Alarms: 2 of 2", Get("AlarmHeader"));
 
-            // The cargo probe 4 alarm comes up too; the user leaves the page and comes back.
-            var data = stand.Controller.DataFile;
-            System.IO.File.WriteAllText(data, System.IO.File.ReadAllText(data).Replace("\"51\": \"u8 1\"", "\"50\": \"u8 1\", \"51\": \"u8 1\""));
-            // Changing the expiry empties the cache, so the page reads the unit again.
-            DravoVio.DomainObjects.TBCache.DataCache.CacheExpirySeconds = 0;
-            DravoVio.DomainObjects.TBCache.DataCache.CacheExpirySeconds = 3;
-            page.GetType().GetMethod("OnDisappearing").Invoke(page, null);
-            page.GetType().GetMethod("OnAppearing").Invoke(page, null);
-            await Stand.Until(() => (string)Get("AlarmHeader") == "Alarms: 3");
-            Assert.Equal(new[] { "AL028", "AL275", "AL286" }, ((IEnumerable<AlarmModel>)Get("AlarmsList")).Select(a => a.AlarmID));
+                // The cargo probe 4 alarm comes up too; the user leaves the page and comes back.
+                var data = stand.Controller.DataFile;
+                System.IO.File.WriteAllText(data, System.IO.File.ReadAllText(data).Replace("\"51\": \"u8 1\"", "\"50\": \"u8 1\", \"51\": \"u8 1\""));
+                // Changing the expiry empties the cache, so the page reads the unit again.
+                DravoVio.DomainObjects.TBCache.DataCache.CacheExpirySeconds = 0;
+                DravoVio.DomainObjects.TBCache.DataCache.CacheExpirySeconds = 3;
+                page.GetType().GetMethod("OnDisappearing").Invoke(page, null);
+                page.GetType().GetMethod("OnAppearing").Invoke(page, null);
+                await Stand.Until(() => (string)Get("AlarmHeader") == "Alarms: 3");
+                Assert.Equal(new[] { "AL028", "AL275", "AL286" }, ((IEnumerable<AlarmModel>)Get("AlarmsList")).Select(a => a.AlarmID));
+            }
+            finally
+            {
+                // The page is left, so its refresh timer stops reading the unit.
+                page.GetType().GetMethod("OnDisappearing").Invoke(page, null);
+            }
         }
 
         [Fact]
