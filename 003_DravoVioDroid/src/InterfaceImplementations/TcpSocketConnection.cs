@@ -261,8 +261,9 @@ namespace DravoVio.Droid.InterfaceImplementations
                     if (backingTcpClient != null)
                     {
                         Dispose(true);
-                        backingTcpClient.Dispose();
+                        backingTcpClient?.Dispose();
                         _writeStream = null;
+                        _secureStream = null;
                         backingTcpClient = null;
 
                     }
@@ -289,7 +290,10 @@ namespace DravoVio.Droid.InterfaceImplementations
                     _writeStream.Dispose();
 
                 if (backingTcpClient != null)
+                {
                     backingTcpClient.Dispose();
+                    backingTcpClient = null;
+                }
             }
         }
 
@@ -356,9 +360,9 @@ namespace DravoVio.Droid.InterfaceImplementations
                     var readCancellationToken = new CancellationTokenSource(2000);
                     int bytesAvailable = backingTcpClient.Available;
                     byte[] readBytes = new byte[bytesAvailable];
-                    await ReadStream.ReadAsync(readBytes, offSet, bytesAvailable,readCancellationToken.Token);
-                    var tempArryForBitConverter = new byte[bytesAvailable];
-                    Array.Copy(readBytes, offSet, tempArryForBitConverter, 0, bytesAvailable);
+                    readCount = await ReadStream.ReadAsync(readBytes, offSet, bytesAvailable,readCancellationToken.Token);
+                    var tempArryForBitConverter = new byte[readCount];
+                    Array.Copy(readBytes, offSet, tempArryForBitConverter, 0, readCount);
                     WriteToLog($"ReadAsync(): After ReadStream.ReadAsync():Time Stamp: {DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss:ffff")}, ReadCount: {readCount}, BytesAvailable:{bytesAvailable}, Bytes: {BitConverter.ToString(tempArryForBitConverter)}");
 
                     await ReadStream.FlushAsync();
