@@ -25,9 +25,11 @@ namespace DravoVio.CommEngine
                         }
                         break;
 
-                    // INTERNET creates nothing, so this returns whatever connection already
-                    // exists, or null if none does.
                     case CommunicationType.INTERNET:
+                        if (_connection == null)
+                        {
+                            _connection = DependencyService.Get<ITCPSocketConnection>();
+                        }
                         break;
 
                     case CommunicationType.BT:

@@ -13,7 +13,7 @@ namespace DravoVio.CommEngine
     {
         #region Private Member Variables
         /// <summary>
-        /// Searched linearly with Find; at most one entry per table/block pair is kept.
+        /// Searched linearly with Find; at most one entry per address/table/block is kept.
         /// </summary>
         List<CacheEntry> lstCache;
         int cacheExirySeconds;
@@ -72,14 +72,14 @@ namespace DravoVio.CommEngine
 
             try
             {
-                var entry = lstCache.Find(item => item.TableNo == tableNo && item.BlockNo == blockNo);
+                var entry = lstCache.Find(item => item.Address == addr && item.TableNo == tableNo && item.BlockNo == blockNo);
 
                 // A forced read or a cache miss always goes to the device, whatever the expiry.
                 if (forceRead || entry == null)
                 {
                     CCNResponse result = null;
                     result = await ConnectionManager.GetConnection.ReadData(addr, tableNo, blockNo, databuf, bufferSize, 3, 50);
-                    if (result.StatusCode == StatusCodes.SUCCESS)
+                    if (result.StatusCode == StatusCodes.SUCCESS || result.StatusCode == StatusCodes.ERR_ALARM_PRESENT)
                     {
                         // On a forced read the old entry is dropped before its replacement is
                         // added, which keeps one entry per block.
@@ -125,8 +125,7 @@ namespace DravoVio.CommEngine
                     CCNResponse result = null;
 
                     result = await ConnectionManager.GetConnection.ReadData(addr, tableNo, blockNo, databuf, bufferSize, 3, 50);
-                    // ERR_ALARM_PRESENT counts as a good read here, but not in the miss/forced
-                    // branch above.
+                    // ERR_ALARM_PRESENT counts as a good read here, as in the miss/forced branch above.
                     if (result.StatusCode == StatusCodes.SUCCESS || result.StatusCode == StatusCodes.ERR_ALARM_PRESENT)
                     {
                         // Only a clean entry is refreshed; an entry with uncommitted edits is
@@ -169,7 +168,7 @@ namespace DravoVio.CommEngine
         /// </summary>
         public StatusCodes WriteCacheEntry(byte addr, byte tableNo, byte blockNo, int byteOffset, byte[] attributeDataBytes, int attributeActualLength = -1)
         {
-            CacheEntry entry = this.lstCache.Find(item => item.TableNo == tableNo && item.BlockNo == blockNo);
+            CacheEntry entry = this.lstCache.Find(item => item.Address == addr && item.TableNo == tableNo && item.BlockNo == blockNo);
 
             // If the entry does not exist then create one
             if (entry == null)
@@ -232,8 +231,8 @@ namespace DravoVio.CommEngine
         }
 
         /// <summary>
-        /// Writes every dirty entry in list order. The result is the status of the last write
-        /// attempted.
+        /// Writes every dirty entry in list order. The result is the first failed write's status
+        /// (other than ERR_ALARM_PRESENT), else the status of the last write attempted.
         /// </summary>
         public async Task<StatusCodes> CommitCache()
         {
@@ -252,14 +251,18 @@ namespace DravoVio.CommEngine
                 Array.Copy(entry.Data, tempData, entry.Data.Length);
 
                 // Sends DataLength bytes, which can differ from Data.Length after a wrap past 255.
-                retStatus = await
+                var status = await
                   ConnectionManager.GetConnection.WriteData(entry.Address, entry.TableNo, entry.BlockNo, entry.Data, entry.DataLength);
 
-                MessageLogger.LogMessage(string.Format("Commiting result: {0}", retStatus));
+                MessageLogger.LogMessage(string.Format("Commiting result: {0}", status));
+                if (retStatus == StatusCodes.SUCCESS || retStatus == StatusCodes.ERR_ALARM_PRESENT)
+                {
+                    retStatus = status;
+                }
 
                 // Entries that fail for other reasons stay dirty and are retried on the next
                 // commit.
-                if (retStatus == StatusCodes.SUCCESS || retStatus == StatusCodes.ERR_ALARM_PRESENT)
+                if (status == StatusCodes.SUCCESS || status == StatusCodes.ERR_ALARM_PRESENT)
                 {
                     entry.IsDirty = false;
                     //Copy the data back.
@@ -272,7 +275,7 @@ namespace DravoVio.CommEngine
 
                 // Write-access and communication failures stop the commit. Entries after the
                 // failing one are left dirty.
-                if (retStatus == StatusCodes.ERR_WRITE_ACCESS || retStatus == StatusCodes.ERR_COMM_FAILURE)
+                if (status == StatusCodes.ERR_WRITE_ACCESS || status == StatusCodes.ERR_COMM_FAILURE)
                 {
                     break;
                 }

@@ -85,7 +85,7 @@ namespace DravoVio.Data.Tests
         }
 
         [Fact]
-        public async Task FreshBlockIsServedFromCacheUntilAForcedRead()
+        public async Task FreshBlockIsServedFromCacheForItsAddressUntilAForcedRead()
         {
             link.Blocks[(5, 1)] = Noise(30);
             var serial = Attr(29, Accessbility.READABLE, 5, 1, 0, 8, 11);
@@ -97,6 +97,11 @@ namespace DravoVio.Data.Tests
 
             await revision.Read(true);
             Assert.Equal(2, link.Reads.Count);
+
+            var other = new MLAttribute(27, SystemType.ML3Recip, 5101, 5199, Accessbility.READABLE, AttrSRC.ClsagiTable, 5, 1, 8, 2, 4,
+                                        false, false, false, 0, "attr 27");
+            await other.Read();
+            Assert.Equal(((byte)0x28, (byte)5, (byte)1), link.Reads.Last());
         }
 
         [Fact]
