@@ -849,8 +849,7 @@ namespace DravoVio.DomainObjects
                     break;
 
                 case AttributeType.TempRes01F:
-                    // Multiplies by 100 without adding back the 65535 that the decoder subtracts,
-                    // so this is not the exact inverse of the read path.
+                    // Signed hundredths: -18.5 becomes 0xF8C6, the form DecodeData reads back.
                     retBytes = BitConverter.GetBytes((short)(((float.Parse(AttributeValue.ToString())) * 100)));
                     break;
 
@@ -1019,9 +1018,9 @@ namespace DravoVio.DomainObjects
 
                     case AttributeType.TempRes01F:
                         varAttribData = GetValueFromBytes(arbyDataInbytes, iLength);
-                        // Subtracting 65535 maps the two stored bytes to a value at or below zero:
-                        // raw 0xFFFF gives 0.0, raw 0xFF9B (65435) gives -1.0.
-                        float tempValue = ((((int)varAttribData) - 65535) / 100.0f);
+                        // The two stored bytes are a signed value in hundredths: raw 0x0866 gives
+                        // 21.5, raw 0xF8C6 (-1850) gives -18.5.
+                        float tempValue = (((short)(int)varAttribData) / 100.0f);
                         varAttribData = (float)System.Math.Round(tempValue, 1);
                         break;
 

@@ -966,9 +966,13 @@ namespace DravoVio.OfflineServicesBase
                                 oPrevDailyRec.RecordDate == oDailyRec.RecordDate &&
                                 oDailyRec.SensorEventList[0].Hour == 0)
                             {
-                                // DateTime is immutable and the result of AddDays is not stored,
-                                // so RecordDate does not change here.
-                                oDailyRec.RecordDate.AddDays(1);
+                                // The lone hour-0 event belongs to the next day, so the record
+                                // is moved to that date.
+                                oDailyRec.RecordDate = oDailyRec.RecordDate.AddDays(1);
+                                if (oDailyRec.RecordDate > _lastDailyRecDate)
+                                {
+                                    _lastDailyRecDate = oDailyRec.RecordDate;
+                                }
                             }
 
 
@@ -1087,6 +1091,7 @@ namespace DravoVio.OfflineServicesBase
             catch (Exception ex)
             {
                 MessageLogger.HandleException(ex, LoggingType.Both);
+                status = InterrMgrErrCodes.UNKNOWN_ERROR;
             }
 
             return status;

@@ -163,6 +163,7 @@ namespace DravoVio.Data.Tests
         [Theory]
         [InlineData(1, 2, new byte[] { 0x01, 0x2C }, 300)]       // big-endian word
         [InlineData(2, 16, new byte[] { 0xD7, 0x00 }, 21.5f)]    // LE tenths
+        [InlineData(4, 8, new byte[] { 0x66, 0x08 }, 21.5f)]     // LE signed hundredths
         public async Task ValueReadIsWrittenBackAsTheSameBytes(int block, int fmt, byte[] field, object expected)
         {
             byte[] data = Noise(20);
