@@ -497,8 +497,8 @@ namespace DravoVio.BaseViewModelCode
         #region #public methods
 
         /// <summary>
-        /// A tab argument that is not a boxed int is ignored. In demo mode, the tab change only
-        /// records the sensor type and reads nothing.
+        /// A tab argument that is not a boxed int is ignored. In demo mode, the tab change fills
+        /// the tab's collection from sample data instead of reading the unit.
         /// </summary>
         public async void OnTabChangedCommand(object tabIndex)
         {
@@ -515,6 +515,10 @@ namespace DravoVio.BaseViewModelCode
             if (!ApplicationOptions.IsDemoMode)
             {
                 await UpdateMonitorVariables(_selectedSensorType);
+            }
+            else
+            {
+                InitializeDemoMode();
             }
 
         }

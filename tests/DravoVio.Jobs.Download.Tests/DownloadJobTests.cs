@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DravoVio.BaseViewModelCode.DataManager;
+using DravoVio.Common;
 using DravoVio.Common.Interrogator;
 using DravoVio.Reports.View;
 using DravoVio.View;
@@ -166,6 +167,22 @@ namespace DravoVio.Jobs.Download.Tests
             }
 
             AppTestHost.WaitUntil(() => vm.StartInterrogationButtonEnabled && !vm.IsDownloadInprogress);
+
+            // The controller cannot be reached (nothing listens at its HTTPS port): the session check says so.
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ApplicationOptions.HttpsPortToCommunicate;
+            ApplicationOptions.HttpsPortToCommunicate = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            try
+            {
+                Start();
+                AppTestHost.Answer("Unable to Connect to controller");
+            }
+            finally
+            {
+                ApplicationOptions.HttpsPortToCommunicate = port;
+            }
             Assert.Empty(Directory.GetFiles(Bench.DownloadFolder, "*.dcx"));
         }
     }

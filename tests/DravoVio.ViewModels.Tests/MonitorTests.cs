@@ -31,6 +31,11 @@ namespace DravoVio.ViewModels.Tests
                 Assert.All(tabs[tab].list(), s => Assert.Equal(tabs[tab].kind, s.TypeofSensor));
             }
             Assert.Equal(SensorType.AI, vm.GetSensorTypeByTabIndex(-1));
+
+            // A tab changed through the tab command is filled as well, so Record can list its sensors.
+            var other = new MonitorViewModelBase(new MessageBoxes(), null);
+            other.TabChangedCommand.Execute(2);
+            Assert.NotEmpty(other.DiscretesOutputs);
         }
     }
 }

@@ -732,7 +732,7 @@ namespace DravoVio.Services
             }
             catch (Exception ex)
             {
-
+                httpResponse.StatusCode = HttpStatusCode.ServiceUnavailable;
             }
 
             return httpResponse;
