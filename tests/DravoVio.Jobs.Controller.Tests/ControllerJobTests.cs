@@ -73,16 +73,24 @@ namespace DravoVio.Jobs.Controller.Tests
         public async Task SystemValuesListTheUnitsReadings()
         {
             var page = new MonitorViewModel(stand.Messages, null);
-            await Stand.Until(() => page.AnalogInputs.Count > 0 && !page.ShowBusyIndicator);
-            Assert.Equal("28.50", page.AnalogInputs.Single(s => s.Acronym == "Ambient Temp").DisplayText);
-            Assert.Equal("-18.30", page.AnalogInputs.Single(s => s.Acronym == "STS").DisplayText);
+            try
+            {
+                await Stand.Until(() => page.AnalogInputs.Count > 0 && !page.ShowBusyIndicator);
+                Assert.Equal("28.50", page.AnalogInputs.Single(s => s.Acronym == "Ambient Temp").DisplayText);
+                Assert.Equal("-18.30", page.AnalogInputs.Single(s => s.Acronym == "STS").DisplayText);
 
-            await page.UpdateMonitorVariables(SensorType.DI);
-            Assert.Equal("OFF", page.DiscretesInputs.Single(s => s.Acronym == "MDS").DisplayText);
-            await page.UpdateMonitorVariables(SensorType.DO);
-            Assert.Equal("ON", page.DiscretesOutputs.Single(s => s.Acronym == "In-Rng Relay").DisplayText);
-            await page.UpdateMonitorVariables(SensorType.AO);
-            Assert.Equal("42.00", page.AnalogOutputs.Single(s => s.Acronym == "EEV").DisplayText);
+                await page.UpdateMonitorVariables(SensorType.DI);
+                Assert.Equal("OFF", page.DiscretesInputs.Single(s => s.Acronym == "MDS").DisplayText);
+                await page.UpdateMonitorVariables(SensorType.DO);
+                Assert.Equal("ON", page.DiscretesOutputs.Single(s => s.Acronym == "In-Rng Relay").DisplayText);
+                await page.UpdateMonitorVariables(SensorType.AO);
+                Assert.Equal("42.00", page.AnalogOutputs.Single(s => s.Acronym == "EEV").DisplayText);
+            }
+            finally
+            {
+                // The page is left, so its refresh timer stops reading the unit.
+                page.StopTimers();
+            }
         }
 
         [Fact]
